@@ -1,0 +1,53 @@
+/// <summary>
+/// Values are contiguous from None = 0, so EffectMax (0x2B = 43) equals the number of effects.
+/// </summary>
+public enum EffectID
+{
+	None = 0x0,
+	CollideGoalEdge = 0x1,
+	CollidePlayer = 0x2,
+	Wave = 0x3,
+	GoalRegion = 0x4,
+	GoalUpRegion = 0x5,
+	GoalLeftRegion = 0x6,
+	GoalTopLeftRegion = 0x7,
+	GoalRightRegion = 0x8,
+	GoalTopRightRegion = 0x9,
+	BallTrail_01 = 0xA,
+	ContactPoint = 0xB,
+	ContactPoint2 = 0xC,
+	BallTrail_02 = 0xD,
+	BananaBall = 0xE,
+	FireBall = 0xF,
+	Effect_readyfireball = 0x10,
+	AbilityEnabled = 0x11,
+	Fireworks = 0x12,
+	Effect_FireBall = 0x13,
+	Effect_Player_Xuli = 0x14,
+	Effect_tiqiu = 0x15,
+	Effect_BananaBall = 0x16,
+	UIClickHint = 0x17,
+	EffectBananaStart1 = 0x18,
+	EffectBananaStart2 = 0x19,
+	Effect_PowerBallStandby = 0x1A,
+	Effect_PowerBall_InFlight = 0x1B,
+	Effect_EnergyBar = 0x1C,
+	Effect_SportDrink = 0x1D,
+	Effect_TiredUp = 0x1E,
+	Effect_StartSkill = 0x1F,
+	Effect_NinjaSmokeShell = 0x20,
+	Effect_ElevatorBallStand = 0x21,
+	Effect_ElevatorBallFly = 0x22,
+	Effect_BigFan1 = 0x23,
+	Effect_BigFan2 = 0x24,
+	Effect_BilocationBall = 0x25,
+	starsup = 0x26,
+	starsTrail = 0x27,
+	juji = 0x28,
+	email_attachment = 0x29,
+	equip_up = 0x2A,
+	/// <summary>
+	/// Add new effects before this entry and raise its value, so it stays the count.
+	/// </summary>
+	EffectMax = 0x2B,
+}

@@ -1,0 +1,7 @@
+public interface IUpdate
+{
+	/// <summary>
+	/// Receives a uint id, never a delta time, unlike IFixedUpdate.
+	/// </summary>
+	void Updata(uint id);
+}

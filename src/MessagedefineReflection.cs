@@ -1,0 +1,297 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+/// <summary>
+/// Holds the protobuf file descriptor for the shared operation code list. The class is static and
+/// has no state besides the descriptor, so there is nothing to create or dispose. All of its
+/// content is fixed at type initialization, and callers only read it. Since this is a designer
+/// generated region, any change made here is lost when the code is generated again. Changes to the
+/// operation codes belong in the schema the code is generated from.
+/// </summary>
+public static class MessagedefineReflection {
+
+  #region Descriptor
+  /// <summary>
+  /// Returns the same descriptor instance on every call. By the time any caller can read this
+  /// property, the static constructor has already finished. So the value is never null here unless
+  /// construction failed, and in that case the access throws instead of returning.
+  /// </summary>
+  public static pbr::FileDescriptor Descriptor {
+    get { return descriptor; }
+  }
+  /// <summary>
+  /// Assigned only once, inside the static constructor, and never reassigned anywhere in this
+  /// class. Callers must treat the descriptor as shared and read only, because every reader
+  /// receives this same object.
+  /// </summary>
+  private static pbr::FileDescriptor descriptor;
+
+  /// <summary>
+  /// The static constructor runs exactly once per application domain, before the first access to
+  /// any static member. The runtime guards type initialization, so concurrent first readers of
+  /// Descriptor all wait for the same single build and never see a half-built value. The work
+  /// happens lazily: nothing is decoded until some code first touches this class. If construction
+  /// throws, the runtime caches the failure, and every later access rethrows a
+  /// TypeInitializationException instead of retrying. A bad descriptor therefore disables all
+  /// message metadata for the rest of the run, not just the first call.
+  /// </summary>
+  static MessagedefineReflection() {
+    // The Base64 chunks are joined in order into one string and then decoded. Their split points
+    // carry no meaning, but their order and every character do. Changing, dropping or reordering a
+    // chunk changes the decoded bytes. Convert.FromBase64String throws a FormatException if the
+    // joined text is not valid Base64, for example when its length is not a multiple of four or a
+    // chunk contains a stray character. That exception would surface as a
+    // TypeInitializationException on first use of this class. Even when decoding succeeds, altered
+    // bytes can still make the descriptor parse fail or describe different values. These bytes
+    // should therefore only ever be replaced as a whole, by regenerating them from the schema,
+    // never edited by hand.
+    byte[] descriptorData = global::System.Convert.FromBase64String(
+        string.Concat(
+          "ChNtZXNzYWdlZGVmaW5lLnByb3RvKtRPCgtPUENPREVfR0FNRRIMCghPUF9C",
+          "RUdJThAAEg8KC09QX1JFR0lTVEVSEAESDwoLT1BfU0hPUFBJTkcQAhIOCgpP",
+          "UF9MT0FESU5HEAMSEwoPT1BfQ0xJRU5UX1JFQURZEAYSFgoST1BfQ0xJRU5U",
+          "X05PX1JFQURZEAcSEAoMT1BfRU5EVVJBTkNFEBUSFAoQT1BfQ0hFQ0tfVkVS",
+          "U0lPThAWEg0KCU9QX01BU1RFUhAXEg0KCU9QX0xPR09VVBAYEhQKEE9QX0xJ",
+          "U1RFTl9QTEFZRVIQHRITCg9PUF9SRVFVRVNUX0JPU1MQHhIQCgxPUF9QVVNI",
+          "X0JPU1MQHxIVChFPUF9LSUNLX09VVF9MRVZFTBAgEhIKDk9QX0lBUF9SRVFV",
+          "RVNUECESEwoPT1BfSUFQX1JFU1BPTlNFECISFAoQT1BfSUFQOTFfUkVRVUVT",
+          "VBAjEhsKF09QX0lBUDkxX0NBTkNFTF9SRVFVRVNUECQSFQoRT1BfSUFQOTFf",
+          "UkVTUE9OU0UQJRIaChZPUF9SRVFVRVNUX0ZSSUVORF9MSVNUECYSFwoTT1Bf",
+          "UFVTSF9GUklFTkRfTElTVBAnEhQKEE9QX01BTkFHRV9GUklFTkQQKBIXChNP",
+          "UF9SRVFVRVNUX01FU1NBR0VTECsSFAoQT1BfUFVTSF9NRVNTQUdFUxAsEhUK",
+          "EU9QX01BTkFHRV9NRVNTQUdFEC0SEwoPT1BfU0VORF9NRVNTQUdFEC4SFwoT",
+          "T1BfUkVRVUVTVF9BQ1RJVklUWRAvEhQKEE9QX1BVU0hfQUNUSVZJVFkQMBIj",
+          "Ch9PUF9SRVFVRVNUX0FDVElWSVRZX0xFQURFUkJPQVJEEDESIAocT1BfUFVT",
+          "SF9BQ1RJVklUWV9MRUFERVJCT0FSRBAyEhcKE09QX09QUF9ESVNDT05ORUNU",
+          "RUQQMxIXChNPUF9SRVFVRVNUX0lBUF9ERVNDEDYSFAoQT1BfUFVTSF9JQVBf",
+          "REVTQxA3EhUKEU9QX1RSRUFTVVJFX0NIRVNUEDwSGQoVT1BfQUNUSVZJVFlf",
+          "Sk9JTl9URUFNED0SEAoMT1BfSk9JTl9ST09NED4SGAoUT1BfUkVRVUVTVF9S",
+          "T09NX0RBVEEQPxIVChFPUF9QVVNIX1JPT01fREFUQRBAEh8KG09QX0xJU1RF",
+          "Tl9ST09NX09OTElORV9DT1VOVBBBEh0KGU9QX1BVU0hfUk9PTV9PTkxJTkVf",
+          "Q09VTlQQQhIVChFPUF9DSEVDS19SRVNPVVJDRRBDEhQKEE9QX1BVU0hfUkVT",
+          "T1VSQ0UQRBIXChNPUF9SRVFVRVNUX0dBTUJMSU5HEEUSFAoQT1BfUFVTSF9H",
+          "QU1CTElORxBGEhYKEk9QX1VQREFURV9HQU1CTElORxBHEhsKF09QX0dBTUJM",
+          "SU5HX0NSRUFURV9HQU1FEEgSGQoVT1BfR0FNQkxJTkdfSk9JTl9HQU1FEEkS",
+          "EQoNT1BfR0VUX1JFTElFRhBKEhQKEE9QX0FDQ0VQVF9TVFJFQUsQSxIVChFP",
+          "UF9UUkFJTklOR19QUklDRRBMEhQKEE9QX1RSQUlOSU5HX0FUVFMQTRIbChdP",
+          "UF9BQ0NFUFRfVFJBSU5JTkdfQVRUUxBOEhkKFU9QX0NMQVNTSUNfTUFUQ0hf",
+          "SU5GTxBPEhgKFE9QX0FDSElFVkVNRU5UU19JTkZPEFASGgoWT1BfQUNISUVW",
+          "RV9BQ0hJRVZFTUVOVBBREhwKGE9QX0lBUF9GSVJTVF9USU1FX0FXQVJEUxBS",
+          "EhkKFU9QX1NVQ0NFU1NGVUxfU0hBUklORxBTEg0KCU9QX0dVSUxEUxBUEhEK",
+          "DU9QX0dVSUxEX0pPSU4QVRIQCgxPUF9HVUlMRF9CRVQQVhILCgdPUF9IT1JO",
+          "EFcSDwoLT1BfUk9VTEVUVEUQWBITCg9PUF9ST1VMRVRURV9CVVkQWRIXChNP",
+          "UF9SRVFVRVNUX0dPQUxEQVRBEFoSFAoQT1BfUFVTSF9HT0FMREFUQRBbEh0K",
+          "GU9QX1FJSE9PX1JFUVVFU1RfVVNFUklORk8QXBIaChZPUF9RSUhPT19QVVNI",
+          "X1VTRVJJTkZPEF0SHAoYT1BfUUlIT09fUkVRVUVTVF9JQVBJTkZPEF4SGQoV",
+          "T1BfUUlIT09fUFVTSF9JQVBJTkZPEF8SEQoNT1BfR1VJTERfRURJVBBgEhgK",
+          "FE9QX0dVSUxEX0NIQU5HRV9ST0xFEGESEgoOT1BfR1VJTERfTEVBVkUQYhIZ",
+          "ChVPUF9HT09HTEVfSUFQX1JFUVVFU1QQYxIaChZPUF9HT09HTEVfSUFQX0NP",
+          "TVBMRVRFEGQSGwoXT1BfQ0hFQ0tfVFVOTkVMX1ZFUlNJT04QZRITCg9PUF9D",
+          "QU5DRUxfTUFUQ0gQZhIWChJPUF9UQVBKT1lfQ1VSUkVOQ1kQZxIVChFPUF9V",
+          "U0VSX0NMSUNLX0xPRxBoEh0KGU9QX0dPT0dMRV9JQVBfQ09NUExFVEVfVjMQ",
+          "aRITCg9PUF9SRVNUT1JFX0ZBTlMQahIZChVPUF9DSEVDS19ORVdfTUVTU0FH",
+          "RVMQaxIXChNPUF9GQUNFQk9PS19GUklFTkRTEGwSIwofT1BfUkVRVUVTVF9G",
+          "QUNFQk9PS19GUklFTkRfR0lGVBBtEhgKFE9QX0lOU0VSVF9IQVZFU0VORElE",
+          "EG4SHgoaT1BfR0VUX0dJRlRfUkVRVUVTVF9SRUNPUkQQbxIdChlPUF9HRVRf",
+          "aGF2ZVJlcXVlc3RHaWZ0X0lEEHASGAoUT1BfVEVTVF9JTlZJVEVfVEFCTEUQ",
+          "cRIZChVPUF9HRVRfSEFWRV9JTlZJVEVfSUQQchIfChtPUF9BU1NJR05fT1BQ",
+          "T05FTlRfUkVDRUlWRUQQcxIfChtPUF9JTlNFUlRfSEFWRV9TRU5EX0dJRlRf",
+          "SUQQdBIgChxPUF9JTlNFUlRfSEFWRUlOVklURV9KSU9OX0lEEHUSHgoaT1Bf",
+          "R0VUX0dVSUxEX0lOVklURV9SRUNPUkQQdhIfChtPUF9QVVNIX0lOVklURV9K",
+          "T0lOVEVBTV9JRFMQdxIdChlPUF9NT0JJTEVfUkVRVUVTVF9JQVBJTkZPEHgS",
+          "GgoWT1BfTU9CSUxFX1BVU0hfSUFQSU5GTxB5EhMKD09QX0NNQ0NfTU1fQ09E",
+          "RRB6EhcKE09QX1BMQVlFUl9TVEFUX0lORk8QexIWChJPUF9OT19OT1RJQ0Vf",
+          "VE9EQVkQfBIeChpPUF9NT0JJTEVHX1JFUVVFU1RfSUFQSU5GTxB9EhsKF09Q",
+          "X01PQklMRUdfUFVTSF9JQVBJTkZPEH4SGAoUT1BfTU9CSUxFR19JQVBGQUlM",
+          "RUQQfxISCg1PUF9EQUlMWV9UQVNLEIABEhkKFE9QX0RBSUxZX1RBU0tfUkVX",
+          "QVJEEIEBEhsKFk9QX0lOVklURV9GUklFTkRfR1VJTEQQggESIgodT1BfRk9S",
+          "VFVNT19SRVFVRVNUX1NFUlZFUklORk8QgwESHwoaT1BfRk9SVFVNT19QVVNI",
+          "X1NFUlZFUklORk8QhAESFAoPT1BfVEFMS19JTl9HQU1FEIUBEioKJU9QX0ZP",
+          "UlRVTU9fQU5EUk9JRF9SRVFVRVNUX1NFUlZFUklORk8QhgESJwoiT1BfRk9S",
+          "VFVNT19BTkRST0lEX1BVU0hfU0VSVkVSSU5GTxCHARIWChFPUF9QQVlQQUxf",
+          "SUFQSU5GTxCIARIXChJPUF9TRVRfVVNFUl9OQVRJT04QiQESFwoST1BfRURJ",
+          "VF9HVUlMRF9GTEFHEIoBEhoKFU9QX1JFUVVFU1RfTkFUSU9OTElTVBCLARIY",
+          "ChNPUF9HVUlMRF9VUERBVEVGTEFHEIwBEhgKE09QX1JFUVVFU1RfR1VJTERN",
+          "U0cQjQESFQoQT1BfUFVTSF9HVUlMRE1TRxCOARIXChJPUF9NQU5BR0VfR1VJ",
+          "TERNU0cQjwESFQoQT1BfU0VORF9HVUlMRE1TRxCQARIUCg9PUF9VU0VfQ0hF",
+          "QVRBUFAQkQESFgoRT1BfUFVTSF9NT05USENBUkQQkgESIQocT1BfUkVRVUVT",
+          "VF9JQVBQUk9NT1RFX0RFVEFJTBCTARIeChlPUF9QVVNIX0lBUFBST01PVEVf",
+          "REVUQUlMEJQBEicKIk9QX1JFUVVFU1RfSUFQUFJPTU9URV9ERVRBSUwxNjAx",
+          "MjkQlQESJAofT1BfUFVTSF9JQVBQUk9NT1RFX0RFVEFJTDE2MDEyORCWARIl",
+          "CiBPUF9SRVFVRVNUX1NIT1BfU1lOVEhFU0lTX0RFVEFJTBCXARIiCh1PUF9Q",
+          "VVNIX1NIT1BfU1lOVEhFU0lTX0RFVEFJTBCYARImCiFPUF9SRVFVRVNUX1NI",
+          "T1BfU1lOVEhFU0lTX1BST0NFU1MQmQESIAobT1BfUFVTSF9TSE9QX1NZTlRI",
+          "RVNJU19ET05FEJoBEh4KGU9QX0hVQVdFSV9SRVFVRVNUX0lBUElORk8QmwES",
+          "GwoWT1BfSFVBV0VJX1BVU0hfSUFQSU5GTxCcARIhChxPUF9SRVFVRVNUX0NP",
+          "TlRJTkRSQVdfREVUQUlMEJ0BEh4KGU9QX1BVU0hfQ09OVElORFJBV19ERVRB",
+          "SUwQngESFwoST1BfUkVRVUVTVF9WQUxDT05GEJ8BEhQKD09QX1BVU0hfVkFM",
+          "Q09ORhCgARIZChRPUF9SRVFVRVNUX0FEX1JFV0FSRBChARIYChNPUF9DTElF",
+          "TlRfVE9fQ0xJRU5UEIAEEg0KCE1zZ0xvZ2luEIEEEhQKD01zZ0dvdG9NYWlu",
+          "TWVudRCCBBIXChJNc2dBcnJpdmVkTWFpbk1lbnUQgwQSEAoLTXNnTWFpbk1l",
+          "bnUQhAQSEAoLTXNnR290b1Nob3AQhQQSEwoOTXNnQXJyaXZlZFNob3AQhgQS",
+          "GAoTTXNnQXJyaXZlZENoYWxsZW5nZRCHBBITCg5Nc2dHb3RvUGFpcmluZxCI",
+          "BBIWChFNc2dBcnJpdmVkUGFpcmluZxCJBBIZChRNc2dQYWlyaW5nT3BwUnVu",
+          "QXdheRCKBBIbChZNc2dQYWlyaW5nQm90aEFjY2VwdGVkEIsEEhsKFk1zZ1Bh",
+          "aXJpbmdBbmltRmluaXNoZWQQjAQSGAoTTXNnR2FtZVByZXZpZXdCZWdpbhCN",
+          "BBIWChFNc2dHYW1lUHJldmlld0VuZBCOBBITCg5Nc2dJbnRyb1BsYXllchCP",
+          "BBIVChBNc2dTdGFydFNob290aW5nEJAEEhQKD01zZ1N0YXJ0S2VlcGluZxCR",
+          "BBIWChFNc2dTaG9vdGVyV2FpdGluZxCSBBIkCh9Nc2dTaG9vdGVyV2FpdGlu",
+          "Z0NhbWVyYUZpbmlzaGVkEJMEEhcKEk1zZ1Nob290ZXJTdGFydFJ1bhCUBBIT",
+          "Cg5Nc2dCYWxsU2hvb3RlZBCVBBIXChJNc2dCYWxsQ2xvc2VUb0dvYWwQlgQS",
+          "FAoPTXNnS2VlcGVySnVtcGVkEJcEEhUKEE1zZ0tlZXBlclJlc2V0ZWQQmAQS",
+          "FQoQTXNnUm91bmRGaW5pc2hlZBCZBBIXChJNc2dSb3VuZFJlc3VsdERvbmUQ",
+          "mgQSGQoUTXNnUm91bmRDb3VudERvd25pbmcQmwQSIgodTXNnUm91bmRQcmV2",
+          "aWV3Q2FtZXJhRmluaXNoZWQQnAQSFAoPTXNnR2FtZUZpbmlzaGVkEJ0EEhgK",
+          "E01zZ1Jlc2V0Q291cnRDYW1lcmEQngQSGQoUTXNnQmFsbENvbGxpZGVJbnNp",
+          "ZGUQnwQSFwoSTXNnQmFsbENvbGxpZGVFZGdlEKAEEhYKEU1zZ0JhbGxDb2xs",
+          "aWRlTmV0EKEEEhUKEE1zZ1FpaG9vQXV0aENvZGUQogQSFQoQTXNnRmFjZWJv",
+          "b2tMb2dpbhCjBBIXChJNc2dGYWNlYm9va0ZyaWVuZHMQpAQSGwoWTXNnRmFj",
+          "ZWJvb2tMb2dpbkZhaWxlZBClBBIYChNNc2dDaGFydGJvb3N0Q2xvc2VkEKYE",
+          "EhkKFE1zZ0dvb2dsZUJpbGxpbmdJbmZvEKcEEh0KGE1zZ0dvb2dsZUJpbGxp",
+          "bmdDb21wbGV0ZRCoBBIZChRNc2dHb29nbGVQbHVzTG9naW5PaxCpBBIZChRN",
+          "c2dIdWF3ZWlCaWxsaW5nSW5mbxCqBBIdChhNc2dIdWF3ZWlCaWxsaW5nQ29t",
+          "cGxldGUQqwQSHQoYTXNnQ2FmZWJhemFhckJpbGxpbmdJbmZvEKwEEiEKHE1z",
+          "Z0NhZmViYXphYXJCaWxsaW5nQ29tcGxldGUQrQQSEwoOTXNnR0tlZXBlckp1",
+          "bXAQrgQSEwoOTXNnU2hvb3RlcldhaXQQrwQSFwoSTXNnTG9hZGluZ0Zpbmlz",
+          "aGVkELAEEh4KGU1zZ0ZhY2Vib29rVXNlckFsbEZyaWVuZHMQsQQSEgoNTXNn",
+          "RGVsZXRlRmJJZBCyBBIWChFNc2dIYXZlSW52aXRlZmJJZBCzBBIWChFNc2dH",
+          "b29nbGVVc2VySW5mbxC0BBITCg5Nc2dHb29nbGVMb2dpbhC1BBIZChRNc2dH",
+          "b29nbGVMb2dpbkZhaWxlZBC2BBIdChhNc2dNb2JpbGVCaWxsaW5nQ29tcGxl",
+          "dGUQtwQSHAoXTXNnTW9iaWxlQ2FuY2VsUXVpdEdhbWUQuAQSEwoOTXNnQW1h",
+          "em9uTG9naW4QuQQSGQoUTXNnQW1hem9uTG9naW5GYWlsZWQQugQSFAoPTXNn",
+          "UnVnYnlSZWJvdW5kELsEEh4KGU1zZ1dpblBob25lUHJvZHVjdHNMb2FkZWQQ",
+          "vAQSGQoUTXNnV2luUGhvbmVJYXBGYWlsZWQQvQQSIQocTXNnR29vZ2xlUGxh",
+          "eUluc3RhbGxSZWZlcnJlchC+BBIYChNNc2dQdXNoTm90aWZpY2F0aW9uEL8E",
+          "Eh0KGE1zZ0luaXRTdXBlcnNvbmljT2Zmd2FsbBDABBIgChtNc2dGeWJlclZp",
+          "ZGVvUGxheWluZ1N1Y2Nlc3MQwQQSJQogTXNnU3VwZXJzb25pY1ZpZGVvUGxh",
+          "eWluZ1N1Y2Nlc3MQwgQSHgoZTXNnVXBkYXRlU2V0dGluZ1JlcGxheUNoaxDD",
+          "BBIsCidNc2dTdXBlcnNvbmljSW50ZXJzdGl0aWFsUGxheWluZ1N1Y2Nlc3MQ",
+          "xAQSGAoTTXNnSGV5emFwQWRQbGF5T3ZlchDFBBIYChNNc2dIZXl6YXBBZFNo",
+          "b3dGYWlsEMYEEhwKF01zZ0hleXphcEJhbm5lckZpcnN0R2V0EMcEEhAKC01z",
+          "Z0JhbGxHb2FsEMgEEhwKF01zZ1JlY2lldmVQbGF5ZXJwcm9maWxlEMkEEhEK",
+          "DE1zZ1NraWxsVXNlZBDKBBIaChVNc2dQbGF5Um91bmRBbmltYXRpb24QywQS",
+          "FgoRTXNnUGFzc2lvbkNoYW5nZWQQzAQSDwoKTXNnTG9hZGluZxDNBBIaChVN",
+          "c2dCYWxsVHJpZ2dlclRlY0FyZWEQzgQSGwoWTXNnTXlQbGF5ZXJEYXRlQ2hh",
+          "bmdlZBDPBBITCg5Nc2dTaG9vdFJlcGxheRDQBBIRCgxNc2dIaWRlU2tpbGwQ",
+          "0QQSGAoTTXNnU2hvb3Rlck92ZXJTcGVlZBDSBBIWChFNc2dNeVRvbWF0b0Zs",
+          "eUVuZBDTBBITCg5Nc2dUb21hdG9DcmFjaxDUBBIcChdNc2dTaG9vdEJlZ2lu",
+          "QWp1c3RQb3dlchDVBBITCg5Nc2dMb2dpblN1Y2VzcxDWBBIfChpNc2dHYW1l",
+          "U2VydmVyQ29ubmVjdFN1Y2VzcxDXBBIRCgxNc2dDb25uZWN0ZWQQ2AQSFAoP",
+          "TXNnRGlzY29ubmVjdGVkENkEEhUKEE1zZ0dvdG9GaWdodFZpZXcQ2gQSFwoS",
+          "TXNnQ29ubmVjdFNodXRkb3duENsEEhoKFU1zZ0VxdWlwTWFuYWdlckluaXRl",
+          "ZBDcBBIZChRNc2dUaXJlZFZhbHVlQ2hhbmdlZBDdBBIUCg9Nc2dFbWFpbERl",
+          "bGV0ZWQQ3gQSEAoLTXNnVXNlU2tpbGwQ3wQSGwoWTXNnRHJpbmtBbmltYXRp",
+          "b25FbmRlZBDgBBITCg5Nc2dFbWFpbFJlYWRlZBDhBBIXChJNc2dCYWxsUGFz",
+          "c1Rocm91Z2gQ4gQSFAoPTXNnVGhyb3dJdGVtSGl0EOMEEhUKEE1zZ1Rocm93",
+          "SXRlbU1pc3MQ5AQSEgoNTXNnQ2xvc2VUb1BpbhDlBBIcChdNc2dPcHBQbGF5",
+          "ZXJEYXRhQ2hhbmdlZBDmBBIXChJNc2dFbWFpbEF0dGFjaG1lbnQQ5wQSEAoL",
+          "TXNnTmV3RW1haWwQ6AQSHQoYTXNnR2FpbmVkRmlyc3RHdWlkZUNoZXN0EIoF",
+          "Eh0KGE1zZ1VubG9ja0ZpcnN0R3VpZGVDaGVzdBCLBRIfChpNc2dVbmxvY2tl",
+          "ZEZpcnN0R3VpZGVDaGVzdBCMBRIVChBNc2dDaGVzdE9wZW5PdmVyEI0FEhgK",
+          "E01zZ09wZW5lZEVxdWlwUGFuZWwQjgUSHAoXTXNnT3BlbmVkRXF1aXBTaG93",
+          "UGFuZWwQjwUSFQoQTXNnUmVwbGFjZWRFcXVpcBCQBRIYChNNc2dDbG9zZWRF",
+          "cXVpcFBhbmVsEJEFEhgKE01zZ0NoZXN0U3RhcnRVbmxvY2sQkgUSEwoOTXNn",
+          "Q2hlc3RJbml0ZWQQkwUSEgoNTXNnUmV0dXJuTWFpbhCeBRIaChVNc2dDbGlj",
+          "a2VkR3VpZGVCdXR0b24QnwUSFgoRTXNnT3ZlckVxdWlwR3VpZGUQoAUSEAoL",
+          "TXNnR3VpZGVFbmQQuwUSHAoXTXNnQmFsbFNob290UGFyYXNTZXR0ZWQQvAUS",
+          "HwoaTXNnSGF2ZU1vZGVsUHJvcGV0eUNoYW5nZWQQvQUSFQoQTXNnQ2xpY2tO",
+          "b1VJQXJlYRC+BRIWChFNc2dTZXJ2ZXJNYWludGFpbhC/BRIYChNNc2dJZ25v",
+          "cmVOZXdWZXJzaW9uEMAFEhYKEU1zZ0hhdmVOZXdWZXJzaW9uEMEFEhQKD01z",
+          "Z1JlZFRpcFVwZGF0ZRCgBhITCg5Nc2dDYW5VcFVwZGF0ZRChBhIRCgxNc2dS",
+          "ZWRUaXBFbmQQqQYSDgoJTXNnVGhyZWFkEKsGEhQKD01zZ1RocmVhZFVwZGF0",
+          "ZRCsBhIbChZNc2dUaHJlYWRVcGRhdGVFeHRyYWN0EK0GEh0KGE1zZ1RocmVh",
+          "ZFVwZGF0ZURvd25kbG9hZBCuBhIcChdNc2dUaHJlYWRVcGRhdGVQcm9ncmVz",
+          "cxCvBhIRCgxNc2dUaHJlYWRFbmQQ0QYSFgoRTXNnR2V0SG9tZU9yVmlzaXQQ",
+          "0gYSFAoPTXNnRXF1aXBVcGdyYWRlENwGEhQKD01zZ0VxdWlwUmVwbGFjZRDd",
+          "BhIRCgxNc2dFcXVpcEdhaW4Q3gYSEAoLTXNnSXRlbUdhaW4Q3wYSFQoQTXNn",
+          "RmFjYWRlUmVwbGFjZRDgBhIVChBNc2dFcXVpcElubmVyRW5kEO8GEhUKEE1z",
+          "Z09wZW5NYXRjaFZpZXcQ8AYSFQoQTXNnT3BlbkVxdWlwVmlldxDxBhIXChJN",
+          "c2dDbG9zZWRNYXRjaFZpZXcQ8gYSFwoSTXNnT3BlblJhbmtpbmdWaWV3EPMG",
+          "EhkKFE1zZ0Nsb3NlZFJhbmtpbmdWaWV3EPQGEg8KCk1zZ1VzZUl0ZW0Q9QYS",
+          "GAoTTXNnQmFsbE1vZGVsQ2hhbmdlZBD2BhITCg5Nc2dBcnJvd1BhdXNlZBD3",
+          "BhIVChBPUF9TRVJWRVJfSU5URVJOEIAQEg8KCk9QX0tJQ0tPVVQQghASGAoT",
+          "T1BfU09DS0VUX0NPTk5FQ1RFRBCDEBIVChBPUF9TT0NLRVRfQ0xPU0VEEIQQ",
+          "EhQKD09QX1NRTF9DQUxMQkFDSxCFEBIWChFPUF9RSUhPT19VU0VSSU5GTxCG",
+          "EBIYChNPUF9RSUhPT19JQVBfVkVSSUZZEIcQEhgKE09QX1NFUlZFUl9UT19T",
+          "RVJWRVIQgBgSFgoRT1BfUkVQT1JUX0FERFJFU1MQgRgSFAoPT1BfUkVQT1JU",
+          "X0xPR0lOEIIYEhUKEE9QX1JFUE9SVF9MT0dPVVQQgxgSFQoQT1BfS0lDS09V",
+          "VF9CWV9JRBCEGBISCg1PUF9CUk9BUkRDQVNUEIUYEhUKEE9QX1RFU1RfUkVT",
+          "UE9OU0UQhhgSEgoNT1BfRk9VTF9DSEVDSxCHGBIUCg9PUF9GT1VMX1BST0NF",
+          "U1MQiBgSFQoQT1BfUkVRVUVTVF9ST0JPVBCJGBISCg1PUF9QVVNIX1JPQk9U",
+          "EIoYEhQKD09QX1BST1RPQlVGX01TRxCAIBIRCgxPUF9JQVBOb3RpZnkQgSAS",
+          "FwoST1BfSUFQTW9iaWxlTm90aWZ5EIIgEhgKE09QX0lBUE1vYmlsZUdOb3Rp",
+          "ZnkQgyASGAoTT1BfSUFQRm9ydHVtb05vdGlmeRCEIBIYChNPUF9JQVBOb3Rp",
+          "ZnlfQ09NTU9OEIUgEgwKB09QX05PTkUQhiASDwoKT1BfQ09NTUFORBCHIBIX",
+          "ChJPUF9BU0tfR0FNRV9TRVJWRVIQiCASGAoTT1BfUFVTSF9HQU1FX1NFUlZF",
+          "UhCJIBIXChJPUF9BU1NJR05fT1BQT05FTlQQiiASGAoTT1BfUkVTUE9ORF9P",
+          "UFBPTkVOVBCLIBISCg1PUF9TVEFSVF9HQU1FEIwgEh0KGE9QX1BMQVlFUl9J",
+          "TlRST19GSU5JU0hFRBCNIBIWChFPUF9TVEFSVF9TSE9PVElORxCOIBIZChRP",
+          "UF9TVEFSVF9HT0FMS0VFUElORxCPIBIZChRPUF9TWU5DX1NIT09USU5HX0NN",
+          "RBCQIBIeChlPUF9TWU5DX1NIT09USU5HX0NNRF9CQUNLEJEgEhkKFE9QX1NZ",
+          "TkNfR0tFRVBJTkdfQ01EEJIgEhcKEk9QX1NZTkNfTU9WSU5HX0NNRBCqIBIX",
+          "ChJPUF9TSE9PVElOR19SRVNVTFQQkyASFwoST1BfR0tFRVBJTkdfUkVTVUxU",
+          "EJQgEhYKEU9QX1JPVU5EX0ZJTklTSEVEEJUgEhsKFk9QX1JFQURZX0ZPUl9O",
+          "RVhUX1RVUk4QliASDwoKT1BfWU9VX1dJThCXIBIQCgtPUF9ZT1VfTE9TVBCY",
+          "IBIQCgtPUF9VU0VfSVRFTRCZIBIRCgxPUF9VU0VfU0tJTEwQmiASFgoRT1Bf",
+          "VVBEQVRFX1BBU1NJT04QmyASGAoTT1BfUkVRVUVTVF9PUFBPTkVOVBCcIBIV",
+          "ChBPUF9QVVNIX09QUE9ORU5UEJ0gEhEKDE9QX0NIQUxMRU5HRRCeIBIWChFP",
+          "UF9DSEFMTEVOR0VfRkFJTBCfIBIYChNPUF9DQU5DRUxfQ0hBTExFTkdFEKAg",
+          "EhoKFU9QX0NIQUxMRU5HRV9DQU5DRUxFRBChIBINCghPUF9MT0dJThCiIBIU",
+          "Cg9PUF9MT0FEX1BST0ZJTEUQoyASGwoWT1BfUkVRVUVTVF9QTEFZRVJfREFU",
+          "QRCkIBIYChNPUF9QVVNIX1BMQVlFUl9EQVRBEKUgEhMKDk9QX0xPQURfU0tJ",
+          "TExTEKYgEhMKDk9QX0xFQVJOX1NLSUxMEKcgEhMKDk9QX0xFQURFUkJPQVJE",
+          "EKggEhUKEE9QX1NFTEVDVEVEX0lURU0QgycSEQoMT1BfU0hPUF9JVEVNEIQn",
+          "EhEKDE9QX0dBSU5fSVRFTRCFJxIUCg9PUF9GUkFHX1RPX0NPSU4QhicSGAoT",
+          "T1BfR0FJTl9CQVNFX0ZBQ0FERRCHJxIbChZPUF9CQVNFX0ZBQ0FERV9SRVBM",
+          "QUNFEIgnEhYKEU9QX0VRVUlQX0FMTF9EQVRBEIknEhUKEE9QX0VRVUlQX1VQ",
+          "R1JBREUQiicSFQoQT1BfRVFVSVBfUkVQTEFDRRCLJxIbChZPUF9FUVVJUF9H",
+          "QUlOX0ZSQUdNRU5UEIwnEhkKFE9QX0VRVUlQX0NPU1RFRF9JVEVNEI0nEhkK",
+          "FE9QX0NPSU5DT1VOVF9DSEFOR0VEEI4nEhcKEk9QX0RJQU1PTkRfQ0hBTkdF",
+          "RBCQJxIUCg9PUF9MT0FEU1RBRElVTVMQkScSGAoTT1BfSEFORExFU1RBRElV",
+          "TU1TRxCSJxIUCg9PUF9GQU5TX0NIQU5HRUQQkycSEgoNT1BfRklHSFRTVEFU",
+          "RRCUJxIUCg9PUF9XQUlUTkVYVFRVUk4QlScSEQoMT1BfU0VOREVNT0pJEJYn",
+          "EhYKEU9QX0NIRVNUX0dFTkVSQVRFEOwuEhYKEU9QX0NIRVNUX1VOTE9DS0VE",
+          "EO0uEhgKE09QX0dBSU5fTEVBR1VFX0JBTEwQ7i4SGQoUT1BfUklHSFRfQVdB",
+          "WV9VTkxPQ0sQ7y4SFAoPT1BfQ0hFU1RfUkVDT1JEEPAuEhQKD09QX0NIRVNU",
+          "X1VOTE9DSxDxLhISCg1PUF9DSEVTVF9PUEVOEPIuEhIKDU9QX0NIRVNUX0dB",
+          "SU4Q8y4SGQoUT1BfQ0hFU1RfQU5EX0NPTkZJR1MQ9C4SEQoMT1BfUkVTRVRf",
+          "TVNHEPUuEg0KCE9QX0VNQUlMEPYuEg8KCk9QX1JFTE9HSU4Q9y4SGAoTT1Bf",
+          "VVBEQVRFVElSRURWQUxVRRD4LhIWChFPUF9BTExfRU1BSUxfREFUQRDZNhIS",
+          "Cg1PUF9SRUFEX0VNQUlMENo2EhQKD09QX0RFTEVURV9FTUFJTBDbNhIYChNP",
+          "UF9HRVRFRF9BVFRBQ0hNRU5UENw2EhwKF09QX0VNQUlMX01BWF9JRF9DSEFO",
+          "R0VEEN02EhEKDE9QX05FV19FTUFJTBDeNhIQCgtPUF9BVVRPS0lDSxDfNhIS",
+          "Cg1PUF9IRUFSVF9CRUFUEOA2EhcKEk9QX0hFQVJUX0JFQVRfQkFDSxDhNhIW",
+          "ChFPUF9HRU5FUkFURV9FTUFJTBDiNhIWChFPUF9TS0lMTF9EQVRBX01TRxDA",
+          "PhIVChBPUF9TS0lMTF9NU0dfRU5EEKdGEhwKF09QX1JFUVVFU1RfREVGQVVM",
+          "VF9OQU1FEKhGEhUKEE9QX09QUENBTkNFTEdBTUUQqUYSEwoOT1BfRGFpbHlf",
+          "U3RvcmUQkE4SEQoMT1BfQnV5X0VxdWlwEJFOEhYKEU9QX0FDVElWSVRZX1NU",
+          "T1JFEJJOEhgKE09QX1NIT1BfQVNfR0lGVF9CQUcQk04SEwoOT1BfQ0hFU1Rf",
+          "U1RPUkUQlE4SFgoRT1BfU0hPUF9DSFNfQ0hFU1QQlU4SEgoNT1BfSVRFTV9T",
+          "VE9SRRCWThIUCg9PUF9TSE9QX0lTX0lURU0Ql04SEgoNT1BfQ09JTl9TVE9S",
+          "RRCYThIVChBPUF9TSE9QX0NPU19DT0lOEJlOEhUKEE9QX0RJQU1PTkRfU1RP",
+          "UkUQmk4SGAoTT1BfU0hPUF9ESVNfRElBTU9ORBCbThISCg1PUF9JTklUX1NU",
+          "T1JFEJxOEhgKE09QX1NUT1JFX01TR19FTkRfX18Q91USFQoQT1BfTEVBR1VF",
+          "X0NPTkZJRxD4VRIUCg9PUF9MRUFHVUVfR1JPVVAQ+VUSHAoXT1BfTEVBR1VF",
+          "X1BMQUNFX0NIQU5HRUQQ+lUSFgoRT1BfTEVBR1VFX1NFVFRMRUQQ+1USGQoU",
+          "T1BfTEVBR1VFX01TR19FTkRfX18Q310SGQoUT1BfSVBfVE9fQ09VTlRSWV9N",
+          "U0cQ4F1CAkgDYgZwcm90bzM="));
+    // Builds the file descriptor from the decoded bytes. If the bytes cannot be parsed as a
+    // descriptor, the exception escapes the static constructor, and every later access to the
+    // class fails as well. The empty array means this descriptor is linked against no other
+    // descriptor files, so nothing else must be built first. The type info lists one generated
+    // enum type, OPCODE_GAME, and passes null for message types, so this file contributes an enum
+    // and no message classes. The enum type must stay in the position the descriptor expects.
+    // Adding or reordering types here without matching descriptor bytes would break the link
+    // between descriptor entries and CLR types.
+    descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+        new pbr::FileDescriptor[] { },
+        new pbr::GeneratedClrTypeInfo(new[] {typeof(global::OPCODE_GAME), }, null));
+  }
+  #endregion
+
+}
+#endregion Designer generated code

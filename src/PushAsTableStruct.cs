@@ -1,0 +1,11 @@
+using XLua;
+
+/// <summary>
+/// PackAsTable makes xLua pass this struct to Lua as a table with x and y fields.
+/// </summary>
+[GCOptimize(OptimizeFlag.PackAsTable)]
+public struct PushAsTableStruct
+{
+    public int x;
+    public int y;
+}
