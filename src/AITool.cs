@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// AI 工具
 /// </summary>
-public class AITool
+public static class AITool
 {
     // 方程求根的结果
     public class EquationRoot
@@ -28,7 +28,7 @@ public class AITool
     /// <summary>
     /// Maps any angle into [-180, 180]; e.g. 450 becomes 90 and -200 becomes 160.
     /// </summary>
-    public static float RoundAngle(float angle)
+    public static float RoundAngle(this float angle)
     {
         // C# % keeps the dividend's sign, so the result here lies in (-360, 360) and both checks
         // below are needed.

@@ -108,5 +108,14 @@ public enum AnimationId
     /// None is the highest value, not zero. Giving a new entry 98 would alias None, so new clips
     /// take numbers above it.
     /// </summary>
-    None = 98
+    None = 98,
+    /// <summary>
+    /// Other names for the landings: NB plain, RLB with a roll (gk_landing_below45_NB and
+    /// gk_landing_over135_NB).
+    /// </summary>
+    GkLanding45NB = GkLanding_45,
+    GkLanding45RLB = GkLanding45Roll,
+    GkLanding90NB = GkLanding90,
+    GkLanding135NB = GkLanding135,
+    GkLanding135RLB = GkLanding135Roll
 }

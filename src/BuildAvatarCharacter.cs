@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Code.GameConfigurations;
 using UnityEngine;
 using XLua;
 

@@ -1,4 +1,3 @@
-using HUD;
 using SelveNo;
 using System.Collections.Generic;
 using System.Linq;

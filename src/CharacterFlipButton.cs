@@ -1,4 +1,3 @@
-using Torvavia;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Code.Limbo.Network.Module.Item;
 using SelveNo;
 using DG.Tweening;
 using DG.Tweening.Core.Enums;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Code.Limbo.Network.Module.Item;
 
 /// <summary>
 /// Overlay holding the three chest pop-ups; clicking it closes all of them.

@@ -5,5 +5,6 @@ public enum E_GAME_MODE
     /// </summary>
     NONE,
     EGM_SHOOTING,
-    EGM_GOALKEEPING
+    EGM_GOALKEEPING,
+    EGM_DEFAULT = NONE
 }

@@ -2,6 +2,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
+using SelveNo;
 
 /// <summary>
 /// Lazily created singleton holding ids of newly gained items, stored on the device as one line of
@@ -54,7 +55,7 @@ public class EquipRedTip
         // dots.
         ids.Remove(id);
         SaveNewEquipData();
-        var msg = new SelveNo.ClientInnerMsg(SelveNo.OPCODE_GAME.MsgRedTipUpdate);
+        var msg = new SelveNo.ClientInnerMsg(OPCODE_GAME.MsgRedTipUpdate);
         Singleton<MessageDispatcher>.Instance.DispatchMessage(msg);
     }
     /// <summary>
@@ -79,7 +80,7 @@ public class EquipRedTip
         }
         ids.Add(equipId);
         SaveNewEquipData();
-        var msg = new SelveNo.ClientInnerMsg(SelveNo.OPCODE_GAME.MsgRedTipUpdate);
+        var msg = new SelveNo.ClientInnerMsg(OPCODE_GAME.MsgRedTipUpdate);
         Singleton<MessageDispatcher>.Instance.DispatchMessage(msg);
     }
     void SaveNewEquipData()

@@ -66,8 +66,13 @@ public class EquipUpAttr
         ACCURACY,
         BALL_HOLDING,
         INITIAL_PASSION,
-        SPEED_CHART
+        SPEED_CHART,
+        // Other names for the count of labelled attributes.
+        Total = ATTR_COUNT,
+        Default_9 = ATTR_COUNT
     }
+
+    public const int ATTRS_TOTAL = (int)AttrName.ATTR_COUNT;
 
     private static bool inited = false;
 

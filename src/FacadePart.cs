@@ -18,4 +18,8 @@ public enum FacadePart
 	/// COUNT (14) is the number of parts, so new parts go before it.
 	/// </summary>
 	COUNT = 0xE,
+	/// <summary>
+	/// The shirt tab, the first of the part bar: the jersey.
+	/// </summary>
+	PRT_SHIRT = JERSEY,
 }

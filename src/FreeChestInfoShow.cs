@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Code.Limbo.Network.Module.Item;
 
 /// <summary>
 /// Pop-up for the free chest, shown when no chest is ready yet or when progress is full.

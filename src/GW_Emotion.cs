@@ -135,10 +135,10 @@ public class GW_Emotion : GlobalWidgetBase {
 
                 // 显示头像信息
                 var sculptures = this.GetComponetsInView<VC_HeadSculpture>();
-                // Only sculptures other than MySelf trigger the bubble; with none in view, the
+                // Only sculptures other than my own trigger the bubble; with none in view, the
                 // reaction is not shown.
                 foreach(var s in sculptures) {
-                    if(s.headSculptureType == HeadSculpturePostDiscrip.HeadSculptureType.MySelf) {
+                    if(s.headSculptureType == VC_HeadSculpture.HeadSculptureTye.MySculpture) {
                         continue;
                     }
                     // Messages with this opcode must be EmojiMsg.

@@ -479,7 +479,7 @@ public class Game : Singleton<Game>, IGameMessageReceiver, IFixedUpdate, IRender
 	/// </summary>
 	public void OnRenderUpdate()
 	{
-        if (RALVITIA.Application.Instance.ApplicationState == ApplicationState.AS_NONE)
+        if (RALVITIA.Application.Instance.ApplicationState == RALVITIA.ApplicationState.AS_NONE)
         {
             return;
         }

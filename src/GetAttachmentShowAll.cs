@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using SelveNo;
-using UnityEngine.UI.Extensions;
 using UnityEngine.EventSystems;
 
 /// <summary>

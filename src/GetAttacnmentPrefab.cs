@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SelveNo;
-using UnityEngine.UI.Extensions;
 
 /// <summary>
 /// One reward icon: a chest, equipment, coin or diamond with its name and an X count.

@@ -11,7 +11,6 @@ using Google.Protobuf;
 
 using Google.Protobuf.Collections;
 
-using ProtoUtils;
 
 
 
@@ -287,7 +286,7 @@ public class Goal : Entity
         return dummy.GetPosition();
     }
 
-    public void SetTransparent(float transparent)
+    public void SetTransparent(float transparent = 1f)
     {
         var temp = Net.GetComponentsInChildren<Renderer>(true).ToList();
 

@@ -7,5 +7,10 @@ public enum LogLevel
     Fatal,
     Warn,
     Info,
-    Debug
+    Debug,
+    // Other names, as SimpleLog and VC_RoundPreview use them.
+    None = Off,
+    LogLevelNone = Off,
+    Error = Fatal,
+    Warning = Warn
 }

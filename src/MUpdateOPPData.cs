@@ -12,9 +12,9 @@ public class MUpdateOPPData : MechanismBase
     protected override void ChangeConfig(string expression)
     {
         if (belongedSkill.SkillUser == SkillUser.MyPlayer)
-            GameConfigurations.Instance.ChangeOppConfig(expression, nameof(GameConfigurations.Instance.GetGameConfigurations));
+            GameConfigurations.Instance.ChangeOppConfig(expression, nameof(GameConfigurations.GetGameConfigurations));
         else
-            GameConfigurations.Instance.ChangeMyConfig(expression, nameof(GameConfigurations.Instance.GetGameConfigurations));
+            GameConfigurations.Instance.ChangeMyConfig(expression, nameof(GameConfigurations.GetGameConfigurations));
     }
 
     /// <summary>

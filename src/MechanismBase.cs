@@ -44,9 +44,9 @@ public class MechanismBase : IFixedUpdate, IGameMessageReceiver
     protected virtual void ChangeConfig(string expression)
     {
         if (belongedSkill.SkillUser == SkillUser.MyPlayer)
-            GameConfigurations.Instance.ChangeMyConfig(expression, nameof(GameConfigurations.Instance.GetGameConfigurations));
+            GameConfigurations.Instance.ChangeMyConfig(expression, nameof(GameConfigurations.GetGameConfigurations));
         else
-            GameConfigurations.Instance.ChangeOppConfig(expression, nameof(GameConfigurations.Instance.GetGameConfigurations));
+            GameConfigurations.Instance.ChangeOppConfig(expression, nameof(GameConfigurations.GetGameConfigurations));
     }
 
     /// <summary>

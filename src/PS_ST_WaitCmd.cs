@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using SelveNo;
-using PlayerCtrl;
 
 public class PS_ST_WaitCmd : PlayerState
 {

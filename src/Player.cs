@@ -830,13 +830,13 @@ public class Player : BasePlayer
                 // Any gender other than "female" builds the model with the flag set to true.
                 if (DataCenter.Instance.OppPlayerMsg.BasicData.Gender == "female")
                 {
-                    var temp2 = EntityGenerator.Instance.OppPlayer(temp, base2, DataCenter.Instance.IsHome ? HomeType.HtHome : HomeType.HtAway, false, isRobot);
+                    var temp2 = EntityGenerator.Instance.OppPlayer(temp, base2, DataCenter.Instance.IsHome ? HomeType.Home : HomeType.Visit, false, isRobot);
                     temp2.name = "oppPlayerModel";
                     ChangeModel(temp2);
                 }
                 else
                 {
-                    var temp2 = EntityGenerator.Instance.OppPlayer(temp, base2, DataCenter.Instance.IsHome ? HomeType.HtHome : HomeType.HtAway, true, isRobot);
+                    var temp2 = EntityGenerator.Instance.OppPlayer(temp, base2, DataCenter.Instance.IsHome ? HomeType.Home : HomeType.Visit, true, isRobot);
                     temp2.name = "oppPlayerModel";
                     ChangeModel(temp2);
                 }

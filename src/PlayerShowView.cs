@@ -130,9 +130,9 @@ public class PlayerShowView : ViewComponetBase
         RectTransform attrParent = transform.FindChildRecursive("VC_PlayerAttributes") as RectTransform;
         float attrHeight = attrParent.rect.height;
         var localAttr = EquipManager.Instance.finalAttr;
-        // Makes one label for each attribute except Default_9. Because that index is skipped,
-        // attrList ends up one entry shorter than the 0..8 loops in SetFinalAttr and OnEquipChange
-        // that index into it.
+        // Makes one label for each of the nine labelled attributes; Default_9 is their count
+        // (ATTR_COUNT), so no index is skipped and attrList matches the 0..8 loops in SetFinalAttr
+        // and OnEquipChange.
         for (int i = 0; i < 9; i++)
         {
             if (i == (int)EquipUpAttr.AttrName.Default_9)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Com.R2.HotFixed.Ability.Mechanism;
 using System.Data;
 using SelveNo;
 using Google.Protobuf;

@@ -1,6 +1,5 @@
 using SelveNo;
 using System;
-using TableConfig;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using SelveNo;
-using UIHelper;
 using UnityEngine;
 
 /// <summary>

@@ -2,8 +2,6 @@ using SelveNo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TableConfig;
-using UIHelper;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using System;
-using Facebook.Unity;
 using SelveNo;
 
 /// <summary>
@@ -57,7 +56,7 @@ public class TheDailyStore : MonoBehaviour,IStoreView
     {
         DateTime now = DateTime.UtcNow;
 
-        long serverNow = now.TotalSeconds();
+        long serverNow = (long)(now - new DateTime(1970, 1, 1)).TotalSeconds;
 
         // Seconds left until the daily refresh point, taking RefreshTimeNumber as seconds after
         // UTC midnight; e.g. refresh 3600 at 00:30 UTC (1800 s) leaves 1800. Once the point has
@@ -78,7 +77,7 @@ public class TheDailyStore : MonoBehaviour,IStoreView
 
         DateTime now = DateTime.UtcNow;
 
-        long serverNow = now.TotalSeconds();
+        long serverNow = (long)(now - new DateTime(1970, 1, 1)).TotalSeconds;
     }
 
     void ShowTime(long time)

@@ -1,10 +1,5 @@
-using Common;
 using DG.Tweening;
-using ObviLia;
-using ObviLia.Asset;
 using SelveNo;
-using Simulation;
-using TNetSdk;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -189,14 +189,14 @@ public class VC_ChestPos : VC_BaseChest
 				}
 				else
 				{
-					remainTime = ChestManager.Instance.GetRemainTime(pos);
+					remainTime = (long)ChestManager.Instance.GetRemainTime(pos);
 					remainTimeText.text = DateTimeHelper.getTimeStr2(remainTime);
 					ShowRemainTime();
 				}
 
 			}
 			// The timer text is refreshed every tick whether or not a fade is running.
-			remainTime = ChestManager.Instance.GetRemainTime(pos);
+			remainTime = (long)ChestManager.Instance.GetRemainTime(pos);
 			remainTimeText.text = DateTimeHelper.getTimeStr2(remainTime);
 			chestInfoShow.onSecondTick(remainTime);
 			return;
@@ -352,7 +352,7 @@ public class VC_ChestPos : VC_BaseChest
 		timeBgImage.enabled = true;
 
 		//time show icon
-		remainTime = ChestManager.Instance.GetRemainTime(pos);
+		remainTime = (long)ChestManager.Instance.GetRemainTime(pos);
 		remainTimeText.text = DateTimeHelper.getTimeStr2(remainTime);
 		timerImage.gameObject.SetActive(true);
 		remainTimeText.gameObject.SetActive(true);

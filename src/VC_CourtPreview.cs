@@ -1,5 +1,4 @@
 using SelveNo;
-using Simulation;
 using UnityEngine;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Ralvitia = SelveNo;
 using System.Collections.Generic;
-using ObviLia;
 /// <summary>
 /// Mailbox view: one VC_EmailInfo row per mail, plus collect-all and delete-all.
 /// </summary>

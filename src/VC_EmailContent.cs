@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using SGF;
-using SGF.Graphical;
 using SelveNo;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using SGF;
-using SGF.Graphical;
 using SelveNo;
 using UnityEngine.UI;
 using UnityEngine.Events;

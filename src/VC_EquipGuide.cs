@@ -4,7 +4,6 @@ using UnityEngine.EventSystems;
 using SGF;
 using DG.Tweening;
 using SelveNo;
-using ObscuredTypes;
 using Google.Protobuf;
 
 /// <summary>

@@ -25,7 +25,7 @@ public class VC_FightChest : MonoBehaviour
         myChestPos = transform.FindNextLayerChild("MyChestPos");
         oppChestPos = transform.FindNextLayerChild("OppChestPos");
         myNoChestText = transform.FindChildRecursive("NoChestText",false).GetComponent<Text>();
-        myNoChestText.text = Singleton<TextManager>.Instance["TXT_00170"] as string;
+        myNoChestText.text = Singleton<TextManager>.Instance["TXT_00170"];
         // Starts hidden so the chest only appears once Show is called.
         gameObject.SetActive(false);
         myNoChestText.transform.parent.gameObject.SetActive(false);

@@ -73,11 +73,11 @@ public class VC_GlobalRanking : ViewComponetBase
         clubText = transform.FindChildRecursive("ClubText", false).GetComponent<Text>();
         fansText = transform.FindChildRecursive("FansText", false).GetComponent<Text>();
         countryText = transform.FindChildRecursive("CountryText", false).GetComponent<Text>();
-        countryText.text = Singleton<TextManager>.Instance["TXT_00318"] as string;
-        rankText.text = Singleton<TextManager>.Instance["TXT_00303"] as string;
-        playerText.text = Singleton<TextManager>.Instance["TXT_00317"] as string;
-        clubText.text = Singleton<TextManager>.Instance["TXT_00319"] as string;
-        fansText.text = Singleton<TextManager>.Instance["TXT_00320"] as string;
+        countryText.text = Singleton<TextManager>.Instance["TXT_00318"];
+        rankText.text = Singleton<TextManager>.Instance["TXT_00303"];
+        playerText.text = Singleton<TextManager>.Instance["TXT_00317"];
+        clubText.text = Singleton<TextManager>.Instance["TXT_00319"];
+        fansText.text = Singleton<TextManager>.Instance["TXT_00320"];
 
         viewPort = transform.FindChildRecursive("Viewport", false).GetComponent<RectTransform>();
         uiCamara = CameraManager.Instance.GetCamera(CameraManager.CameraType.UICamera);

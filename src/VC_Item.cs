@@ -1,4 +1,3 @@
-using CaldeRex.X5;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -4,7 +4,6 @@ using System.Linq;
 using Google.Protobuf;
 using SelveNo;
 using RALVITIA;
-using RALVITIA.Timeline;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -252,7 +251,7 @@ public class VC_Keeping : VC_Fight
 
         // This runs once when the ball result changes while the ball is not idle. If the keeper
         // never dived, an empty keeping command is sent so the round can still finish.
-        if (yu.BallState != State.Idle && yu.BallResult != lastResult)
+        if (yu.BallState != BallState.Ready && yu.BallResult != lastResult)
         {
             if (keeper.haveOperateChance)
             {

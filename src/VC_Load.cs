@@ -101,7 +101,7 @@ public class VC_Load : ViewComponetBase
 			var ball = dummyBall.GetComponent<Ball>();
 			EntityManager.Instance.RegisterEntity(ball);
 			// The ball is registered before its model is changed and its position is reset.
-			ball.ChangeModel(EntityGenerator.Instance.Ball());
+			ball.ChangeModel(EntityGenerator.Instance.Ball(0));
 			ball.DummyType = Dummys.DummyType.DummyBall3;
 			ball.ResetPosAndState();
 		}
@@ -149,7 +149,7 @@ public class VC_Load : ViewComponetBase
 			{
 				CameraManager.Instance.AddCamera(cameraTrans);
 			}
-			oppPlayer.ChangeModel(EntityGenerator.Instance.OppPlayer());
+			oppPlayer.ChangeModel(EntityGenerator.Instance.OppPlayer(null, null, HomeType.Visit, true));
 		}
 
 		Singleton<LoadProgress>.Instance.MoveForward();

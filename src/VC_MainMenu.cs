@@ -256,7 +256,7 @@ public class VC_MainMenu : ViewComponetBase
         if (Application.isEditor)
         {
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
-            msg.ChangeType = ChangeType.Increase;
+            msg.ChangeType = SelveNo.ChangeType.Increase;
             msg.ChangeValue = 10000;
             Game.Instance.SendExternalMsg(msg);
             //打开ad over panel
@@ -325,7 +325,7 @@ public class VC_MainMenu : ViewComponetBase
         {
             Debug.Log("广告完毕,加金币");
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
-            msg.ChangeType = ChangeType.Increase;
+            msg.ChangeType = SelveNo.ChangeType.Increase;
             msg.ChangeValue = 500;
             Game.Instance.SendExternalMsg(msg);
 
@@ -498,14 +498,14 @@ public class VC_MainMenu : ViewComponetBase
         if (Input.GetKey(KeyCode.A) && Input.GetKeyDown(KeyCode.UpArrow))
         {
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
-            msg.ChangeType = ChangeType.Increase;
+            msg.ChangeType = SelveNo.ChangeType.Increase;
             msg.ChangeValue = 10000;
             Game.Instance.SendExternalMsg(msg);
         }
         if (Input.GetKey(KeyCode.A) && Input.GetKeyDown(KeyCode.DownArrow))
         {
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
-            msg.ChangeType = ChangeType.Decrease;
+            msg.ChangeType = SelveNo.ChangeType.Decrease;
             msg.ChangeValue = 1000;
             Game.Instance.SendExternalMsg(msg);
         }

@@ -42,7 +42,7 @@ public class VC_MainMenuGuide : ViewComponetGuideBase {
     /// Each move ends here: 1 s move, hint effect, 0.5 s pause, then the next move, until OnLeave.
     /// </summary>
     void PlayEffect() {
-        Effects.Instance.AttachParticle(EffectID.UIClickHint, contactPoint.gameObject, duration: 1.5F);
+        Effects.Instance.AttachParticle(EffectID.UIClickHint, contactPoint.gameObject);
         StartCoroutine(Ani());
     }
     System.Collections.IEnumerator Ani() {

@@ -6,7 +6,6 @@ using UnityEngine;
  using UnityEngine.UI;
 using DG.Tweening;
 using SelveNo;
-using ProtoCode.Login;
 
 using System.Collections.Generic;
 using System.Linq;

@@ -487,7 +487,7 @@ public class VC_Shooting3 : VC_Fight
                 var target = highPolyCamera.transform.Find("ball_highpoly");
                 Vector3 direction = target.position - raycastHit.point;
 
-                currentHintPar = Effects.Instance.Play(parType, raycastHit.point, playSpeed: 0.15f, rotation: Quaternion.LookRotation(direction));
+                currentHintPar = Effects.Instance.Play(parType, raycastHit.point, scale: 0.15f, rotation: Quaternion.LookRotation(direction));
                 currentHintPar.Simulate(0.1f);
                 return new KeyValuePair<Vector3, RaycastHit?>(hintRay.origin, raycastHit);
             }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SelveNo;
-using UnityEngine.UI.Extensions;
 
 /// <summary>
 /// Caches the image and title of an attachment bubble when it wakes.

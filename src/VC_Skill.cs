@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using Google.Protobuf;
 using SelveNo;
-using ApplicationContext;
 using DG.Tweening;
 using System;
 
@@ -71,13 +70,13 @@ public class VC_Skill : ViewComponetBase
             {
                 // If an ability id appears twice, the later entry's level wins, so the Add never
                 // throws on a duplicate.
-                if (skillsInfo.ContainsKey(info.Id))
+                if (skillsInfo.ContainsKey((int)info.Id))
                 {
-                    skillsInfo[info.Id] = info.Lv;
+                    skillsInfo[(int)info.Id] = (int)info.Lv;
                 }
                 else
                 {
-                    skillsInfo.Add(info.Id, info.Lv);
+                    skillsInfo.Add((int)info.Id, (int)info.Lv);
                 }
             }
         }

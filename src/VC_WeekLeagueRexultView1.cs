@@ -60,7 +60,7 @@ public class VC_WeekLeagueRexultView1 : ViewComponetBase
         leagueImage.SetNativeSize();
         rankValue.text = Singleton<DataCenter>.Instance.lastRank.ToString();
         int levelId = Singleton<DataCenter>.Instance.lastLeagueLv;
-        uint rankId = Singleton<DataCenter>.Instance.lastRank;
+        int rankId = Singleton<DataCenter>.Instance.lastRank;
         // A chest id of 0 means no reward for this league and rank, so the chest image is hidden
         // instead of loaded.
         uint chestId = Singleton<DataCenter>.Instance.GetRewardId(levelId, rankId);

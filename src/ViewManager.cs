@@ -15,17 +15,6 @@ public interface IDelegateHandle
 {
     void RecieveMessage(IBaseMessage imsg);
 }
-/// <summary>
-/// The tick length is passed as an unsigned integer, so it can never be negative.
-/// </summary>
-public interface IFixedUpdate
-{
-    void OnFixedUpdate(UInt32 DeltaTime);
-}
-public interface IRenderUpdate
-{
-    void OnRenderUpdate();
-}
 public interface IState
 {
     void Enter();
@@ -35,20 +24,6 @@ public interface IState
 }
 
 
-public enum ViewID
-{
-    None,
-    Login,//注册，选择昵称
-    MainView,//主菜单
-    GameView, //游戏场景
-    ShopView,//商城
-    RoundPreviewView,//回合预览
-    PlayerShowView,//比赛预览
-    RoundResultView,//回合结算
-    GameView2,
-    MatchResultView,//比赛结算
-    MuitMatchResultView,
-}
 
 
 
@@ -638,7 +613,7 @@ public class ViewManager : Singleton<ViewManager>, IFixedUpdate, IRenderUpdate
         {
             // Before quitting, schedules a local notification to fire when the chest timer runs
             // out. For example, 90 seconds remaining gives a 00:01:30 TimeSpan.
-            float landTime = Singleton<ChestManager>.Instance.GetRemainTime();
+            float landTime = ChestManager.Instance.GetRemainTime();
             if (landTime > 0)
             {
                 TimeSpan time = TimeSpan.FromSeconds((double)landTime);

@@ -401,8 +401,8 @@ public class VirtualClient : IGameMessageReceiver
                         if (usableSkill != null)
                         {
                             var skillMsg = new SelveNo.UseSkillMsg();
-                            skillMsg.SkillId = (uint)usableSkill.SkillID;
-                            skillMsg.SkillLevel = (uint)skillInfo[(int)usableSkill.SkillID];
+                            skillMsg.SkillId = (int)usableSkill.SkillID;
+                            skillMsg.SkillLevel = (int)skillInfo[(int)usableSkill.SkillID];
                             skillMsg.DeltaTimeBaseRound = UnityEngine.Random.Range(100, 200);
                             m_Server.ReceiveOppMsg(skillMsg);
                             // OnUpdate reads this value; skill 3 forces spin on the generated
@@ -585,8 +585,8 @@ public class VirtualClient : IGameMessageReceiver
                             if (usableSkill != null)
                             {
                                 var skillMsg = new SelveNo.UseSkillMsg();
-                                skillMsg.SkillId = (uint)usableSkill.SkillID;
-                                skillMsg.SkillLevel = (uint)skillInfo[(int)usableSkill.SkillID];
+                                skillMsg.SkillId = (int)usableSkill.SkillID;
+                                skillMsg.SkillLevel = (int)skillInfo[(int)usableSkill.SkillID];
                                 skillMsg.DeltaTimeBaseRound = UnityEngine.Random.Range(1000, 2000);
                                 m_Server.ReceiveOppMsg(skillMsg);
                             }
@@ -697,7 +697,7 @@ public class VirtualClient : IGameMessageReceiver
                     {
                         gamelv = 1;
                     }
-                    if (keeper.TutorialType != TutorialType.NotTutorial)
+                    if (keeper.TutorialType != E_TUTORIAL_TYPE.TT_NONE)
                     {
                         gamelv = GameConfigurations.Instance.GetOppConfig<int>("TutorialGKeepingLevel");
                     }

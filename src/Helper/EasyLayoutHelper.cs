@@ -9,7 +9,7 @@ namespace Helper
         /// Reparents t without keeping its world position, then restacks all active children top to
         /// bottom and sets the parent's height to the sum of their sizeDelta.y.
         /// </summary>
-        public static void SetParent(this Transform t, Transform parent, int layout)
+        public static void SetParent(this Transform t, Transform parent, int layout = 0)
         {
             t.SetParent(parent, false);
             float height = 0f;

@@ -39,7 +39,11 @@ namespace RALVITIA
     public enum ApplicationState
     {
         Pause,
-        Running
+        Running,
+        // Stop is the other name for Pause: Application.Update skips the game while paused.
+        Stop = Pause,
+        // Never set: Game.OnRenderUpdate skips the frame when it is.
+        AS_NONE,
     }
 }
 
@@ -53,13 +57,6 @@ public enum Rarity
     COMMON = 10,
     RARE = 8,
     EPIC = 7,
-}
-
-public enum RecordEventType
-{
-    GameTutorialOver,
-    RegisterOver,
-    EquipmentTutorialOver,
 }
 
 public enum SpectatorType
@@ -129,20 +126,16 @@ public enum StoreItem
     GOLD,
 }
 
-public enum TextType
-{
-    None,
-    Tutorial
-}
-
 public enum TipType
 {
     GoBuyGem,
-    Refresh
+    Refresh,
+    Consumables
 }
 
 public enum SkillUser
 {
     MyPlayer,
-    OppPlayer
+    OppPlayer,
+    My = MyPlayer
 }

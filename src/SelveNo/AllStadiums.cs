@@ -33,7 +33,7 @@ namespace SelveNo {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       // Index 73 into the GameReflection message types; it must match the declaration order there.
-      get { return global::GameReflection.Descriptor.MessageTypes[73]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[73]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -7,7 +7,7 @@ namespace SelveNo {
   /// <summary>
   /// 开始游戏通知
   /// </summary>
-  [global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpStartGame)]
+  [global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpStartGame)]
   public sealed class StartGameMsg : pb::IMessage<StartGameMsg> {
     /// <summary>
     /// One parser instance is shared by every caller. It builds an empty StartGameMsg and fills it
@@ -122,10 +122,10 @@ namespace SelveNo {
     /// <summary>Field number for the "HomeType" field.</summary>
     public const int HomeTypeFieldNumber = 6;
     /// <summary>
-    /// The field starts at BYTE_HOME_TYPE_ROBOT and WriteTo skips that value, so a message with no
-    /// HomeType on the wire reads back as a robot opponent.
+    /// The field starts at Visit (0, the proto3 default) and WriteTo skips that value, so a message
+    /// with no HomeType on the wire reads back as Visit.
     /// </summary>
-    private global::SelveNo.HomeType homeType_ = global::SelveNo.HomeType.BYTE_HOME_TYPE_ROBOT;
+    private global::SelveNo.HomeType homeType_ = global::SelveNo.HomeType.Visit;
     /// <summary>
     ///对家类型
     /// </summary>
@@ -171,7 +171,7 @@ namespace SelveNo {
       if (Addfans != false) hash ^= Addfans.GetHashCode();
       if (MatchType.Length != 0) hash ^= MatchType.GetHashCode();
       hash ^= userItem_.GetHashCode();
-      if (HomeType != global::SelveNo.HomeType.BYTE_HOME_TYPE_ROBOT) hash ^= HomeType.GetHashCode();
+      if (HomeType != global::SelveNo.HomeType.Visit) hash ^= HomeType.GetHashCode();
       return hash;
     }
 
@@ -203,7 +203,7 @@ namespace SelveNo {
       }
       // An empty list writes nothing, not even its tag.
       userItem_.WriteTo(output, _repeated_userItem_codec);
-      if (HomeType != global::SelveNo.HomeType.BYTE_HOME_TYPE_ROBOT) {
+      if (HomeType != global::SelveNo.HomeType.Visit) {
         output.WriteRawTag(48);
         output.WriteEnum((int) HomeType);
       }
@@ -226,7 +226,7 @@ namespace SelveNo {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(MatchType);
       }
       size += userItem_.CalculateSize(_repeated_userItem_codec);
-      if (HomeType != global::SelveNo.HomeType.BYTE_HOME_TYPE_ROBOT) {
+      if (HomeType != global::SelveNo.HomeType.Visit) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) HomeType);
       }
       return size;
@@ -254,7 +254,7 @@ namespace SelveNo {
       }
       // Items are appended, not replaced, so merging the same message twice doubles every item.
       userItem_.Add(other.userItem_);
-      if (other.HomeType != global::SelveNo.HomeType.BYTE_HOME_TYPE_ROBOT) {
+      if (other.HomeType != global::SelveNo.HomeType.Visit) {
         HomeType = other.HomeType;
       }
     }
@@ -309,7 +309,7 @@ namespace SelveNo {
   /// <summary>
   /// 玩家入场动画结束
   /// </summary>
-  [global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpPlayerIntroFinished)]
+  [global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpPlayerIntroFinished)]
   public sealed class PlayerIntroFinishedMsg : pb::IMessage<PlayerIntroFinishedMsg> {
     private static readonly pb::MessageParser<PlayerIntroFinishedMsg> _parser = new pb::MessageParser<PlayerIntroFinishedMsg>(() => new PlayerIntroFinishedMsg());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -433,7 +433,7 @@ namespace SelveNo {
   /// <summary>
   /// 开始射门通知
   /// </summary>
-  [global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpStartShooting)]
+  [global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpStartShooting)]
   public sealed class StartShootingMsg : pb::IMessage<StartShootingMsg> {
     private static readonly pb::MessageParser<StartShootingMsg> _parser = new pb::MessageParser<StartShootingMsg>(() => new StartShootingMsg());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -699,7 +699,7 @@ namespace SelveNo {
   /// <summary>
   /// 开始守门通知
   /// </summary>
-  [global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpStartGoalkeeping)]
+  [global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpStartGoalkeeping)]
   public sealed class StartKeepingMsg : pb::IMessage<StartKeepingMsg> {
     /// <summary>
     /// StartKeepingMsg has the same field numbers and types as StartShootingMsg, so the bytes of

@@ -13,7 +13,7 @@ namespace SelveNo {
 /// sub-message, 6 to 13 are int32 and 14 to 16 are float. The attribute binds the class to the
 /// OpEquipAllData opcode.
 /// </summary>
-[global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpEquipAllData)]
+[global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpEquipAllData)]
 public sealed class AllEquipDataMsg : pb::IMessage<AllEquipDataMsg> {
   private static readonly pb::MessageParser<AllEquipDataMsg> _parser = new pb::MessageParser<AllEquipDataMsg>(() => new AllEquipDataMsg());
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -580,7 +580,7 @@ public sealed class AllEquipDataMsg : pb::IMessage<AllEquipDataMsg> {
 /// Reports the result of a gear upgrade. All five fields are scalars, and a zero or false value is
 /// never sent. The attribute binds the class to the OpEquipUpgrade opcode.
 /// </summary>
-[global::echoserver.Attributes.MessageId(global::SelveNo.OPCODE_GAME.OpEquipUpgrade)]
+[global::echoserver.Attributes.MessageId(global::OPCODE_GAME.OpEquipUpgrade)]
 public sealed class UpgradeEquipMsg : pb::IMessage<UpgradeEquipMsg> {
   private static readonly pb::MessageParser<UpgradeEquipMsg> _parser = new pb::MessageParser<UpgradeEquipMsg>(() => new UpgradeEquipMsg());
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

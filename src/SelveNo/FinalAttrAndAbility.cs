@@ -51,7 +51,7 @@ namespace SelveNo {
       // Index 70 points into the message types of the GameReflection file descriptor. It must stay
       // in step with the order of messages in that file, or reflection and JSON output would
       // describe the wrong type.
-      get { return global::GameReflection.Descriptor.MessageTypes[70]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[70]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -598,7 +598,7 @@ namespace SelveNo {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       // Index 71, directly after FinalAttrAndAbility; the same ordering rule applies.
-      get { return global::GameReflection.Descriptor.MessageTypes[71]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[71]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -224,7 +224,7 @@ namespace SelveNo {
   /// T: MT_Game    ID: OP_ROUND_FINISHED 完成一轮，发给服务器
   /// B：发一轮的结果数据
   /// </summary>
-  [echoserver.Attributes.MessageId(SelveNo.OPCODE_GAME.OpRoundFinished)]
+  [echoserver.Attributes.MessageId(OPCODE_GAME.OpRoundFinished)]
   public sealed class RoundFinishedMsg : pb::IMessage<RoundFinishedMsg> {
     private static readonly pb::MessageParser<RoundFinishedMsg> _parser = new pb::MessageParser<RoundFinishedMsg>(() => new RoundFinishedMsg());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -370,7 +370,7 @@ namespace SelveNo {
   /// <summary>
   /// T: MT_Game    ID: OP_READY_FOR_NEXT_TURN   准备好开始下一轮比赛
   /// </summary>
-  [echoserver.Attributes.MessageId(SelveNo.OPCODE_GAME.OpReadyForNextTurn)]
+  [echoserver.Attributes.MessageId(OPCODE_GAME.OpReadyForNextTurn)]
   public sealed class ReadyForNextTurnMsg : pb::IMessage<ReadyForNextTurnMsg> {
     private static readonly pb::MessageParser<ReadyForNextTurnMsg> _parser = new pb::MessageParser<ReadyForNextTurnMsg>(() => new ReadyForNextTurnMsg());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -501,7 +501,7 @@ namespace SelveNo {
   /// T: MT_Game    ID: OP_YOU_WIN         WINNER
   /// B: OP_YOU_WIN 游戏到达终局了，某个玩家获得了胜利
   /// </summary>
-  [echoserver.Attributes.MessageId(SelveNo.OPCODE_GAME.OpYouWin)]
+  [echoserver.Attributes.MessageId(OPCODE_GAME.OpYouWin)]
   public sealed class YouWinMsg : pb::IMessage<YouWinMsg> {
     private static readonly pb::MessageParser<YouWinMsg> _parser = new pb::MessageParser<YouWinMsg>(() => new YouWinMsg());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -755,7 +755,7 @@ namespace SelveNo {
   /// T: MT_Game    ID: OP_YOU_LOSE         LOSER
   /// B: OP_YOU_LOSE 游戏到达终局了，某个玩家获得了失败
   /// </summary>
-  [echoserver.Attributes.MessageId(SelveNo.OPCODE_GAME.OpYouLost)]
+  [echoserver.Attributes.MessageId(OPCODE_GAME.OpYouLost)]
   public sealed class YouLoseMsg : pb::IMessage<YouLoseMsg> {
     /// <summary>
     /// YouLoseMsg has the same five field numbers and wire types as YouWinMsg, so the bytes of one

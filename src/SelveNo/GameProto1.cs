@@ -30,7 +30,7 @@ namespace SelveNo {
     public static pbr::MessageDescriptor Descriptor {
       // The index must match this message's position in the descriptor's message list; reordering
       // messages in the schema changes it.
-      get { return global::GameReflection.Descriptor.MessageTypes[114]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[114]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -339,7 +339,7 @@ namespace SelveNo {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::GameReflection.Descriptor.MessageTypes[115]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[115]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -431,7 +431,7 @@ namespace SelveNo {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::GameReflection.Descriptor.MessageTypes[116]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[116]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -3,6 +3,7 @@ namespace SelveNo {
   /// Carries a player's tiredness for one user id. Both fields use proto3 defaults, so a zero user
   /// id or zero tiredness is never put on the wire and reads back as zero.
   /// </summary>
+  [echoserver.Attributes.MessageId(OPCODE_GAME.OpUpdatetiredvalue)]
   public sealed class UpdateTiredValueMsg : Google.Protobuf.IMessage<UpdateTiredValueMsg> {
     public const int UserIdFieldNumber = 1;
     private uint userId_;

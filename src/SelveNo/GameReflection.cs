@@ -385,7 +385,7 @@ namespace SelveNo {
       // Facade.Types.Gender, ResetMsg.Types.Type and Email.Types.EmailExtra. It is null for every
       // message that declares none.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::SelveNo.MessagedefineReflection.Descriptor, global::SelveNo.ShareddefinesReflection.Descriptor, global::SelveNo.GameCoreReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::MessagedefineReflection.Descriptor, global::SelveNo.ShareddefinesReflection.Descriptor, global::SelveNo.GameCoreReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] {typeof(global::SelveNo.HomeType), typeof(global::SelveNo.EquipRarity), typeof(global::SelveNo.Part), typeof(global::SelveNo.ChangeType), typeof(global::SelveNo.ChangeDiamondType), typeof(global::SelveNo.ChangeFansType), typeof(global::SelveNo.ChestType), typeof(global::SelveNo.ChestQuality), typeof(global::SelveNo.ChestState), }, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::SelveNo.RegisterMsg), global::SelveNo.RegisterMsg.Parser, new[]{ "State", "Type", "Name", "IdKey", "Nickname", "PwdHash", "Id" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::SelveNo.LoginMsg), global::SelveNo.LoginMsg.Parser, new[]{ "Type", "State", "Id", "Lang", "Name", "Nickname", "Gender", "HeadIcon", "Error", "IdKey", "DeviceToken", "SavedUUID", "DeviceType", "PushToken", "PushPlatform", "PushTimezone", "IsNewUser" }, null, null, null),

@@ -70,9 +70,9 @@ namespace SelveNo {
     /// <summary>Field number for PingLevel</summary>
     public const int PingLevelFieldNumber = 16;
     /// <summary>
-    /// Unknown is the default, and it is left off the wire like the other defaults.
+    /// Epl0 is the default, and it is left off the wire like the other defaults.
     /// </summary>
-    private global::SelveNo.E_PING_LEVEL pingLevel_ = global::SelveNo.E_PING_LEVEL.Unknown;
+    private global::E_PING_LEVEL pingLevel_ = global::E_PING_LEVEL.Epl0;
     /// <summary>Field number for IsOnline</summary>
     public const int IsOnlineFieldNumber = 17;
     private bool isOnline_;
@@ -253,7 +253,7 @@ namespace SelveNo {
     }
 
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public global::SelveNo.E_PING_LEVEL PingLevel {
+    public global::E_PING_LEVEL PingLevel {
       get { return pingLevel_; }
       set {
         pingLevel_ = value;
@@ -322,7 +322,7 @@ namespace SelveNo {
       hash ^= equipDatas_.GetHashCode();
       if (baseFacade_ != null) hash ^= BaseFacade.GetHashCode();
       if (attributes_ != null) hash ^= Attributes.GetHashCode();
-      if (PingLevel != global::SelveNo.E_PING_LEVEL.Unknown) hash ^= PingLevel.GetHashCode();
+      if (PingLevel != global::E_PING_LEVEL.Epl0) hash ^= PingLevel.GetHashCode();
       if (IsOnline != false) hash ^= IsOnline.GetHashCode();
       return hash;
     }
@@ -335,7 +335,7 @@ namespace SelveNo {
 
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public void WriteTo(pb::CodedOutputStream output) {
-      // Zero, empty, false and Unknown values are not written, so a receiver cannot tell a zero
+      // Zero, empty, false and Epl0 values are not written, so a receiver cannot tell a zero
       // value from an absent one.
       if (Id != 0) {
         output.WriteRawTag(8);
@@ -397,7 +397,7 @@ namespace SelveNo {
         output.WriteRawTag(122);
         output.WriteMessage(Attributes);
       }
-      if (PingLevel != global::SelveNo.E_PING_LEVEL.Unknown) {
+      if (PingLevel != global::E_PING_LEVEL.Epl0) {
         // Field 16 shifted by 3 is 128, which needs two varint bytes (0x80 0x01). CalculateSize
         // counts this as 2.
         output.WriteRawTag(128, 1);
@@ -440,7 +440,7 @@ namespace SelveNo {
       if (attributes_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(Attributes);
       }
-      if (PingLevel != global::SelveNo.E_PING_LEVEL.Unknown) {
+      if (PingLevel != global::E_PING_LEVEL.Epl0) {
         // 2 tag bytes for field 16, plus the enum varint. Example: a level numbered 2 adds 3
         // bytes.
         size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) PingLevel);
@@ -457,7 +457,7 @@ namespace SelveNo {
         return;
       }
       // Only non-default values are copied. Merging can never reset a field back to 0, empty,
-      // false or Unknown.
+      // false or Epl0.
       if (other.Id != 0) {
         Id = other.Id;
       }
@@ -510,7 +510,7 @@ namespace SelveNo {
         }
         Attributes.MergeFrom(other.Attributes);
       }
-      if (other.PingLevel != global::SelveNo.E_PING_LEVEL.Unknown) {
+      if (other.PingLevel != global::E_PING_LEVEL.Epl0) {
         PingLevel = other.PingLevel;
       }
       if (other.IsOnline != false) {
@@ -603,7 +603,7 @@ namespace SelveNo {
           // keeps enum numbers outside the declared E_PING_LEVEL members instead of rejecting
           // them.
           case 128: {
-            pingLevel_ = (global::SelveNo.E_PING_LEVEL) input.ReadEnum();
+            pingLevel_ = (global::E_PING_LEVEL) input.ReadEnum();
             break;
           }
           case 136: {

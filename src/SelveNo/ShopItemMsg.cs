@@ -35,7 +35,7 @@ namespace SelveNo {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       // Index 72 into the GameReflection message types; it must match the declaration order there.
-      get { return global::GameReflection.Descriptor.MessageTypes[72]; }
+      get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[72]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -174,7 +174,7 @@ namespace SelveNo {
     private static readonly pb::MessageParser<StadiumItem> _parser = new pb::MessageParser<StadiumItem>(() => new StadiumItem());
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pbr::MessageDescriptor Descriptor { get { return global::GameReflection.Descriptor.MessageTypes[74]; } }
+    public static pbr::MessageDescriptor Descriptor { get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[74]; } }
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
 
@@ -536,7 +536,7 @@ namespace SelveNo {
     /// Index 75 must match this message's position in the file descriptor, right after StadiumItem.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pbr::MessageDescriptor Descriptor { get { return global::GameReflection.Descriptor.MessageTypes[75]; } }
+    public static pbr::MessageDescriptor Descriptor { get { return global::SelveNo.GameReflection.Descriptor.MessageTypes[75]; } }
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
 

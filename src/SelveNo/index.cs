@@ -209,7 +209,7 @@ namespace SelveNo {
       // type and the shared message definitions, or building the descriptor fails when the class
       // is first used.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.AnyReflection.Descriptor, global::SelveNo.MessagedefineReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.AnyReflection.Descriptor, global::MessagedefineReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] {typeof(global::SelveNo.Etype), typeof(global::SelveNo.TecArea), }, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::SelveNo.BallCollideInsideMsg), global::SelveNo.BallCollideInsideMsg.Parser, new[]{ "Who", "Where", "HitPoint" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::SelveNo.BallCollideEdgeMsg), global::SelveNo.BallCollideEdgeMsg.Parser, new[]{ "Who", "HitPoint" }, null, null, null),

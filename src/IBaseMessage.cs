@@ -1,0 +1,6 @@
+/// <summary>
+/// A message handed to an IDelegateHandle.
+/// </summary>
+public interface IBaseMessage
+{
+}

@@ -1,0 +1,18 @@
+using System.Linq;
+using SelveNo;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The unread-mail badge: Show writes the number of unread emails into its Text and hides the
+/// badge when there are none. EmailManager calls it whenever the mail list arrives.
+/// </summary>
+public class ShowUnreadEmailAmount : MonoBehaviour
+{
+    public void Show()
+    {
+        int unread = EmailManager.Instance.emails.Count(e => !e.Readed);
+        GetComponentInChildren<Text>(true).text = unread.ToString();
+        gameObject.SetActive(unread > 0);
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The calculator object that TestOutDelegate hands to Lua.
+/// </summary>
+public class HotfixCalc
+{
+}
