@@ -133,17 +133,24 @@ public static class Program
         foreach (var go in ActiveObjects())
         {
             var shown = new List<string>();
-            var text = go.GetComponent<Text>();
+            var text = On<Text>(go);
             if (text != null) shown.Add("\"" + text.text.Replace("\n", "\\n") + "\"");
-            if (go.GetComponent<Button>() != null) shown.Add("[button]");
-            var toggle = go.GetComponent<Toggle>();
+            if (On<Button>(go) != null) shown.Add("[button]");
+            var toggle = On<Toggle>(go);
             if (toggle != null) shown.Add(toggle.isOn ? "[toggle on]" : "[toggle off]");
-            var input = go.GetComponent<InputField>();
+            var input = On<InputField>(go);
             if (input != null) shown.Add("[input \"" + input.text + "\"]");
-            var slider = go.GetComponent<Slider>();
+            var slider = On<Slider>(go);
             if (slider != null) shown.Add("[slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture) + "]");
             if (shown.Count > 0) Console.WriteLine(PathOf(go) + "  " + string.Join(" ", shown));
         }
+    }
+
+    // The object's own component, if it has one: asked with GetComponent, a placeholder would make one.
+    static T On<T>(GameObject go) where T : Component
+    {
+        var found = go.GetComponentInParent<T>();
+        return found != null && found.gameObject == go ? found : null;
     }
 
     // The first active object, in hierarchy order, whose path ends with the given names.
@@ -200,11 +207,12 @@ public static class Program
         MakeCamera("UICamera", cameras, new Vector3(0, 0, -100), Vector3.forward);
         var shoot = MakeCamera("ShootCamera", cameras, new Vector3(0, 1.6f, -4), new Vector3(0, -0.05f, 1), typeof(Animator));
         shoot.AddComponent<RapidBlurEffect>();
+        Clips(shoot, "ShootCameraFadeIn", "DefaultState");
         MakeCamera("KeeperCamera", cameras, new Vector3(0, 1.7f, GoalLine + 4.5f), new Vector3(0, -0.1f, -1), typeof(Animator));
         // The keeper's swipe is cast through this camera onto GoalPlane: it sees the goal as the keeper camera does.
         MakeCamera("KeeperCalCamera", cameras, new Vector3(0, 1.7f, GoalLine + 4.5f), new Vector3(0, -0.1f, -1));
-        MakeCamera("PreviewCamera", cameras, new Vector3(0, 8, -10), new Vector3(0, -0.4f, 1), typeof(Animator));
-        MakeCamera("FreedomCamera", cameras, new Vector3(6, 3, 4), new Vector3(-0.8f, -0.3f, 1), typeof(Animator));
+        Clips(MakeCamera("PreviewCamera", cameras, new Vector3(0, 8, -10), new Vector3(0, -0.4f, 1), typeof(Animator)), "StadiumPreview2", "StadiumPreview1");
+        Clips(MakeCamera("FreedomCamera", cameras, new Vector3(6, 3, 4), new Vector3(-0.8f, -0.3f, 1), typeof(Animator)), "DefaultState");
         MakeCamera("ChestCamera", cameras, new Vector3(0, -200, 0), Vector3.forward);
         // The zoomed ball that the shooter touches for spin sits in front of this camera, far from the pitch.
         var highPoly = MakeCamera("HighPolyCamera", cameras, new Vector3(0, -100, 0), Vector3.forward);
@@ -243,6 +251,8 @@ public static class Program
         Box(Make("GoalPlane", goal), new Vector3(0, 2.5f, GoalLine), new Vector3(30, 8, 0.01f)).AddComponent<BoxCollider>();
 
         var goalCentre = new Vector3(0, 1.22f, GoalLine);
+        Place(Make("CenterNet", root), new Vector3(0, 0, GoalLine), -Vector3.forward);
+        Place(Make("GoalLine", root), new Vector3(0, 0, GoalLine), -Vector3.forward);
         Place(Make("Dummy_gk", root), new Vector3(0, 0, GoalLine), -Vector3.forward);
         Place(Make("DummyKeeperCamera", root), new Vector3(0, 1.7f, GoalLine + 4.5f), new Vector3(0, -0.1f, -1));
 
@@ -292,6 +302,13 @@ public static class Program
         go.transform.position = centre;
         go.transform.localScale = size;
         return go;
+    }
+
+    // The clips of the object's animator controller that the code looks up before it plays them: playing a clip once
+    // puts it in the controller; the last one stays the current state.
+    static void Clips(GameObject go, params string[] clips)
+    {
+        foreach (var clip in clips) go.GetComponent<Animator>().Play(clip);
     }
 
     static GameObject MakeCamera(string name, GameObject parent, Vector3 position, Vector3 forward, params Type[] components)

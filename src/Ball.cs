@@ -346,7 +346,8 @@ public class Ball : Entity
                     Singleton<MessageDispatcher>.Instance.DispatchMessage(new CloseToGoalMsg());
                 }
             }
-            if (Acceleration == Vector3.zero && Speed.sqrMagnitude < 0.0001f)
+            bool moving = BallState == BallState.Flying || BallState == BallState.Release;
+            if (moving && Acceleration == Vector3.zero && Speed.sqrMagnitude < 0.0001f)
             {
                 Speed = Vector3.zero;
                 BallState = BallState.Done;

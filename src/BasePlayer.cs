@@ -174,7 +174,7 @@ public class BasePlayer : Entity
         var parts = new List<Transform>();
         foreach (var name in colliderPartNames)
         {
-            var part = GetModel().FindChildRecursive(name);
+            var part = GetModel().FindChildRecursive(name, false);
             if (part != null)
             {
                 parts.Add(part);

@@ -122,7 +122,9 @@ namespace UnityEngine
                     .GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                     .FirstOrDefault(m => m.Name == e.functionName && m.GetParameters().Length <= 1);
                 if (method == null) continue;
-                method.Invoke(receiver, method.GetParameters().Length == 0 ? null : new object[] { e.intParameter });
+                // As in Unity, a receiver's exception is logged and the others still get the event.
+                try { method.Invoke(receiver, method.GetParameters().Length == 0 ? null : new object[] { e.intParameter }); }
+                catch (TargetInvocationException ex) { Debug.LogError(ex.InnerException); }
             }
         }
 

@@ -97,6 +97,27 @@ namespace UnityEngine
             }
         }
 
+        // `Type(field=value; ...)`: the public fields a prefab sets on its component.
+        static void SetFields(Component component, string assignments)
+        {
+            foreach (var assignment in assignments.Split(';').Where(a => a.Contains("=")))
+            {
+                var parts = assignment.Split('=');
+                var name = parts[0].Trim();
+                var value = parts[1].Trim();
+                var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+                var field = component.GetType().GetField(name, flags);
+                var property = field == null ? component.GetType().GetProperty(name, flags) : null;
+                var type = field?.FieldType ?? property.PropertyType;
+                var n = value.Split(' ').Select(x => float.TryParse(x, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : 0f).ToArray();
+                object parsed = type.IsEnum ? Enum.Parse(type, value)
+                    : type == typeof(Vector3) ? new Vector3(n[0], n[1], n[2])
+                    : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+                if (field != null) field.SetValue(component, parsed);
+                else property.SetValue(component, parsed);
+            }
+        }
+
         // An asset: in no scene, so its components get no messages until Instantiate makes a live copy.
         static GameObject BuildPrefab(string path)
         {
@@ -107,8 +128,9 @@ namespace UnityEngine
                 var target = child == "" ? root.transform : root.transform.Find(child);
                 foreach (var item in spec.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
                 {
+                    var paren = item.IndexOf('(');
                     var equals = item.IndexOf('=');
-                    if (equals >= 0)
+                    if (equals >= 0 && (paren < 0 || equals < paren))
                     {
                         var handler = item.Substring(equals + 1).Trim();
                         var dot = handler.LastIndexOf('.');
@@ -119,11 +141,11 @@ namespace UnityEngine
                         });
                         continue;
                     }
-                    var type = FindType(item);
+                    var type = FindType(paren < 0 ? item : item.Substring(0, paren));
                     if (type == null) Debug.LogWarning("prefabs.txt: no component type " + item);
                     else if (typeof(StateMachineBehaviour).IsAssignableFrom(type))
                         target.GetComponent<Animator>().AddBehaviour((StateMachineBehaviour)Activator.CreateInstance(type));
-                    else target.gameObject.AddComponent(type);
+                    else SetFields(target.gameObject.FindComponent(type) ?? target.gameObject.AddComponent(type), paren < 0 ? "" : item.Substring(paren + 1).TrimEnd(')'));
                 }
             }
             ApplyBindings(root);
