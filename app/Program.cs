@@ -3,6 +3,7 @@
 // RALVITIA.Application.Awake.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -43,8 +44,10 @@ public static class Program
                 Console.WriteLine("! " + e.Message);
             }
         }
-        // The end of stdin quits as `quit` does.
+        // The end of stdin quits as `quit` does. Then the process ends, as the player's does, with the game's socket
+        // threads.
         PlayerLoop.Quit();
+        Environment.Exit(0);
         return 0;
     }
 
@@ -83,14 +86,27 @@ public static class Program
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
-    // Frames run as fast as the machine allows, with a millisecond's pause each so that the socket threads keep pace
-    // with game time.
+    // Frames run at the player's pace, 40 a second of the clock, so that the game's timers and its socket threads
+    // (connecting, retrying, decoding) keep the proportions that they have in Unity.
+    static readonly Stopwatch clock = Stopwatch.StartNew();
+    static double due;
+
     static void RunFrames(int count)
     {
         for (int i = 0; i < count && !PlayerLoop.HasQuit; i++)
         {
-            PlayerLoop.RunFrame();
-            Thread.Sleep(1);
+            Frame();
+        }
+    }
+
+    static void Frame()
+    {
+        due = Math.Max(due, clock.Elapsed.TotalMilliseconds) + PlayerLoop.FrameTime * 1000;
+        PlayerLoop.RunFrame();
+        var ahead = due - clock.Elapsed.TotalMilliseconds;
+        if (ahead > 0)
+        {
+            Thread.Sleep((int)ahead);
         }
     }
 
@@ -122,8 +138,7 @@ public static class Program
                 UIInput.PointerUp(target, at);
                 UIInput.EndDrag(target, at);
             }
-            PlayerLoop.RunFrame();
-            Thread.Sleep(1);
+            Frame();
         }
     }
 
@@ -200,7 +215,9 @@ public static class Program
     {
         BuildStadium();
 
+        // A screen-space canvas: its rectangle is the screen's.
         var canvas = Make("Canvas");
+        canvas.AddComponent<RectTransform>().sizeDelta = new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height);
         canvas.AddComponent<Canvas>();
 
         var cameras = Make("CameraManager");
@@ -211,7 +228,7 @@ public static class Program
         MakeCamera("KeeperCamera", cameras, new Vector3(0, 1.7f, GoalLine + 4.5f), new Vector3(0, -0.1f, -1), typeof(Animator));
         // The keeper's swipe is cast through this camera onto GoalPlane: it sees the goal as the keeper camera does.
         MakeCamera("KeeperCalCamera", cameras, new Vector3(0, 1.7f, GoalLine + 4.5f), new Vector3(0, -0.1f, -1));
-        Clips(MakeCamera("PreviewCamera", cameras, new Vector3(0, 8, -10), new Vector3(0, -0.4f, 1), typeof(Animator)), "StadiumPreview2", "StadiumPreview1");
+        Clips(MakeCamera("PreviewCamera", cameras, new Vector3(0, 8, -10), new Vector3(0, -0.4f, 1), typeof(Animator)), "StadiumPreview1", "StadiumPreview2");
         Clips(MakeCamera("FreedomCamera", cameras, new Vector3(6, 3, 4), new Vector3(-0.8f, -0.3f, 1), typeof(Animator)), "DefaultState");
         MakeCamera("ChestCamera", cameras, new Vector3(0, -200, 0), Vector3.forward);
         // The zoomed ball that the shooter touches for spin sits in front of this camera, far from the pitch.
@@ -305,7 +322,7 @@ public static class Program
     }
 
     // The clips of the object's animator controller that the code looks up before it plays them: playing a clip once
-    // puts it in the controller; the last one stays the current state.
+    // puts it in the controller. The last one stays the current state, so it must not be the first that the code plays.
     static void Clips(GameObject go, params string[] clips)
     {
         foreach (var clip in clips) go.GetComponent<Animator>().Play(clip);

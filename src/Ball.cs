@@ -60,6 +60,7 @@ public class Ball : Entity
     private uint passedTime;
     private bool closeToGoalSent;
     private float flightRadius;
+    private float groundZ;
     private Quaternion rotateSpeed = Quaternion.identity;
     private Transform holdingParent;
 
@@ -182,6 +183,7 @@ public class Ball : Entity
         BallResult = BallResult.Unknow;
         CollideKeeper = false;
         closeToGoalSent = false;
+        groundZ = GetPosition().z;
         LastShootTime = Tool.GetFrameTime() - passedTime;
         Fly(passedTime);
 
@@ -303,11 +305,13 @@ public class Ball : Entity
             var acceleration = Acceleration;
             float step = Mathf.Min(time, Mathf.Max(1f, flightRadius / 2 / Mathf.Max(speed.magnitude, 0.001f)));
 
-            // The floor (z = 0) is met exactly, as AITool's one-bounce shot expects.
+            // The ground is the height the ball was kicked from, lying on the grass; it is met
+            // exactly, as AITool's one-bounce shot expects.
             bool bounce = false;
-            if (acceleration.z < 0 && position.z + speed.z * step + acceleration.z * step * step / 2 < 0)
+            float height = position.z - groundZ;
+            if (acceleration.z < 0 && height + speed.z * step + acceleration.z * step * step / 2 < 0)
             {
-                float root = Mathf.Sqrt(Mathf.Max(0, speed.z * speed.z - 2 * acceleration.z * position.z));
+                float root = Mathf.Sqrt(Mathf.Max(0, speed.z * speed.z - 2 * acceleration.z * height));
                 step = Mathf.Max(0, (-speed.z - root) / acceleration.z);
                 bounce = true;
             }
@@ -317,7 +321,7 @@ public class Ball : Entity
             Speed = speed + acceleration * step;
             if (bounce)
             {
-                next.z = 0;
+                next.z = groundZ;
                 Bounce();
             }
             SetPosition(next);

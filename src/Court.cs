@@ -1,8 +1,7 @@
 using SelveNo;
 
 /// <summary>
-/// The pitch. VC_Load puts it on the DummyCourt dummy; its ground is the plane z = 0 that the ball
-/// bounces on.
+/// The pitch. VC_Load puts it on the DummyCourt dummy and registers it.
 /// </summary>
 public class Court : Entity
 {

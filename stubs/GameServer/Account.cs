@@ -46,7 +46,7 @@ namespace GameServer
         public static Account Find(string deviceToken)
         {
             Account account;
-            byToken.TryGetValue(deviceToken ?? "", out account);
+            byToken.TryGetValue(deviceToken, out account);
             return account;
         }
 
@@ -100,7 +100,7 @@ namespace GameServer
             a.Daily = Shop.NewDaily();
             a.LeagueLv = Catalog.Leagues.Where(l => l.MinFans <= a.Fans).Max(l => l.Id);
             League.NewGroup(a);
-            byToken[deviceToken ?? ""] = a;
+            byToken[deviceToken] = a;
             return a;
         }
 

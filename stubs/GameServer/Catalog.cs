@@ -78,7 +78,7 @@ namespace GameServer
             // Base facades: one default of each face part, for either gender.
             AddBaseFacade(2001, FacadePart.SKIN_COLOR, "mesh_bodymale_neck;mesh_bodymale_arm;mesh_bodymale_leg;mesh_headmale|mesh_bodyfemale_neck;mesh_bodyfemale_arm;mesh_bodyfemale_leg;mesh_headfemale", "skin00");
             AddBaseFacade(2002, FacadePart.HAIR_DECORATE, "mesh_hair00", "hair00");
-            AddBaseFacade(2003, FacadePart.HAIR_DECORATE, "mesh_hair37", "hair02");
+            AddBaseFacade(2003, FacadePart.HAIR_DECORATE, "mesh_hair00", "hair02");
             AddBaseFacade(2004, FacadePart.EYES, "", "eye25");
             AddBaseFacade(2005, FacadePart.EYES_DECORATE, "mesh_eyeglass00", "eyeglasses00");
             AddBaseFacade(2006, FacadePart.MOUTH, "", "mouth12");
@@ -139,7 +139,7 @@ namespace GameServer
                 AddFacade(id, FacadePart.SHIRTS, "mesh_clothdownmale|mesh_clothdownfemale", texture, false);
                 AddFacade(id, FacadePart.BOOTS, "mesh_bootmale|mesh_bootfemale", "boot_lv2", false);
                 AddFacade(id, FacadePart.SKIN_COLOR, "mesh_bodymale_neck;mesh_bodymale_arm;mesh_bodymale_leg;mesh_headmale|mesh_bodyfemale_neck;mesh_bodyfemale_arm;mesh_bodyfemale_leg;mesh_headfemale", "skin00", false);
-                AddFacade(id, FacadePart.HAIR_DECORATE, "mesh_hair37", "hair02", false);
+                AddFacade(id, FacadePart.HAIR_DECORATE, "mesh_hair00", "hair02", false);
                 AddFacade(id, FacadePart.EYES, "", "eye25", false);
                 AddFacade(id, FacadePart.MOUTH, "", "mouth12", false);
                 AddFacade(id, FacadePart.FACE_TATTOO, "", "facemisc04", false);

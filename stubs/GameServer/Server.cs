@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -28,6 +29,17 @@ namespace GameServer
         // Port 0 takes a free port; LoginPort and GamePort tell which.
         public void Start(int loginPort, int gamePort)
         {
+            // The pool finds a parser by reflection the first time an id comes; finding them all now keeps the first
+            // replies quick.
+            var pool = MessageMetaInfoPool.Instance;
+            foreach (var type in typeof(LoginMsg).Assembly.GetTypes().Where(t => typeof(IMessage).IsAssignableFrom(t)))
+            {
+                short code = pool.GetMessageCode(type);
+                if (code > 0)
+                {
+                    pool.GetMessageParser(code);
+                }
+            }
             loginListener = Listen(loginPort);
             gameListener = Listen(gamePort);
             LoginPort = ((IPEndPoint)loginListener.LocalEndpoint).Port;

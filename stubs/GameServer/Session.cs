@@ -16,7 +16,7 @@ namespace GameServer
 
         readonly Link link;
         Account me;
-        bool pushed;
+        bool pushed, equipSent;
 
         // The stadium paid for by HandleStadiumsMsg, then the match it is played in.
         StadiumItem stadium;
@@ -131,7 +131,9 @@ namespace GameServer
         #region Login and profile
 
         // A login without a nickname is a returning guest: known device tokens log in, unknown ones are told to
-        // register. A login with a nickname registers the device, or renames its player.
+        // register. A login with a nickname registers the device, or renames its player. The client keeps no token
+        // of its own until registered (Tool.GetDeviceID is empty), so registering gives it a new one, which it
+        // stores from the reply as its registration flag.
         void Login(LoginMsg m)
         {
             var a = Account.Find(m.DeviceToken);
@@ -146,7 +148,8 @@ namespace GameServer
             }
             else if (a == null)
             {
-                a = Account.Register(m.DeviceToken, m.Nickname, m.Gender, m.HeadIcon);
+                string token = string.IsNullOrEmpty(m.DeviceToken) ? Guid.NewGuid().ToString("N") : m.DeviceToken;
+                a = Account.Register(token, m.Nickname, m.Gender, m.HeadIcon);
                 isNew = true;
             }
             else
@@ -156,7 +159,7 @@ namespace GameServer
                 a.HeadIcon = m.HeadIcon;
             }
             me = a;
-            Send(new LoginMsg
+            Reply(new LoginMsg
             {
                 Type = m.Type,
                 State = E_LOGIN_STATES.LsLoginOk,
@@ -171,8 +174,25 @@ namespace GameServer
             });
         }
 
-        // State 1 tells the client that there is no player yet. The first profile of a session is followed by
-        // everything the client's managers wait for.
+        void Reply(LoginMsg login)
+        {
+            Send(login);
+            if (pushed)
+            {
+                return;
+            }
+            // The first login of a session is followed by the chests, mail, shop and league, which need no
+            // profile; ChestManager then knows of the guide chest before the main view starts its guide.
+            pushed = true;
+            Send(new ChestAndConfigMsg { Chest = { Catalog.Chests }, Config = Catalog.ChestConfig });
+            Send(ChestRecord());
+            Send(new AllEmailDataMsg { Emails = { me.Mails.Select(e => e.Clone()) } });
+            Send(Shop.InitStore(me));
+            Send(League.Configs());
+        }
+
+        // State 1 tells the client that there is no player yet. The first profile of a session is followed by the
+        // equipment, which EquipManager dresses the player's model with, by the profile's gender.
         void LoadProfile()
         {
             if (me == null)
@@ -181,17 +201,12 @@ namespace GameServer
                 return;
             }
             Send(new LoadProfileMsg { State = 0, BasicData = me.Data(), DataMask = Account.ProfileMask });
-            if (pushed)
+            if (equipSent)
             {
                 return;
             }
-            pushed = true;
+            equipSent = true;
             Send(AllEquipData());
-            Send(new ChestAndConfigMsg { Chest = { Catalog.Chests }, Config = Catalog.ChestConfig });
-            Send(ChestRecord());
-            Send(new AllEmailDataMsg { Emails = { me.Mails.Select(e => e.Clone()) } });
-            Send(Shop.InitStore(me));
-            Send(League.Configs());
         }
 
         AllEquipDataMsg AllEquipData()
@@ -487,19 +502,24 @@ namespace GameServer
             PushMoney();
         }
 
-        // The choice for this turn comes back to the player, which is when the client applies it.
+        // The turn's choices come back to the player, which is when the client applies its own. The message
+        // carries both sides' items, and the robot's side, chosen on the client, is given as its unlimited item:
+        // ItemSelecter redresses the opponent with any id that differs from its last one, and an id of 0 has no
+        // facade to dress with.
         void SelectItem(SelectedItemMsg m)
         {
+            var echo = m.Clone();
+            echo.Succeeded = true;
             if (m.BallItemId != 0)
             {
                 selectedBall = m.BallItemId;
+                echo.GlovesItemId = Catalog.BasicGloves;
             }
             if (m.GlovesItemId != 0)
             {
                 selectedGloves = m.GlovesItemId;
+                echo.BallItemId = Catalog.ClassicBall;
             }
-            var echo = m.Clone();
-            echo.Succeeded = true;
             Send(echo);
         }
 
@@ -728,6 +748,7 @@ namespace GameServer
                     lv = s.Lv;
                     s.Id = 0;
                     s.State = ChestState.No;
+                    s.Lv = 0;
                     s.LastUnlockTime = 0;
                 }
                 reply.Chest = Slot(s);

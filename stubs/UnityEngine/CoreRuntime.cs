@@ -131,7 +131,7 @@ namespace UnityEngine
 
         public static void SetString(string key, string value)
         {
-            Values[key] = value;
+            Values[key] = value ?? "";
             var lines = new List<string>();
             foreach (var pair in values) lines.Add(Escape(pair.Key) + "\t" + Escape(pair.Value));
             File.WriteAllLines(FilePath, lines);

@@ -35,6 +35,7 @@ namespace UnityEngine
             foreach (var mb in behaviours.ToArray())
                 if (mb.started && mb.enableSent && !mb.destroyed) Send(mb, "Update");
             ResumeCoroutines(false);
+            Animator.AdvanceAll(Time.deltaTime);
             RunInvokes();
             ResumeCoroutines(true);
             foreach (var d in destroys.ToArray())

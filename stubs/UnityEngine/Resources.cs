@@ -112,6 +112,7 @@ namespace UnityEngine
                 var n = value.Split(' ').Select(x => float.TryParse(x, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : 0f).ToArray();
                 object parsed = type.IsEnum ? Enum.Parse(type, value)
                     : type == typeof(Vector3) ? new Vector3(n[0], n[1], n[2])
+                    : type == typeof(Vector2) ? (object)new Vector2(n[0], n[1])
                     : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
                 if (field != null) field.SetValue(component, parsed);
                 else property.SetValue(component, parsed);
@@ -139,6 +140,11 @@ namespace UnityEngine
                             childPath = child, member = item.Substring(0, equals).Trim(),
                             component = handler.Substring(0, dot), method = handler.Substring(dot + 1)
                         });
+                        continue;
+                    }
+                    if (item.EndsWith(".anim"))
+                    {
+                        target.GetComponent<Animator>().AddClip(item.Substring(0, item.Length - 5), 1f);
                         continue;
                     }
                     var type = FindType(paren < 0 ? item : item.Substring(0, paren));

@@ -30,8 +30,8 @@ public class BallTests
     static Player keeper;
     static Recorder recorder;
 
-    // A goal 7.32 m wide and 2.44 m high whose line is 11 m from the ball (game x = 1100 cm), with
-    // a net 2 m deep; the keeper's body is 1 m wide and 2 m high, 20 cm before the line.
+    // A goal 7.32 m wide and 2.44 m high whose line is 11 m from the ball spot (game x = 1100 cm),
+    // with a net 2 m deep; the keeper's body is 1 m wide and 2 m high, 20 cm before the line.
     public BallTests()
     {
         if (ball == null)
@@ -45,7 +45,7 @@ public class BallTests
 
             var scene = new GameObject("NeedSearch") { tag = Tags.NeedSearch };
             Box(scene.transform, "mesh_net_base", new Vector3(0, 1.22f, 12), new Vector3(7.32f, 2.44f, 2));
-            Box(scene.transform, "DummyBall3", Vector3.zero, Vector3.one);
+            Box(scene.transform, "DummyBall3", new Vector3(0, 0.11f, 0), Vector3.one);
             Singleton<Dummys>.Instance.Initial();
 
             var goal = new GameObject("Goal").AddComponent<Goal>();
