@@ -142,9 +142,11 @@ public static class Program
         }
     }
 
-    // Each active object that carries a Text, Button, Toggle, InputField or Slider, by path, in hierarchy order.
+    // Each active object that carries a Text, Button, Toggle, InputField or Slider, by path, in hierarchy order; the
+    // n-th object on a path that an earlier one already has is shown as PATH#n (n from 2), as `click` takes it.
     static void ShowScreen()
     {
+        var seen = new Dictionary<string, int>();
         foreach (var go in ActiveObjects())
         {
             var shown = new List<string>();
@@ -157,7 +159,10 @@ public static class Program
             if (input != null) shown.Add("[input \"" + input.text + "\"]");
             var slider = On<Slider>(go);
             if (slider != null) shown.Add("[slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture) + "]");
-            if (shown.Count > 0) Console.WriteLine(PathOf(go) + "  " + string.Join(" ", shown));
+            if (shown.Count == 0) continue;
+            string path = PathOf(go);
+            seen[path] = seen.TryGetValue(path, out int n) ? n + 1 : 1;
+            Console.WriteLine(path + (n > 0 ? "#" + (n + 1) : "") + "  " + string.Join(" ", shown));
         }
     }
 
@@ -168,9 +173,15 @@ public static class Program
         return found != null && found.gameObject == go ? found : null;
     }
 
-    // The first active object, in hierarchy order, whose path ends with the given names.
+    // The first active object, in hierarchy order, whose path ends with the given names; PATH#n the n-th.
     static GameObject Find(string path)
     {
+        int hash = path.LastIndexOf('#'), skip = 0;
+        if (hash > 0 && int.TryParse(path.Substring(hash + 1), out skip))
+        {
+            path = path.Substring(0, hash);
+            skip--;
+        }
         var names = path.Trim('/').Split('/');
         foreach (var go in ActiveObjects())
         {
@@ -181,7 +192,7 @@ public static class Program
                 t = t.parent;
                 i--;
             }
-            if (i < 0) return go;
+            if (i < 0 && skip-- <= 0) return go;
         }
         throw new ArgumentException("no active object " + path);
     }

@@ -284,10 +284,11 @@ public class VC_GlobalRanking : ViewComponetBase
     /// </summary>
     void SetMyCell(LeaderBoardCell cellMsg)
     {
+        myRankIndex = cellMsg.Rank;
         {
             var topPlayerInfo = myTopInfo.GetComponent<VC_PlayerInfo>();
             topPlayerInfo.Intial();
-            topPlayerInfo.GetComponentInChildren<VC_HeadSculpture>().Intial();
+            topPlayerInfo.GetComponentInChildren<VC_HeadSculpture>(true).Intial();
             topPlayerInfo.SetPlayerInfo(myRankIndex, cellMsg);
             topPlayerInfo.IsMyPlayer = true;
         }
@@ -295,7 +296,7 @@ public class VC_GlobalRanking : ViewComponetBase
         {
             var bottomPlayerInfo = myBottomInfo.GetComponent<VC_PlayerInfo>();
             bottomPlayerInfo.Intial();
-            bottomPlayerInfo.GetComponentInChildren<VC_HeadSculpture>().Intial();
+            bottomPlayerInfo.GetComponentInChildren<VC_HeadSculpture>(true).Intial();
             bottomPlayerInfo.SetPlayerInfo(myRankIndex, cellMsg);
             bottomPlayerInfo.IsMyPlayer = true;
         }

@@ -519,7 +519,12 @@ public class ViewManager : Singleton<ViewManager>, IFixedUpdate, IRenderUpdate
         // therefore already out of CurrentVcs.
         if (CurrentVcs != null)
         {
-            this.CurrentVcs.ForEach(v => v.ReciveMessage(message));
+            // By index, as List.ForEach ran in Unity's Mono: a handler that switches the view or adds a component
+            // does not stop the message reaching the components after it.
+            for (int i = 0; i < CurrentVcs.Count; i++)
+            {
+                CurrentVcs[i].ReciveMessage(message);
+            }
         }
 
         foreach (var globalWidget in globalWidgets.Values)

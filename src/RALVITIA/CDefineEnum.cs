@@ -40,10 +40,10 @@ namespace RALVITIA
     {
         Pause,
         Running,
-        // Stop is the other name for Pause: Application.Update skips the game while paused.
-        Stop = Pause,
         // Never set: Game.OnRenderUpdate skips the frame when it is.
         AS_NONE,
+        // Stop is the other name for Pause: Application.Update skips the game while paused.
+        Stop = Pause,
     }
 }
 

@@ -28,6 +28,8 @@ namespace GameServer
         public const uint BasicGloves = 211;
         public const uint StickyGloves = 212;
         public const uint ClassicKit = 121;
+        // The piece VC_EquipGuide shows a new player: owned from the start, not worn.
+        public const uint GuideJersey = 1112;
 
         public const uint WoodenChest = 1;
         public const uint SilverChest = 2;
@@ -52,7 +54,7 @@ namespace GameServer
         };
 
         // Items a new player owns (rank 1) and wears.
-        public static readonly uint[] StartEquips = { 101, 102, 103, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves, HeavyBall, StickyGloves };
+        public static readonly uint[] StartEquips = { 101, 102, 103, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves, HeavyBall, StickyGloves, GuideJersey };
         public static readonly uint[] StartWorn = { 101, 102, 103, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves };
 
         public static readonly string[] RobotNames = { "Christina", "Marco", "Aiko", "Lukas", "Sofia", "Diego", "Amara", "Jonas", "Mei", "Pablo", "Nadia", "Oscar" };
@@ -60,20 +62,21 @@ namespace GameServer
 
         static Catalog()
         {
-            AddEquip(101, "Home Jersey", HomeType.Home, FacadePart.JERSEY, Rarity.COMMON, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv1");
-            AddEquip(102, "Home Shorts", HomeType.Home, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv1");
-            AddEquip(103, "Home Boots", HomeType.Home, FacadePart.BOOTS, Rarity.COMMON, 0, "mesh_bootmale|mesh_bootfemale", "boot_lv1");
-            AddEquip(104, "Captain Armband", HomeType.Home, FacadePart.ARMBAND, Rarity.RARE, 1, "mesh_captainmale|mesh_captainfemale", "captain_lv1");
-            AddEquip(111, "Away Jersey", HomeType.Visit, FacadePart.JERSEY, Rarity.COMMON, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv2");
-            AddEquip(112, "Away Shorts", HomeType.Visit, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv2");
-            AddEquip(113, "Away Boots", HomeType.Visit, FacadePart.BOOTS, Rarity.COMMON, 0, "mesh_bootmale|mesh_bootfemale", "boot_lv2");
-            AddEquip(114, "Golden Boots", HomeType.Visit, FacadePart.BOOTS, Rarity.EPIC, 3, "mesh_bootmale|mesh_bootfemale", "boot_lv3");
-            AddEquip(ClassicKit, "Classic Kit", HomeType.Home, FacadePart.CUSTOME, Rarity.RARE, 0, null, "cloth_lv3");
-            AddEquip(122, "Street Kit", HomeType.Home, FacadePart.CUSTOME, Rarity.EPIC, 2, null, "cloth_lv4");
-            AddEquip(ClassicBall, "Classic Ball", HomeType.Home, FacadePart.BALL, Rarity.BASIC, 0, "ball", "ball00", true);
-            AddEquip(HeavyBall, "Heavy Ball", HomeType.Home, FacadePart.BALL, Rarity.COMMON, 101, "ball", "ball01");
-            AddEquip(BasicGloves, "Basic Gloves", HomeType.Visit, FacadePart.GLOVES, Rarity.BASIC, 0, "mesh_handmale|mesh_handfemale", "glove00", true);
-            AddEquip(StickyGloves, "Sticky Gloves", HomeType.Visit, FacadePart.GLOVES, Rarity.COMMON, 102, "mesh_handmale|mesh_handfemale", "glove01");
+            AddEquip(101, "TXT_30101", HomeType.Home, FacadePart.JERSEY, Rarity.COMMON, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv1");
+            AddEquip(102, "TXT_30102", HomeType.Home, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv1");
+            AddEquip(103, "TXT_30103", HomeType.Home, FacadePart.BOOTS, Rarity.COMMON, 0, "mesh_bootmale|mesh_bootfemale", "boot_lv1");
+            AddEquip(GuideJersey, "TXT_31112", HomeType.Home, FacadePart.JERSEY, Rarity.RARE, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv5");
+            AddEquip(104, "TXT_30104", HomeType.Home, FacadePart.ARMBAND, Rarity.RARE, 1, "mesh_captainmale|mesh_captainfemale", "captain_lv1");
+            AddEquip(111, "TXT_30111", HomeType.Visit, FacadePart.JERSEY, Rarity.COMMON, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv2");
+            AddEquip(112, "TXT_30112", HomeType.Visit, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv2");
+            AddEquip(113, "TXT_30113", HomeType.Visit, FacadePart.BOOTS, Rarity.COMMON, 0, "mesh_bootmale|mesh_bootfemale", "boot_lv2");
+            AddEquip(114, "TXT_30114", HomeType.Visit, FacadePart.BOOTS, Rarity.EPIC, 3, "mesh_bootmale|mesh_bootfemale", "boot_lv3");
+            AddEquip(ClassicKit, "TXT_30121", HomeType.Home, FacadePart.CUSTOME, Rarity.RARE, 0, null, "cloth_lv3");
+            AddEquip(122, "TXT_30122", HomeType.Home, FacadePart.CUSTOME, Rarity.EPIC, 2, null, "cloth_lv4");
+            AddEquip(ClassicBall, "TXT_30201", HomeType.Home, FacadePart.BALL, Rarity.BASIC, 0, "ball", "ball00", true);
+            AddEquip(HeavyBall, "TXT_30202", HomeType.Home, FacadePart.BALL, Rarity.COMMON, 101, "ball", "ball01");
+            AddEquip(BasicGloves, "TXT_30211", HomeType.Visit, FacadePart.GLOVES, Rarity.BASIC, 0, "mesh_handmale|mesh_handfemale", "glove00", true);
+            AddEquip(StickyGloves, "TXT_30212", HomeType.Visit, FacadePart.GLOVES, Rarity.COMMON, 102, "mesh_handmale|mesh_handfemale", "glove01");
 
             // Base facades: one default of each face part, for either gender.
             AddBaseFacade(2001, FacadePart.SKIN_COLOR, "mesh_bodymale_neck;mesh_bodymale_arm;mesh_bodymale_leg;mesh_headmale|mesh_bodyfemale_neck;mesh_bodyfemale_arm;mesh_bodyfemale_leg;mesh_headfemale", "skin00");
@@ -95,7 +98,8 @@ namespace GameServer
             AddChest(GuideChest, "Guide Chest", ChestType.Guide, ChestQuality.Blue, 10, "Icon_Chest01", 1);
         }
 
-        // Ranks 1..maxRank (the rarity's number) each get a row; every rank adds to the part's main stats.
+        // Ranks 1..maxRank (the rarity's number) each get a row; every rank adds to the part's main stats. The name is a
+        // text key of DataDesign/MTF.csv, as the client's Equipment.name looks it up.
         static void AddEquip(uint id, string name, HomeType type, FacadePart part, Rarity rarity, int abilityId, string model, string texture, bool unlimited = false)
         {
             var data = new EquipData

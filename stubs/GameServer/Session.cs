@@ -159,7 +159,7 @@ namespace GameServer
                 a.HeadIcon = m.HeadIcon;
             }
             me = a;
-            Reply(new LoginMsg
+            LoggedIn(new LoginMsg
             {
                 Type = m.Type,
                 State = E_LOGIN_STATES.LsLoginOk,
@@ -174,7 +174,7 @@ namespace GameServer
             });
         }
 
-        void Reply(LoginMsg login)
+        void LoggedIn(LoginMsg login)
         {
             Send(login);
             if (pushed)

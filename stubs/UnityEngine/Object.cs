@@ -305,7 +305,7 @@ namespace UnityEngine
         internal Component FindComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
         // A placeholder gets a missing engine component (a concrete component class of this assembly) when asked for it.
-        Component FindOrMake(Type type, Component found)
+        internal Component FindOrMake(Type type, Component found)
         {
             if (found != null || !isPlaceholder || type.IsAbstract || type.Assembly != typeof(GameObject).Assembly
                 || !typeof(Component).IsAssignableFrom(type)) return found;

@@ -24,7 +24,7 @@ namespace UnityEngine
         public static bool HasQuit { get; private set; }
 
         // One frame of dt game seconds (scaled by Time.timeScale): Start of new components, Update, coroutines,
-        // invokes, end-of-frame coroutines, then the objects destroyed during the frame go.
+        // invokes, LateUpdate, end-of-frame coroutines, then the objects destroyed during the frame go.
         public static void RunFrame(float dt = FrameTime)
         {
             frameCount++;
@@ -37,6 +37,8 @@ namespace UnityEngine
             ResumeCoroutines(false);
             Animator.AdvanceAll(Time.deltaTime);
             RunInvokes();
+            foreach (var mb in behaviours.ToArray())
+                if (mb.started && mb.enableSent && !mb.destroyed) Send(mb, "LateUpdate");
             ResumeCoroutines(true);
             foreach (var d in destroys.ToArray())
             {

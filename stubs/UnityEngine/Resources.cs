@@ -54,7 +54,8 @@ namespace UnityEngine
             else if (typeof(T).GetConstructor(Type.EmptyTypes) != null)
                 asset = (Object)Activator.CreateInstance(typeof(T));
             else return null;
-            asset.name = path.Split('/').Last();
+            // Unity finds assets whatever the case of the path, and names them as the asset is named.
+            asset.name = (typeof(T) == typeof(GameObject) ? Table.Keys.FirstOrDefault(k => string.Equals(k, path, StringComparison.OrdinalIgnoreCase)) ?? path : path).Split('/').Last();
             assets[key] = asset;
             return (T)asset;
         }
@@ -75,7 +76,7 @@ namespace UnityEngine
             get
             {
                 if (table != null) return table;
-                table = new Dictionary<string, List<(string, string)>>();
+                table = new Dictionary<string, List<(string, string)>>(StringComparer.OrdinalIgnoreCase);
                 var file = Path.Combine(folder, "prefabs.txt");
                 if (!File.Exists(file)) return table;
                 foreach (var raw in File.ReadAllLines(file))
@@ -97,7 +98,7 @@ namespace UnityEngine
             }
         }
 
-        // `Type(field=value; ...)`: the public fields a prefab sets on its component.
+        // `Type(field=value; ...)`: the public fields a prefab sets on its component; a component field takes the child path.
         static void SetFields(Component component, string assignments)
         {
             foreach (var assignment in assignments.Split(';').Where(a => a.Contains("=")))
@@ -111,6 +112,7 @@ namespace UnityEngine
                 var type = field?.FieldType ?? property.PropertyType;
                 var n = value.Split(' ').Select(x => float.TryParse(x, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : 0f).ToArray();
                 object parsed = type.IsEnum ? Enum.Parse(type, value)
+                    : typeof(Component).IsAssignableFrom(type) ? component.transform.Find(value).gameObject.FindOrMake(type, null)
                     : type == typeof(Vector3) ? new Vector3(n[0], n[1], n[2])
                     : type == typeof(Vector2) ? (object)new Vector2(n[0], n[1])
                     : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
@@ -165,7 +167,7 @@ namespace UnityEngine
             foreach (var binding in root.bindings)
             {
                 var target = binding.childPath == "" ? root : root.transform.Find(binding.childPath).gameObject;
-                var handler = root.components.FirstOrDefault(c => c.GetType().Name == binding.component);
+                var handler = root.GetComponentsInChildren<Component>(true).FirstOrDefault(c => c.GetType().Name == binding.component);
                 var method = handler?.GetType().GetMethod(binding.method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
                 if (method == null)
                 {

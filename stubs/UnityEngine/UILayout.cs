@@ -41,7 +41,9 @@ namespace UnityEngine.UI
 
         public ScrollRectEvent onValueChanged { get; } = new ScrollRectEvent();
 
-        // Moving the content is reported to the listeners.
+        private bool m_Moved;
+
+        // Moving the content is reported to the listeners in LateUpdate, as Unity's ScrollRect does.
         public Vector2 normalizedPosition
         {
             get { return m_NormalizedPosition; }
@@ -52,7 +54,16 @@ namespace UnityEngine.UI
                     return;
                 }
                 m_NormalizedPosition = value;
-                onValueChanged.Invoke(value);
+                m_Moved = true;
+            }
+        }
+
+        void LateUpdate()
+        {
+            if (m_Moved)
+            {
+                m_Moved = false;
+                onValueChanged.Invoke(m_NormalizedPosition);
             }
         }
 

@@ -39,6 +39,20 @@ public sealed class AppSession : IDisposable
         File.WriteAllText(settings, Regex.Replace(File.ReadAllText(settings), @"p\[""Port""\]=\d+", "p[\"Port\"]=" + port));
     }
 
+    /// <summary>Sets a value of the copied settings (its `p["key"]=value` line) for the runs that follow.</summary>
+    public void SetConfig(string key, string value)
+    {
+        var settings = Path.Combine(dir, "app", "Resources", "GameConfigurations.txt");
+        File.WriteAllText(settings, Regex.Replace(File.ReadAllText(settings), @"p\[""" + key + @"""\]=[^\s-]*", "p[\"" + key + "\"]=" + value));
+    }
+
+    /// <summary>Stops the server stand-in, as its Ctrl+C does: the next runs find no server.</summary>
+    public void StopServer()
+    {
+        server.Kill();
+        server.WaitForExit();
+    }
+
     /// <summary>Runs the start with these commands on stdin, one a line, and returns what it printed.</summary>
     public string Run(params string[] commands)
     {

@@ -1,0 +1,117 @@
+using System.Linq;
+using SelveNo;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The chest rules as ChestManager and the main menu's chest slots keep them, fed the server's messages through the
+// dispatcher as the program does.
+[Collection("PlayerLoop")]
+public class ChestTests : System.IDisposable
+{
+    const uint Silver = 2;
+    readonly GameObject canvas = new GameObject("Canvas");
+
+    public ChestTests()
+    {
+        canvas.AddComponent<Canvas>();
+        CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
+    }
+
+    public void Dispose()
+    {
+        Object.Destroy(canvas);
+        Object.Destroy(CameraManager.Instance.gameObject);
+        CameraManager.Instance = null;
+        PlayerLoop.RunFrame();
+    }
+
+    // A one-hour chest; a diamond for each started ten minutes left opens it at once.
+    static void Load(params ChestPos[] slots)
+    {
+        var configs = new ChestAndConfigMsg { Config = new chest_config { RightawayCostCoefficient = 10, FreeMaxCount = 3, OwnerFreeMaxCount = 2, LeagueGoalDiffCost = 5 } };
+        configs.Chest.Add(new Chest { Id = Silver, Name = "TXT_00105", Type = ChestType.Normal, Quality = ChestQuality.Green, UnlockTime = 3600, Icon = "Icon_Chest02" });
+        var record = new ChestRecordMsg { NextResetFreeTime = DateTimeHelper.utcNow + 3600, LeagueNextTime = DateTimeHelper.utcNow + 3600 };
+        for (int i = 0; i < ChestManager.POS_COUNT; i++)
+        {
+            record.ChestPos4.Add(slots.FirstOrDefault(s => s.Number == i) ?? new ChestPos { Number = i, State = ChestState.No });
+        }
+        MessageDispatcher.Instance.DispatchMessage(configs);
+        MessageDispatcher.Instance.DispatchMessage(record);
+    }
+
+    static void Diamonds(uint diamonds)
+    {
+        Singleton<DataCenter>.Instance.MyPlayerMsg = new LoadProfileMsg { BasicData = new PlayerData { Diamond = diamonds } };
+    }
+
+    static ChestPos Unlocking(int pos, long startedAgo)
+    {
+        return new ChestPos { Number = pos, Id = Silver, Lv = 1, State = ChestState.Unlocking, LastUnlockTime = DateTimeHelper.utcNow - startedAgo, RemainTime = 3600 - startedAgo };
+    }
+
+    [Fact]
+    public void OpeningAtOnceCostsADiamondForEachStartedTenMinutesLeftAndNeedsThatMany()
+    {
+        Load(new ChestPos { Number = 0, Id = Silver, Lv = 1, State = ChestState.CanUnlock }, Unlocking(1, 1200));
+        Diamonds(5);
+
+        Assert.Equal(6u, ChestManager.Instance.getRightAwayCost(0));
+        Assert.Equal(4u, ChestManager.Instance.getRightAwayCost(1));
+        Assert.False(ChestManager.Instance.canRightAway(0));
+        Assert.True(ChestManager.Instance.canRightAway(1));
+    }
+
+    [Fact]
+    public void TheUnlockTimerCountsDownOnUpdaterTimeAndTheChestOpensOnlyWhenTheServerSaysSo()
+    {
+        Load(Unlocking(0, 3598));
+        var updater = new GameObject("Updater").AddComponent<Updater>();
+        try
+        {
+            PlayerLoop.RunSeconds(3);
+            Assert.Equal(0f, ChestManager.Instance.GetRemainTime(0));
+            Assert.Equal(ChestState.Unlocking, ChestManager.Instance.getState(0));
+
+            MessageDispatcher.Instance.DispatchMessage(new UnlockedChestMsg { Pos = 0, Succeeded = true, Chest = new ChestPos { Number = 0, Id = Silver, Lv = 1, State = ChestState.CanOpen } });
+            Assert.Equal(ChestState.CanOpen, ChestManager.Instance.getState(0));
+        }
+        finally
+        {
+            Object.Destroy(updater.gameObject);
+            PlayerLoop.RunFrame();
+        }
+    }
+
+    // The harmless mistake: the pop-up of an unlocking chest refuses to open it at once without enough diamonds, and
+    // stays open; with enough it asks the server and closes.
+    [Fact]
+    public void ThePopUpRefusesToOpenAnUnlockingChestAtOnceWithoutEnoughDiamonds()
+    {
+        Load(Unlocking(1, 1200));
+        Archive.SetChestGuided(1);
+        var main = Object.Instantiate(Resources.Load<GameObject>("UIPrefab/Views/MainView"), canvas.transform);
+        try
+        {
+            main.GetComponentInChildren<ChestPanel>().Intial();
+            var slot = main.GetComponentsInChildren<VC_ChestPos>().Single(c => c.name == "VC_ChestPos1");
+            var overlay = main.transform.Find("ChestsInfoShow").gameObject;
+            var operate = main.transform.Find("ChestPosInfoShow").FindChildRecursive("OperateButton").GetComponent<Button>();
+
+            Diamonds(3);
+            slot.transform.FindChildRecursive("ChestIcon").GetComponent<Button>().onClick.Invoke();
+            Assert.True(overlay.activeSelf);
+            operate.onClick.Invoke();
+            Assert.True(overlay.activeSelf);
+            Assert.Equal(ChestState.Unlocking, ChestManager.Instance.getState(1));
+
+            Diamonds(4);
+            operate.onClick.Invoke();
+            Assert.False(overlay.activeSelf);
+        }
+        finally
+        {
+            Object.Destroy(main);
+        }
+    }
+}
