@@ -66,7 +66,13 @@ public static class Program
                 Application.Quit();
                 return;
             case "key":
-                PlayerLoop.KeyDown((KeyCode)Enum.Parse(typeof(KeyCode), parts[1], true));
+                foreach (var name in parts.Skip(1))
+                {
+                    PlayerLoop.KeyDown((KeyCode)Enum.Parse(typeof(KeyCode), name, true));
+                }
+                break;
+            case "focus":
+                PlayerLoop.Focus(parts[1] != "off");
                 break;
             case "click":
                 UIInput.Click(Find(parts[1]));
@@ -78,7 +84,7 @@ public static class Program
                 Drag(Find(parts[1]), new Vector2(Number(parts[2]), Number(parts[3])), new Vector2(Number(parts[4]), Number(parts[5])));
                 break;
             default:
-                Console.WriteLine("! commands: screen, click PATH, type PATH TEXT, drag PATH X1 Y1 X2 Y2, key NAME, wait SECONDS, quit");
+                Console.WriteLine("! commands: screen, click PATH, type PATH TEXT, drag PATH X1 Y1 X2 Y2, key NAME [NAME...], focus on|off, wait SECONDS, quit");
                 return;
         }
         RunFrames(SettleFrames);

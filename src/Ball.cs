@@ -174,6 +174,11 @@ public class Ball : Entity
         hasShootingParams = false;
 
         var paras = m_initSpeed;
+        // Handed on before the flight is set, so that a handler may change the kick (the tutorial fixes its shots).
+        if (!Replay && shooted != null)
+        {
+            shooted(paras);
+        }
         Speed = new Vector3(paras.Direction[0], paras.Direction[1], paras.Direction[2]) * paras.Speed;
         float gravity = Player.GetShooterConfig<float>(paras.IsSpoonBall ? "SpoonBallGravity" : "BallGravity");
         Acceleration = new Vector3(0, -paras.RotSpeed / 1000 / 1000, -gravity);
@@ -188,10 +193,6 @@ public class Ball : Entity
         Fly(passedTime);
 
         Singleton<MessageDispatcher>.Instance.DispatchMessage(new BallShootedMsg());
-        if (!Replay && shooted != null)
-        {
-            shooted(paras);
-        }
     }
 
     #endregion

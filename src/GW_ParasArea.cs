@@ -5,11 +5,25 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The parameter widget (key C): lists my current config values, one "key = value" line each, in
-/// its ParasText. Refresh rewrites the list, e.g. after a GW_ShowAttributes panel inside it closes.
+/// its ParasText, each time it is shown. Refresh rewrites the list, e.g. after a GW_ShowAttributes
+/// panel inside it closes.
 /// </summary>
 public class GW_ParasArea : GlobalWidgetBase
 {
     private Text parasText;
+
+    public override bool Actived
+    {
+        get { return base.Actived; }
+        set
+        {
+            base.Actived = value;
+            if (value)
+            {
+                Refresh();
+            }
+        }
+    }
 
     public override void Intial(params object[] paras)
     {

@@ -176,6 +176,10 @@ public class OpenChestShow : MonoBehaviour
     public void Init() {
         if (tipText == null) { _init(); }
     }
+    void Awake()
+    {
+        Init();
+    }
     /// <summary>
     /// Turns back on the siblings that OnEnable hid, and stops the star effect started in
     /// NextContent.

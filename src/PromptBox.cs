@@ -16,11 +16,20 @@ public class PromptBox : ViewComponetBase
     private Action onClose;
 
     /// <summary>
-    /// Opens a new prompt on top of the current view.
+    /// Opens a new prompt on top of the current view: the newest active view under ViewRoot, which is the one being
+    /// loaded when a guide opens its prompt from Awake, before SwitchView moves that view to the front.
     /// </summary>
     public static void Show(string title, string[] contents, Action onClose)
     {
-        PromptBox box = Singleton<ViewManager>.Instance.AddVCInCurrentView<PromptBox>();
+        Transform view = null;
+        foreach (Transform child in GameObject.Find("Canvas/ViewRoot").transform)
+        {
+            if (child.gameObject.activeSelf)
+            {
+                view = child;
+            }
+        }
+        PromptBox box = Singleton<ViewManager>.Instance.AddVCInCurrentView<PromptBox>(view);
         box.BringToFront();
         box.titleText.text = title;
         box.pages = contents == null || contents.Length == 0 ? new string[] { string.Empty } : contents;
@@ -33,7 +42,7 @@ public class PromptBox : ViewComponetBase
     {
         base.Intial();
         titleText = transform.FindChildRecursive("Title").GetComponent<Text>();
-        contentText = transform.FindChildRecursive("Content").GetComponent<Text>();
+        contentText = transform.FindChildRecursive("ContentText").GetComponent<Text>();
         confirmButton = transform.FindChildRecursive("ConfirmButton").GetComponent<Button>();
         confirmButton.onClick.AddListener(OnConfirm);
     }

@@ -9,6 +9,13 @@ using UnityEngine.UI;
 /// </summary>
 public class ShowUnreadEmailAmount : MonoBehaviour
 {
+    // The badge on the main menu's Email button hands itself to EmailManager when the menu starts.
+    void Start()
+    {
+        EmailManager.Instance.showUnreadEmailAmount = this;
+        Show();
+    }
+
     public void Show()
     {
         int unread = EmailManager.Instance.emails.Count(e => !e.Readed);

@@ -888,6 +888,12 @@ public  class StoreView :ViewComponetBase
 
                 break;
 
+            case OPCODE_GAME.MsgMyPlayerDateChanged:
+
+                GetComponentInChildren<CoinAndDiamondPanel>(true).ReciveMessage(message);
+
+                break;
+
             default:
                 break;
         }

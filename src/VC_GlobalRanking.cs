@@ -206,14 +206,8 @@ public class VC_GlobalRanking : ViewComponetBase
         switch (IMessageExt.OpCode(message))
         {
             case OPCODE_GAME.OpLeaderboard:
+                // The pass that Intial started, waiting for this reply, builds the rows.
                 leaderBoardMsg = message as LeaderBoardMsg;
-                if (leaderBoardMsg != null)
-                {
-                    // Each leaderboard reply starts another generation pass, appending more rows
-                    // to the pool list.
-                    Coroutine temp = MonoHelper.StartCoroutine(GenerateAllCells());
-                    coroutineList.Add(temp);
-                }
                 break;
             default:
                 break;

@@ -269,7 +269,8 @@ public class VC_Shooting : VC_Fight
                 powerFill.sprite = powerFillNoBlendSprite;
             }
 
-            curedUiSetting = dymanicPower.GetComponentInChildren<CurvedUISettings>();
+            // The widget popped from the pool is still inactive, so inactive objects are searched too.
+            curedUiSetting = dymanicPower.GetComponentInChildren<CurvedUISettings>(true);
             blendSliderRect = curedUiSetting.GetComponent<RectTransform>();
             blendSliderPreLocalScale = (Vector3)blendSliderRect.localScale;
             curedUiSetting.enabled = false;

@@ -76,10 +76,14 @@ namespace GameServer
             }
             // The first chest is the guide chest in slot 0, as ChestManager expects for a new player.
             a.Slots[0] = new ChestPos { Number = 0, Id = Catalog.GuideChest, State = ChestState.CanUnlock, Lv = 1 };
+            // Two more to unlock, as from won matches.
+            a.Slots[1] = new ChestPos { Number = 1, Id = Catalog.SilverChest, State = ChestState.CanUnlock, Lv = 1 };
+            a.Slots[2] = new ChestPos { Number = 2, Id = Catalog.GoldChest, State = ChestState.CanUnlock, Lv = 1 };
             a.ChestRecord.GuideOpenedCount = 1;
-            a.ChestRecord.GainedCount = 1;
+            a.ChestRecord.GainedCount = 3;
             a.ChestRecord.FreeLastTime = now;
-            a.ChestRecord.NextResetFreeTime = Clock.NextMidnight;
+            // The first daily reset of the free chests is due at once (ChestManager asks for it with ResetMsg).
+            a.ChestRecord.NextResetFreeTime = now;
             a.ChestRecord.LeagueTodayCanGainedCount = 1;
             a.ChestRecord.LeagueNextTime = Clock.NextMidnight;
 
@@ -127,13 +131,14 @@ namespace GameServer
         }
 
         // The player's attributes: a base set (the tutorial's) plus the worn equipment at its rank, except ball and
-        // gloves, as EquipManager.FinalAttributes sums them.
+        // gloves, as EquipManager.FinalAttributes sums them, and the skills learned with their levels.
         public FinalAttrAndAbility Attributes()
         {
             var f = new FinalAttrAndAbility
             {
                 Power = 10, Reaction = 50, Accuracy = 80, LeftCurl = 50, RightCurl = 50, Elevation = 20,
-                SideStep = 0, Diving = 30, BallHolding = 50, Endurance = 70, PassionIncrease = 5
+                SideStep = 0, Diving = 30, BallHolding = 50, Endurance = 70, PassionIncrease = 5,
+                Abilitys = { Skills.Select(s => new AbilityInfo { Id = s.Key, Lv = (int)s.Value }) }
             };
             foreach (var e in Worn)
             {

@@ -54,8 +54,8 @@ namespace GameServer
         };
 
         // Items a new player owns (rank 1) and wears.
-        public static readonly uint[] StartEquips = { 101, 102, 103, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves, HeavyBall, StickyGloves, GuideJersey };
-        public static readonly uint[] StartWorn = { 101, 102, 103, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves };
+        public static readonly uint[] StartEquips = { 101, 102, 103, 105, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves, HeavyBall, StickyGloves, GuideJersey };
+        public static readonly uint[] StartWorn = { 101, 102, 103, 105, 111, 112, 113, ClassicKit, ClassicBall, BasicGloves };
 
         public static readonly string[] RobotNames = { "Christina", "Marco", "Aiko", "Lukas", "Sofia", "Diego", "Amara", "Jonas", "Mei", "Pablo", "Nadia", "Oscar" };
         public static readonly string[] Nations = { "GB", "CN", "JP", "DE", "ES", "BR", "FR", "IT", "US", "NL" };
@@ -66,6 +66,7 @@ namespace GameServer
             AddEquip(102, "TXT_30102", HomeType.Home, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv1");
             AddEquip(103, "TXT_30103", HomeType.Home, FacadePart.BOOTS, Rarity.COMMON, 0, "mesh_bootmale|mesh_bootfemale", "boot_lv1");
             AddEquip(GuideJersey, "TXT_31112", HomeType.Home, FacadePart.JERSEY, Rarity.RARE, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv5");
+            AddEquip(105, "TXT_30105", HomeType.Home, FacadePart.ARMBAND, Rarity.BASIC, 0, "mesh_captainmale|mesh_captainfemale", "captain_lv0");
             AddEquip(104, "TXT_30104", HomeType.Home, FacadePart.ARMBAND, Rarity.RARE, 1, "mesh_captainmale|mesh_captainfemale", "captain_lv1");
             AddEquip(111, "TXT_30111", HomeType.Visit, FacadePart.JERSEY, Rarity.COMMON, 0, "mesh_clothupmale|mesh_clothupfemale", "cloth_lv2");
             AddEquip(112, "TXT_30112", HomeType.Visit, FacadePart.SHIRTS, Rarity.COMMON, 0, "mesh_clothdownmale|mesh_clothdownfemale", "cloth_lv2");
@@ -88,14 +89,14 @@ namespace GameServer
             AddBaseFacade(2007, FacadePart.BEARD, "mesh_beard00", "beard00");
             AddBaseFacade(2008, FacadePart.FACE_TATTOO, "", "facemisc04");
 
-            AddChest(WoodenChest, "Wooden Chest", ChestType.Normal, ChestQuality.Blue, 15 * 60, "Icon_Chest01", 1);
-            AddChest(SilverChest, "Silver Chest", ChestType.Normal, ChestQuality.Green, 60 * 60, "Icon_Chest02", 2);
-            AddChest(GoldChest, "Gold Chest", ChestType.Normal, ChestQuality.Purple, 3 * 60 * 60, "Icon_Chest03", 4);
-            AddChest(MagicChest, "Magic Chest", ChestType.Normal, ChestQuality.Gold, 8 * 60 * 60, "Icon_Chest04", 8);
+            AddChest(WoodenChest, "TXT_CHEST_WOODEN", ChestType.Normal, ChestQuality.Blue, 15 * 60, "Icon_Chest01", 1);
+            AddChest(SilverChest, "TXT_CHEST_SILVER", ChestType.Normal, ChestQuality.Green, 60 * 60, "Icon_Chest02", 2);
+            AddChest(GoldChest, "TXT_CHEST_GOLD", ChestType.Normal, ChestQuality.Purple, 3 * 60 * 60, "Icon_Chest03", 4);
+            AddChest(MagicChest, "TXT_CHEST_MAGIC", ChestType.Normal, ChestQuality.Gold, 8 * 60 * 60, "Icon_Chest04", 8);
             // A free chest's UnlockTime is the wait before the next one is given.
-            AddChest(FreeChest, "Free Chest", ChestType.Free, ChestQuality.Blue, 15 * 60, "Icon_ChestFree", 1);
-            AddChest(LeagueChest, "League Chest", ChestType.League, ChestQuality.Purple, 0, "Icon_ChestLeague", 3);
-            AddChest(GuideChest, "Guide Chest", ChestType.Guide, ChestQuality.Blue, 10, "Icon_Chest01", 1);
+            AddChest(FreeChest, "TXT_CHEST_FREE", ChestType.Free, ChestQuality.Blue, 15 * 60, "Icon_ChestFree", 1);
+            AddChest(LeagueChest, "TXT_CHEST_LEAGUE", ChestType.League, ChestQuality.Purple, 0, "Icon_ChestLeague", 3);
+            AddChest(GuideChest, "TXT_CHEST_GUIDE", ChestType.Guide, ChestQuality.Blue, 10, "Icon_Chest01", 1);
         }
 
         // Ranks 1..maxRank (the rarity's number) each get a row; every rank adds to the part's main stats. The name is a
@@ -174,7 +175,8 @@ namespace GameServer
             });
         }
 
-        // One drop row for each stadium level; better chests hold more cards, coins and guaranteed rarities.
+        // The name is a text key (ChestManager.getChestName looks it up in the client's MTF table). One drop row for each
+        // stadium level; better chests hold more cards, coins and guaranteed rarities.
         static void AddChest(uint id, string name, ChestType type, ChestQuality quality, long unlockTime, string icon, int worth)
         {
             var chest = new Chest { Id = id, Name = name, Type = type, Quality = quality, UnlockTime = unlockTime, Icon = icon, Model = "" };

@@ -1,5 +1,5 @@
-// Stand-in for the game server's weekly league: the league table (League.csv), a group of a few players around
-// the player's fans, places by fans, and the settlement that moves the player up or down.
+// Stand-in for the game server's weekly league: the league table (League.csv), a group of the league's MaxPlayer
+// players around the player's fans, places by fans, and the settlement that moves the player up or down.
 using System.Linq;
 using SelveNo;
 
@@ -7,8 +7,6 @@ namespace GameServer
 {
     public static class League
     {
-        public const int GroupSize = 10;
-
         public static LeagueConfigsMsg Configs()
         {
             var msg = new LeagueConfigsMsg();
@@ -37,7 +35,7 @@ namespace GameServer
         public static void NewGroup(Account a)
         {
             a.LeagueGroup.Clear();
-            for (int i = 1; i < GroupSize; i++)
+            for (int i = 1; i < Catalog.League(a.LeagueLv).MaxPlayer; i++)
             {
                 a.LeagueGroup.Add(new LeagueSameOfGroupPlayerData
                 {
@@ -90,7 +88,7 @@ namespace GameServer
             {
                 a.LeagueLv++;
             }
-            else if (place > GroupSize - row.DownPos && a.LeagueLv > 1)
+            else if (place > row.MaxPlayer - row.DownPos && a.LeagueLv > 1)
             {
                 a.LeagueLv--;
             }

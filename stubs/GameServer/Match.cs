@@ -10,6 +10,7 @@ namespace GameServer
     public class Match
     {
         const int RoundCount = 5;
+        static readonly uint[] RobotSkills = { 1, 4, 6 };
 
         public readonly StadiumItem Stadium;
         public readonly PlayerData Robot;
@@ -44,7 +45,9 @@ namespace GameServer
                 Attributes = new FinalAttrAndAbility
                 {
                     Power = stat, Reaction = stat, Accuracy = stat, LeftCurl = stat, RightCurl = stat, Elevation = stat,
-                    Diving = stat, Endurance = stat, BallHolding = stat, PassionIncrease = 5
+                    Diving = stat, Endurance = stat, BallHolding = stat, PassionIncrease = 5,
+                    // A shooting skill and two keeping skills, for VirtualClient to use, a level a ten grades.
+                    Abilitys = { RobotSkills.Select(id => new AbilityInfo { Id = id, Lv = (int)System.Math.Min(5, 1 + grade / 10) }) }
                 }
             };
         }

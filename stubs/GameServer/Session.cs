@@ -24,6 +24,8 @@ namespace GameServer
         Match match;
         System.Threading.Timer startTimer;
         uint selectedBall, selectedGloves;
+        // The league place before the last match, until the client asks for the group after it.
+        int placeBeforeMatch;
 
         public Session(Link link)
         {
@@ -83,7 +85,7 @@ namespace GameServer
                 case LoadSkillMsg _: Send(new LoadSkillMsg { UserId = me.Id }); break;
                 case LearnSkillMsg m: LearnSkill(m); break;
                 case LeaderBoardMsg _: LeaderBoard(); break;
-                case LeagueGroupMsg _: Send(League.Group(me)); break;
+                case LeagueGroupMsg _: LeagueGroup(); break;
                 case LeagueSettledMsg _: SettleLeague(); break;
                 case CoinCountChangedMsg m: ChangeCoins(m); break;
                 case DiamondCountChangedMsg m: ChangeDiamonds(m); break;
@@ -207,6 +209,8 @@ namespace GameServer
             }
             equipSent = true;
             Send(AllEquipData());
+            // The highest stadium (DataCenter.MaxStaNum) decides which equipment cards show unlocked.
+            LoadStadiums();
         }
 
         AllEquipDataMsg AllEquipData()
@@ -318,6 +322,21 @@ namespace GameServer
                 }
             }
             Send(reply);
+        }
+
+        // The client asks for the group after each match: a place that the match changed comes as the changed group.
+        void LeagueGroup()
+        {
+            var group = League.Group(me);
+            if (placeBeforeMatch != 0 && placeBeforeMatch != group.CurrentPlace)
+            {
+                Send(new LeagueGroupChangedMsg { Group = group });
+            }
+            else
+            {
+                Send(group);
+            }
+            placeBeforeMatch = 0;
         }
 
         void SettleLeague()
@@ -455,6 +474,7 @@ namespace GameServer
         {
             var m = match;
             match = null;
+            placeBeforeMatch = League.Place(me);
             bool won = m.PlayerWon;
             int myFans = (int)me.Fans, robotFans = (int)m.Robot.Fans;
             me.Fans = (uint)Math.Max(0, myFans + m.FansChange(won, myFans, robotFans));

@@ -129,7 +129,9 @@ namespace GameServer
             {
                 int n = i == kinds - 1 ? cards : Dice.Next(1, cards - (kinds - 1 - i) + 1);
                 cards -= n;
-                var pick = pool[Dice.Next(pool.Count)];
+                // The guide chest's first cards are of a piece the player lacks: VC_ChestGuide then says new equipment came.
+                var lacking = pool.Where(e => !a.Equips.ContainsKey(e.EquipId)).ToList();
+                var pick = chestId == Catalog.GuideChest && i == 0 && lacking.Count > 0 ? lacking[0] : pool[Dice.Next(pool.Count)];
                 pool.Remove(pick);
                 content.Equips.Add(a.GainEquip(pick.EquipId, n));
             }

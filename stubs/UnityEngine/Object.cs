@@ -309,7 +309,10 @@ namespace UnityEngine
         {
             if (found != null || !isPlaceholder || type.IsAbstract || type.Assembly != typeof(GameObject).Assembly
                 || !typeof(Component).IsAssignableFrom(type)) return found;
-            return FindComponent(type) ?? AddComponent(type);
+            var made = FindComponent(type) ?? AddComponent(type);
+            // A placeholder sprite asset shows a blank sprite of its own name, as Resources.Load<Sprite> gives one.
+            if (made is SpriteRenderer renderer && renderer.sprite == null) renderer.sprite = new Sprite { name = name };
+            return made;
         }
 
         public T GetComponent<T>() => (T)(object)FindOrMake(typeof(T), FindComponent(typeof(T)));

@@ -98,7 +98,8 @@ namespace UnityEngine
             }
         }
 
-        // `Type(field=value; ...)`: the public fields a prefab sets on its component; a component field takes the child path.
+        // `Type(field=value; ...)`: the public fields a prefab sets on its component; a component field takes the child path,
+        // a GameObject field a prefab's path.
         static void SetFields(Component component, string assignments)
         {
             foreach (var assignment in assignments.Split(';').Where(a => a.Contains("=")))
@@ -113,6 +114,7 @@ namespace UnityEngine
                 var n = value.Split(' ').Select(x => float.TryParse(x, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : 0f).ToArray();
                 object parsed = type.IsEnum ? Enum.Parse(type, value)
                     : typeof(Component).IsAssignableFrom(type) ? component.transform.Find(value).gameObject.FindOrMake(type, null)
+                    : type == typeof(GameObject) ? Load<GameObject>(value)
                     : type == typeof(Vector3) ? new Vector3(n[0], n[1], n[2])
                     : type == typeof(Vector2) ? (object)new Vector2(n[0], n[1])
                     : Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);

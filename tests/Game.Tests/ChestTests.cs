@@ -11,22 +11,53 @@ public class ChestTests : System.IDisposable
 {
     const uint Silver = 2;
     readonly GameObject canvas = new GameObject("Canvas");
+    // The dispatcher hands ChestManager's messages to the camera manager too.
+    readonly CameraManager cameras;
+    readonly LoadProfileMsg profile = Singleton<DataCenter>.Instance.MyPlayerMsg;
 
     public ChestTests()
     {
         canvas.AddComponent<Canvas>();
-        CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
+        if (CameraManager.Instance == null)
+        {
+            cameras = CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
+        }
     }
 
     public void Dispose()
     {
+        Singleton<DataCenter>.Instance.MyPlayerMsg = profile;
         Object.Destroy(canvas);
-        Object.Destroy(CameraManager.Instance.gameObject);
-        CameraManager.Instance = null;
+        if (cameras != null)
+        {
+            Object.Destroy(cameras.gameObject);
+            CameraManager.Instance = null;
+        }
         PlayerLoop.RunFrame();
     }
 
     // A one-hour chest; a diamond for each started ten minutes left opens it at once.
+    // A new player: the guide chest unlocks in ten seconds on Updater's time and opens to its contents; while it unlocks,
+    // losing the focus schedules the reminder and coming back cancels it.
+    [Fact]
+    public void ANewPlayerUnlocksAndOpensTheGuideChestAndIsRemindedWhenAway()
+    {
+        using (var session = new AppSession(true))
+        {
+            session.SetConfig("SkipBeginerTutorial", "true");
+            string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 4", "screen",
+                "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton", "wait 1", "screen",
+                "focus off", "focus on", "wait 10", "click ChestPosInfoShow/OperateButton", "wait 1", "screen");
+            Assert.Contains("VC_ChestPos0/RemainTimeText  \"Tap to unlock\"", output);
+            Assert.Contains("PromptBox(Clone)/ContentText  \"You won a chest!\"", output);
+            Assert.Matches("ChestPosInfoShow/DescriptionText  \"Unlocking: [89]s left\"", output);
+            Assert.Contains("ChestPosInfoShow/ChestNameText  \"Guide Chest\"", output);
+            Assert.Contains("OpenChestShow/TipText  \"Tap to open\"", output);
+            Assert.Matches("LocalNotification: 1 in 00:00:0[789].*: Your chest is ready!", output);
+            Assert.Contains("LocalNotification: cancel 1", output.Substring(output.IndexOf("Your chest is ready!")));
+        }
+    }
+
     static void Load(params ChestPos[] slots)
     {
         var configs = new ChestAndConfigMsg { Config = new chest_config { RightawayCostCoefficient = 10, FreeMaxCount = 3, OwnerFreeMaxCount = 2, LeagueGoalDiffCost = 5 } };
@@ -89,7 +120,6 @@ public class ChestTests : System.IDisposable
     public void ThePopUpRefusesToOpenAnUnlockingChestAtOnceWithoutEnoughDiamonds()
     {
         Load(Unlocking(1, 1200));
-        Archive.SetChestGuided(1);
         var main = Object.Instantiate(Resources.Load<GameObject>("UIPrefab/Views/MainView"), canvas.transform);
         try
         {

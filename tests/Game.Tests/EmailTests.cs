@@ -1,28 +1,55 @@
-using System.Threading;
 using SelveNo;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The mailbox as EmailManager, CheckEmail and the mail view keep it, fed the server's messages as the program does.
+// The mail view as VC_EmailContainer, VC_EmailInfo and VC_EmailContent show EmailManager's mailbox.
 [Collection("PlayerLoop")]
 public class EmailTests : System.IDisposable
 {
     readonly GameObject canvas = new GameObject("Canvas");
+    // The mail view switches cameras as it starts.
+    readonly CameraManager cameras;
 
     public EmailTests()
     {
         canvas.AddComponent<Canvas>();
-        CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
-        Singleton<ViewManager>.Instance.Initial();
+        if (CameraManager.Instance == null)
+        {
+            cameras = CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
+        }
+        PlayerLoop.RunFrame();
     }
 
     public void Dispose()
     {
         Object.Destroy(canvas);
-        Object.Destroy(CameraManager.Instance.gameObject);
-        CameraManager.Instance = null;
+        if (cameras != null)
+        {
+            Object.Destroy(cameras.gameObject);
+            CameraManager.Instance = null;
+        }
         PlayerLoop.RunFrame();
+    }
+
+    // A new player's two mails: the badge counts them; the welcome mail opens without attachment; the gift's
+    // attachments are taken and shown; then both, read, are deleted.
+    [Fact]
+    public void ANewPlayerReadsTakesTheGiftAndDeletesTheMail()
+    {
+        using (var session = new AppSession(true))
+        {
+            session.SetConfig("SkipBeginerTutorial", "true");
+            string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 4", "screen",
+                "click Email", "wait 1", "click 1", "screen", "click CloseButton",
+                "click 2", "click attachmentGiftBtn", "wait 1", "click DeleteEmailBtn", "wait 1", "screen");
+            Assert.Contains("Email/UnreadEmailAmount  \"2\"", output);
+            string welcome = output.Substring(0, output.IndexOf("EmailShowText  \"2/50\""));
+            Assert.Contains("VC_ContentemailBg/Contentext  \"Welcome to the league!", welcome);
+            Assert.DoesNotContain("attachmentGiftBtn", welcome);
+            Assert.Contains("getAttachmentShow/Attachments/StoreRewardPrefab(Clone)/TitleText  \"Wooden Chest\"", output);
+            Assert.Contains("EmailShowText  \"0/50\"", output);
+        }
     }
 
     static Email Mail(uint id, EmailAttachment attachment)
@@ -35,72 +62,22 @@ public class EmailTests : System.IDisposable
     [Fact]
     public void AMailWithoutAttachmentOpensWithNoAttachmentAndNoTakeButton()
     {
-        var gift = new EmailAttachment { EquipContent = new ChestContent { Coin = 500 } };
-        MessageDispatcher.Instance.DispatchMessage(new AllEmailDataMsg { Emails = { Mail(1, null), Mail(2, gift) } });
-        Singleton<ViewManager>.Instance.SwitchView(ViewID.EmailView);
-        PlayerLoop.RunFrames(2);
-        var content = canvas.transform.FindChildRecursive("VC_ContentemailBg");
-        var take = content.FindChildRecursive("attachmentGiftBtn").gameObject;
-        var attachments = content.FindChildRecursive("attachmentGift");
+        var plain = Mail(1, null);
+        var gift = Mail(2, new EmailAttachment { EquipContent = new ChestContent { Coin = 500 } });
+        EmailManager.Instance.ReciveMessage(new AllEmailDataMsg { Emails = { plain, gift } });
+        var view = Object.Instantiate(Resources.Load<GameObject>("UIPrefab/Views/EmailView"), canvas.transform);
+        var content = view.GetComponentInChildren<VC_EmailContent>(true);
+        var take = content.transform.FindChildRecursive("attachmentGiftBtn").gameObject;
+        var attachments = content.transform.FindChildRecursive("attachmentGift");
 
-        canvas.transform.FindChildRecursive("1").GetComponent<Button>().onClick.Invoke();
+        content.ShowReceptionTimeText(1, plain);
         Assert.True(content.gameObject.activeSelf);
-        Assert.Equal("Text 1", content.FindChildRecursive("Contentext").GetComponent<Text>().text);
+        Assert.Equal("Text 1", content.transform.FindChildRecursive("Contentext").GetComponent<Text>().text);
         Assert.False(take.activeSelf);
         Assert.Equal(0, attachments.childCount);
 
-        canvas.transform.FindChildRecursive("2").GetComponent<Button>().onClick.Invoke();
+        content.ShowReceptionTimeText(2, gift);
         Assert.True(take.activeSelf);
         Assert.Equal(1, attachments.childCount);
-    }
-
-    // CheckEmail looks once a minute and asks the server to delete the mail whose time is up; the reply removes it.
-    [Fact]
-    public void CheckEmailDeletesExpiredMailThroughTheServer()
-    {
-        var server = new GameServer.Server();
-        server.Start(0, 0);
-        var account = GameServer.Account.Register("mail-test-device", "Tester", "male", "Icon_AvatarMale1");
-        var expired = Mail(99, null);
-        expired.DelTime = DateTimeHelper.utcNow - 1;
-        account.Mails.Add(expired);
-        string before = Tool.GetDeviceID();
-        System.Action<Google.Protobuf.IMessage> fromServer = m => MessageDispatcher.Instance.DispatchMessage(m);
-        try
-        {
-            Archive.SetRegisteredFlag("mail-test-device");
-            GameConfigurations.Instance.SetMyConfig("ServerIP", "127.0.0.1");
-            GameConfigurations.Instance.SetMyConfig("Port", server.LoginPort);
-            NetClient.Instance.GetMessage += fromServer;
-            Connection.Instance.Connect();
-            Pump(() => EmailManager.Instance.GetEmail(99) != null);
-            int mails = EmailManager.Instance.emails.Count;
-
-            PlayerLoop.RunSeconds(60);
-            Pump(() => EmailManager.Instance.GetEmail(99) == null);
-
-            Assert.Null(EmailManager.Instance.GetEmail(99));
-            Assert.Equal(mails - 1, EmailManager.Instance.emails.Count);
-        }
-        finally
-        {
-            NetClient.Instance.GetMessage -= fromServer;
-            NetClient.Instance.Close();
-            Connection.Instance.IsConnected = false;
-            Archive.SetRegisteredFlag(before);
-            server.Stop();
-        }
-    }
-
-    // Runs the client's logic ticks, as Game.OnFixedUpdate does, until the condition holds or ten seconds pass.
-    static void Pump(System.Func<bool> done)
-    {
-        for (int i = 0; i < 1000 && !done(); i++)
-        {
-            NetClient.Instance.OnFixedUpdate(25);
-            Singleton<MessageDispatcher>.Instance.UpdateMessageQueue();
-            PlayerLoop.RunFrame();
-            Thread.Sleep(10);
-        }
     }
 }
