@@ -165,6 +165,12 @@ public static class Program
             if (input != null) shown.Add("[input \"" + input.text + "\"]");
             var slider = On<Slider>(go);
             if (slider != null) shown.Add("[slider " + slider.value.ToString("0.00", CultureInfo.InvariantCulture) + "]");
+            // An image shows its sprite where nothing else shows: the emoji bubbles carry nothing but one.
+            var image = On<Image>(go);
+            if (shown.Count == 0 && image != null && image.sprite != null) shown.Add("[image " + image.sprite.name + "]");
+            // So does a sprite: the round's result over the pitch (GoalResultText: Text_Goal, Text_Out, Text_Greatsave...).
+            var sprite = On<SpriteRenderer>(go);
+            if (shown.Count == 0 && sprite != null && sprite.sprite != null) shown.Add("[sprite " + sprite.sprite.name + "]");
             if (shown.Count == 0) continue;
             string path = PathOf(go);
             seen[path] = seen.TryGetValue(path, out int n) ? n + 1 : 1;

@@ -16,19 +16,15 @@ public class PromptBox : ViewComponetBase
     private Action onClose;
 
     /// <summary>
-    /// Opens a new prompt on top of the current view: the newest active view under ViewRoot, which is the one being
-    /// loaded when a guide opens its prompt from Awake, before SwitchView moves that view to the front.
+    /// Opens a new prompt on top of the current view. A guide that opens its prompt from Awake runs while its view is
+    /// being loaded: that view is then the newest child of ViewRoot, still under its clone name, and not yet moved to
+    /// the front (child 0) by SwitchView; the view that SwitchView leaves stays active until the end of the frame.
     /// </summary>
     public static void Show(string title, string[] contents, Action onClose)
     {
-        Transform view = null;
-        foreach (Transform child in GameObject.Find("Canvas/ViewRoot").transform)
-        {
-            if (child.gameObject.activeSelf)
-            {
-                view = child;
-            }
-        }
+        Transform viewRoot = GameObject.Find("Canvas/ViewRoot").transform;
+        Transform newest = viewRoot.GetChild(viewRoot.childCount - 1);
+        Transform view = newest.name.EndsWith("(Clone)") ? newest : null;
         PromptBox box = Singleton<ViewManager>.Instance.AddVCInCurrentView<PromptBox>(view);
         box.BringToFront();
         box.titleText.text = title;

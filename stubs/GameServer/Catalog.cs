@@ -25,6 +25,8 @@ namespace GameServer
         // Equipment ids stay below EquipManager.facadeStart (2000); base facades lie above it.
         public const uint ClassicBall = 201;
         public const uint HeavyBall = 202;
+        public const uint GoldenBall = 203;
+        public const uint StarBall = 204;
         public const uint BasicGloves = 211;
         public const uint StickyGloves = 212;
         public const uint ClassicKit = 121;
@@ -76,6 +78,9 @@ namespace GameServer
             AddEquip(122, "TXT_30122", HomeType.Home, FacadePart.CUSTOME, Rarity.EPIC, 2, null, "cloth_lv4");
             AddEquip(ClassicBall, "TXT_30201", HomeType.Home, FacadePart.BALL, Rarity.BASIC, 0, "ball", "ball00", true);
             AddEquip(HeavyBall, "TXT_30202", HomeType.Home, FacadePart.BALL, Rarity.COMMON, 101, "ball", "ball01");
+            // Balls a new player does not own, for sale in a match: one at 5 x 2 diamonds, one at 5 x 30.
+            AddEquip(GoldenBall, "TXT_30203", HomeType.Home, FacadePart.BALL, Rarity.COMMON, 0, "ball", "ball02", price: 2);
+            AddEquip(StarBall, "TXT_30204", HomeType.Home, FacadePart.BALL, Rarity.RARE, 0, "ball", "ball03", price: 30);
             AddEquip(BasicGloves, "TXT_30211", HomeType.Visit, FacadePart.GLOVES, Rarity.BASIC, 0, "mesh_handmale|mesh_handfemale", "glove00", true);
             AddEquip(StickyGloves, "TXT_30212", HomeType.Visit, FacadePart.GLOVES, Rarity.COMMON, 102, "mesh_handmale|mesh_handfemale", "glove01");
 
@@ -101,7 +106,7 @@ namespace GameServer
 
         // Ranks 1..maxRank (the rarity's number) each get a row; every rank adds to the part's main stats. The name is a
         // text key of DataDesign/MTF.csv, as the client's Equipment.name looks it up.
-        static void AddEquip(uint id, string name, HomeType type, FacadePart part, Rarity rarity, int abilityId, string model, string texture, bool unlimited = false)
+        static void AddEquip(uint id, string name, HomeType type, FacadePart part, Rarity rarity, int abilityId, string model, string texture, bool unlimited = false, float price = 2)
         {
             var data = new EquipData
             {
@@ -115,7 +120,7 @@ namespace GameServer
                 StadiumLv = 1,
                 AbilityId = abilityId,
                 SortValue = (int)id,
-                Price = unlimited ? 0 : 2,
+                Price = unlimited ? 0 : price,
                 BallWeight = part == FacadePart.BALL ? 430 : 0,
                 ItemSize = 1
             };

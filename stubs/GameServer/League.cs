@@ -31,7 +31,8 @@ namespace GameServer
             return msg;
         }
 
-        // The other members of the group: robots whose fans lie around the player's.
+        // The other members of the group: robots whose fans lie around the player's, ten apart, so that a match won
+        // or lost moves the player a place or so.
         public static void NewGroup(Account a)
         {
             a.LeagueGroup.Clear();
@@ -39,7 +40,7 @@ namespace GameServer
             {
                 a.LeagueGroup.Add(new LeagueSameOfGroupPlayerData
                 {
-                    Fans = System.Math.Max(0, (int)a.Fans + Shop.Dice.Next(-100, 101)),
+                    Fans = System.Math.Max(0, (int)a.Fans + 10 * (i - 4)),
                     HeadIcon = (i % 2 == 0 ? "Icon_AvatarMale" : "Icon_AvatarFemale") + (1 + i % 3),
                     Nickname = Catalog.RobotNames[i % Catalog.RobotNames.Length],
                     Club = "FC " + Catalog.RobotNames[(i + 3) % Catalog.RobotNames.Length],

@@ -10,7 +10,7 @@ namespace GameServer
     public class Match
     {
         const int RoundCount = 5;
-        static readonly uint[] RobotSkills = { 1, 4, 6 };
+        static readonly uint[] RobotSkills = { 1, 6 };
 
         public readonly StadiumItem Stadium;
         public readonly PlayerData Robot;
@@ -42,11 +42,14 @@ namespace GameServer
                 HeadIcon = (female ? "Icon_AvatarFemale" : "Icon_AvatarMale") + dice.Next(1, 4),
                 Nickname = Catalog.RobotNames[dice.Next(Catalog.RobotNames.Length)],
                 RobotGrade = grade,
+                // Dressed as a new player is, so that the client builds its model from what it wears.
+                BaseFacade = new Account().Face,
+                EquipDatas = { Catalog.StartWorn.Select(id => new IsEquipingData { Id = id, Rank = 1 }) },
                 Attributes = new FinalAttrAndAbility
                 {
                     Power = stat, Reaction = stat, Accuracy = stat, LeftCurl = stat, RightCurl = stat, Elevation = stat,
                     Diving = stat, Endurance = stat, BallHolding = stat, PassionIncrease = 5,
-                    // A shooting skill and two keeping skills, for VirtualClient to use, a level a ten grades.
+                    // A shooting skill and a keeping skill for VirtualClient to use, a level up each ten grades.
                     Abilitys = { RobotSkills.Select(id => new AbilityInfo { Id = id, Lv = (int)System.Math.Min(5, 1 + grade / 10) }) }
                 }
             };
@@ -54,7 +57,7 @@ namespace GameServer
 
         public static uint RobotMask = Account.Mask(PLAYER_DATA.PpIsRobot, PLAYER_DATA.PpEnergy, PLAYER_DATA.PpEnergyRemainTime,
             PLAYER_DATA.PpFans, PLAYER_DATA.PpGender, PLAYER_DATA.PpHeadicon, PLAYER_DATA.PpNickname, PLAYER_DATA.PpGrade,
-            PLAYER_DATA.PpAttributes);
+            PLAYER_DATA.PpAttributes, PLAYER_DATA.PpEquipments);
 
         public int MyScore
         {

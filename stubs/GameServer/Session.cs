@@ -299,7 +299,13 @@ namespace GameServer
         // Every player of this process and a few robots, by fans.
         void LeaderBoard()
         {
-            var cells = Account.All.Select(a => new LeaderBoardCell { HeadIcon = a.HeadIcon, Name = a.Nickname, Nation = "GB", Fans = a.Fans }).ToList();
+            LeaderBoardCell mine = null;
+            var cells = Account.All.Select(a =>
+            {
+                var cell = new LeaderBoardCell { HeadIcon = a.HeadIcon, Name = a.Nickname, Nation = "GB", Fans = a.Fans };
+                if (a == me) mine = cell;
+                return cell;
+            }).ToList();
             for (int i = 0; i < Catalog.RobotNames.Length; i++)
             {
                 cells.Add(new LeaderBoardCell
@@ -316,7 +322,7 @@ namespace GameServer
             {
                 cells[i].Rank = (uint)(i + 1);
                 reply.LeaderNode.Add(cells[i]);
-                if (cells[i].Name == me.Nickname && cells[i].Fans == me.Fans && reply.SelfNode == null)
+                if (cells[i] == mine)
                 {
                     reply.SelfNode = cells[i].Clone();
                 }

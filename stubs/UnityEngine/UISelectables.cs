@@ -44,11 +44,21 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Slider : Selectable
+    public class Slider : Selectable, IPointerDownHandler, IDragHandler
     {
+        public enum Direction
+        {
+            LeftToRight,
+            RightToLeft,
+            BottomToTop,
+            TopToBottom
+        }
+
         public class SliderEvent : UnityEvent<float>
         {
         }
+
+        public Direction direction { get; set; }
 
         private float m_Value;
 
@@ -68,6 +78,31 @@ namespace UnityEngine.UI
                 m_Value = newValue;
                 onValueChanged.Invoke(newValue);
             }
+        }
+
+        public void OnPointerDown(PointerEventData eventData)
+        {
+            UpdateDrag(eventData);
+        }
+
+        public void OnDrag(PointerEventData eventData)
+        {
+            UpdateDrag(eventData);
+        }
+
+        // As Unity's Slider: a press or a drag sets the value from the pointer's place along the slider's rectangle.
+        void UpdateDrag(PointerEventData eventData)
+        {
+            var rect = transform as RectTransform;
+            Vector2 local;
+            if (!IsPressable() || rect == null || !RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventData.position, null, out local))
+            {
+                return;
+            }
+            local -= rect.rect.position;
+            bool horizontal = direction == Direction.LeftToRight || direction == Direction.RightToLeft;
+            float along = Mathf.Clamp01(horizontal ? local.x / rect.rect.width : local.y / rect.rect.height);
+            value = direction == Direction.RightToLeft || direction == Direction.TopToBottom ? 1f - along : along;
         }
     }
 

@@ -73,7 +73,8 @@ namespace XLua
             {
                 Type[] kv = type.GetGenericArguments();
                 var dictionary = (IDictionary)Activator.CreateInstance(type);
-                foreach (TablePair pair in value.Table.Pairs)
+                // A key set to nil is not in a Lua table (MoonSharp may still list it).
+                foreach (TablePair pair in value.Table.Pairs.Where(p => !p.Value.IsNil()))
                     dictionary[ToClr(pair.Key, kv[0])] = ToClr(pair.Value, kv[1]);
                 return dictionary;
             }

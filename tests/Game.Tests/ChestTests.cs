@@ -9,7 +9,7 @@ using Xunit;
 [Collection("PlayerLoop")]
 public class ChestTests : System.IDisposable
 {
-    const uint Silver = 2;
+    const uint Silver = 2, Free = 5;
     readonly GameObject canvas = new GameObject("Canvas");
     // The dispatcher hands ChestManager's messages to the camera manager too.
     readonly CameraManager cameras;
@@ -48,7 +48,7 @@ public class ChestTests : System.IDisposable
             string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 4", "screen",
                 "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton", "wait 1", "screen",
                 "focus off", "focus on", "wait 10", "click ChestPosInfoShow/OperateButton", "wait 1", "screen");
-            Assert.Contains("VC_ChestPos0/RemainTimeText  \"Tap to unlock\"", output);
+            Assert.Contains("VC_ChestPos0/BGImage/RemainTimeText  \"Tap to unlock\"", output);
             Assert.Contains("PromptBox(Clone)/ContentText  \"You won a chest!\"", output);
             Assert.Matches("ChestPosInfoShow/DescriptionText  \"Unlocking: [89]s left\"", output);
             Assert.Contains("ChestPosInfoShow/ChestNameText  \"Guide Chest\"", output);
@@ -61,6 +61,7 @@ public class ChestTests : System.IDisposable
     static void Load(params ChestPos[] slots)
     {
         var configs = new ChestAndConfigMsg { Config = new chest_config { RightawayCostCoefficient = 10, FreeMaxCount = 3, OwnerFreeMaxCount = 2, LeagueGoalDiffCost = 5 } };
+        configs.Chest.Add(new Chest { Id = Free, Name = "TXT_CHEST_FREE", Type = ChestType.Free, Quality = ChestQuality.Blue, UnlockTime = 900, Icon = "Icon_ChestFree" });
         configs.Chest.Add(new Chest { Id = Silver, Name = "TXT_00105", Type = ChestType.Normal, Quality = ChestQuality.Green, UnlockTime = 3600, Icon = "Icon_Chest02" });
         var record = new ChestRecordMsg { NextResetFreeTime = DateTimeHelper.utcNow + 3600, LeagueNextTime = DateTimeHelper.utcNow + 3600 };
         for (int i = 0; i < ChestManager.POS_COUNT; i++)
@@ -112,6 +113,25 @@ public class ChestTests : System.IDisposable
             Object.Destroy(updater.gameObject);
             PlayerLoop.RunFrame();
         }
+    }
+
+    // The daily reset of the free chests: once due, ChestManager asks for it and moves its own time a day on so as not
+    // to ask again each second; the server's reply sets the time and starts the day's count again.
+    [Fact]
+    public void TheDueFreeChestResetIsAskedOnceAndTheServersTimeIsTaken()
+    {
+        Load();
+        long due = ChestManager.next_reset_free_time;
+        MessageDispatcher.Instance.DispatchMessage(new ResetMsg { Type = ResetMsg.Types.Type.FreeChest, ResetTime = due - 7200 });
+        MessageDispatcher.Instance.DispatchMessage(new GainChestMsg { Id = Free, Pos = -1, Succeeded = true, FreeOpenedCount = 2, FreeOwnerCount = 0 });
+        Assert.Equal(2, ChestManager.Instance.chestRecord.free_opened_count);
+
+        ChestManager.Instance.Update(1.1f);
+        Assert.Equal(due - 7200 + 86400, ChestManager.next_reset_free_time);
+
+        MessageDispatcher.Instance.DispatchMessage(new ResetMsg { Type = ResetMsg.Types.Type.FreeChest, ResetTime = due + 86400 });
+        Assert.Equal(due + 86400, ChestManager.next_reset_free_time);
+        Assert.Equal(0, ChestManager.Instance.chestRecord.free_opened_count);
     }
 
     // The harmless mistake: the pop-up of an unlocking chest refuses to open it at once without enough diamonds, and

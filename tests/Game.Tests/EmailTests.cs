@@ -1,3 +1,7 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using echoserver.Tool;
 using SelveNo;
 using UnityEngine;
 using UnityEngine.UI;
@@ -79,5 +83,51 @@ public class EmailTests : System.IDisposable
         content.ShowReceptionTimeText(2, gift);
         Assert.True(take.activeSelf);
         Assert.Equal(1, attachments.childCount);
+    }
+
+    // CheckEmail looks once a minute of game time and asks the server to delete the mail whose time is up; the
+    // server's reply takes it out of the mailbox.
+    [Fact]
+    public void CheckEmailAsksToDeleteTheMailWhoseTimeIsUp()
+    {
+        var expired = Mail(7, null);
+        expired.DelTime = DateTimeHelper.utcNow - 1;
+        EmailManager.Instance.ReciveMessage(new AllEmailDataMsg { Emails = { Mail(6, null), expired } });
+        var server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        try
+        {
+            NetClient.Instance.ConnectAsync("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+            using (var link = server.AcceptTcpClient())
+            {
+                System.Threading.Thread.Sleep(200);
+                PlayerLoop.RunSeconds(61);
+                var reader = new BinaryReader(link.GetStream());
+                link.ReceiveTimeout = 5000;
+                DeleteEmailMsg request = null;
+                while (request == null)
+                {
+                    int length = reader.ReadInt16();
+                    short id = reader.ReadInt16();
+                    byte[] body = reader.ReadBytes(length - 2);
+                    if (id == MessageMetaInfoPool.Instance.GetMessageCode(typeof(DeleteEmailMsg)))
+                    {
+                        request = DeleteEmailMsg.Parser.ParseFrom(body);
+                    }
+                }
+                Assert.Equal(new uint[] { 7 }, request.Id);
+            }
+            EmailManager.Instance.ReciveMessage(new DeleteEmailMsg { Succeeded = true, Id = { 7 } });
+            Assert.Equal(new uint[] { 6 }, EmailManager.Instance.emails.ConvertAll(e => e.Id));
+        }
+        finally
+        {
+            NetClient.Instance.Close();
+            server.Stop();
+            lock (MessageDispatcher.Instance.messsages)
+            {
+                MessageDispatcher.Instance.messsages.Clear();
+            }
+        }
     }
 }

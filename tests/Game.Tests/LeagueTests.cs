@@ -27,7 +27,9 @@ public class LeagueTests
             Assert.Contains("QualificationZoneUp(Clone)/QZUpText  \"Promotion zone\"", output);
             Assert.Matches("LeaguePlayerItem\\d+/PlayerName  \"Leo\"", output);
             Assert.Contains("VC_League/JoinConfirmButton  [button]", output);
+            Assert.Contains("LeaguePlayerItem1/RewardImg  [image Icon_ChestLeague]", output);
             Assert.Contains("VC_GlobalRanking/Content/1/Name  \"Christina\"", output);
+            Assert.Contains("VC_GlobalRanking/Content/1/Country  [image United Kingdom]", output);
             Assert.Contains("VC_GlobalRanking/Content/13/Name  \"Leo\"", output);
             Assert.Contains("BottomMyPlayer/RankIndex  \"13\"", output);
             Assert.DoesNotContain("Content/1/Name#2", output);
