@@ -1,16 +1,17 @@
-// Stand-in for the Heyzap ads SDK (Heyzap): there is no ad network here, so no ad is ever available.
+// Stand-in for the Heyzap ads SDK (Heyzap): a plain ad network whose rewarded ad is always ready and shows nothing.
 namespace Heyzap
 {
     public static class HZIncentivizedAd
     {
         public static bool IsAvailable()
         {
-            return false;
+            return true;
         }
 
-        /// <summary>No ad to show.</summary>
+        /// <summary>Shows no ad: the player leaves and comes back as after one.</summary>
         public static void Show()
         {
+            UnityEngine.Debug.Log("Heyzap: rewarded ad shown (no ad in the stand-in)");
         }
 
         /// <summary>No ad network to fetch from.</summary>

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("PlayerLoop")]
-public class BallTests
+public class BallTests : System.IDisposable
 {
     /// <summary>
     /// Keeps every message dispatched to the entities.
@@ -29,19 +29,32 @@ public class BallTests
     static Ball ball;
     static Player keeper;
     static Recorder recorder;
+    static RALVITIA.Application application;
+    static CameraManager cameras;
+    static Entity[] entities;
+
+    // Other tests set these singletons and entities too (and remove entities they replaced): each test puts its own
+    // back, and leaves what it found.
+    readonly RALVITIA.Application oldApplication = RALVITIA.Application.Instance;
+    readonly CameraManager oldCameras = CameraManager.Instance;
+    readonly Dictionary<Etype, Entity> oldEntities = new Dictionary<Etype, Entity>();
 
     // A goal 7.32 m wide and 2.44 m high whose line is 11 m from the ball spot (game x = 1100 cm),
     // with a net 2 m deep; the keeper's body is 1 m wide and 2 m high, 20 cm before the line.
     public BallTests()
     {
+        for (var map = EntityManager.Instance.GetEntityEnumerator(); map.MoveNext();)
+        {
+            oldEntities.Add(map.Current.Key, map.Current.Value);
+        }
         if (ball == null)
         {
-            var application = new GameObject("Application");
-            application.SetActive(false);
-            RALVITIA.Application.Instance = application.AddComponent<RALVITIA.Application>();
-            var cameras = new GameObject("CameraManager");
-            cameras.SetActive(false);
-            CameraManager.Instance = cameras.AddComponent<CameraManager>();
+            var applicationObject = new GameObject("Application");
+            applicationObject.SetActive(false);
+            RALVITIA.Application.Instance = application = applicationObject.AddComponent<RALVITIA.Application>();
+            var camerasObject = new GameObject("CameraManager");
+            camerasObject.SetActive(false);
+            CameraManager.Instance = cameras = camerasObject.AddComponent<CameraManager>();
 
             var scene = new GameObject("NeedSearch") { tag = Tags.NeedSearch };
             Box(scene.transform, "mesh_net_base", new Vector3(0, 1.22f, 12), new Vector3(7.32f, 2.44f, 2));
@@ -71,9 +84,27 @@ public class BallTests
 
             recorder = new GameObject("Recorder").AddComponent<Recorder>();
             EntityManager.Instance.RegisterEntity(recorder);
+            entities = new Entity[] { goal, ball, shooter, keeper, recorder };
+        }
+        RALVITIA.Application.Instance = application;
+        CameraManager.Instance = cameras;
+        foreach (var entity in entities)
+        {
+            EntityManager.Instance.RegisterEntity(entity);
         }
         ball.ResetBallState();
         recorder.messages.Clear();
+    }
+
+    public void Dispose()
+    {
+        RALVITIA.Application.Instance = oldApplication;
+        CameraManager.Instance = oldCameras;
+        foreach (var entity in entities)
+        {
+            EntityManager.Instance.RemoveEntity(entity);
+            if (oldEntities.TryGetValue(entity.GetEntityType(), out var old)) EntityManager.Instance.RegisterEntity(old);
+        }
     }
 
     static Transform Box(Transform parent, string name, Vector3 position, Vector3 size)

@@ -39,18 +39,22 @@ public class ChestTests : System.IDisposable
     // A one-hour chest; a diamond for each started ten minutes left opens it at once.
     // A new player: the guide chest unlocks in ten seconds on Updater's time and opens to its contents; while it unlocks,
     // losing the focus schedules the reminder and coming back cancels it.
+    // The slots tick once a second (41 frames): "Tap to unlock" blinks, shown one tick and hidden the next, so three
+    // screens 30 frames apart catch it; the pop-up takes each new state at the tick after the server's reply, so it is
+    // read two seconds after Unlock and Open is tapped well after the unlock ends.
     [Fact]
     public void ANewPlayerUnlocksAndOpensTheGuideChestAndIsRemindedWhenAway()
     {
         using (var session = new AppSession(true))
         {
             session.SetConfig("SkipBeginerTutorial", "true");
-            string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 4", "screen",
-                "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton", "wait 1", "screen",
+            string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 3", "screen",
+                "wait 0.75", "screen", "wait 0.75", "screen",
+                "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton", "wait 2", "screen",
                 "focus off", "focus on", "wait 10", "click ChestPosInfoShow/OperateButton", "wait 1", "screen");
             Assert.Contains("VC_ChestPos0/BGImage/RemainTimeText  \"Tap to unlock\"", output);
             Assert.Contains("PromptBox(Clone)/ContentText  \"You won a chest!\"", output);
-            Assert.Matches("ChestPosInfoShow/DescriptionText  \"Unlocking: [89]s left\"", output);
+            Assert.Matches("ChestPosInfoShow/DescriptionText  \"Unlocking: [789]s left\"", output);
             Assert.Contains("ChestPosInfoShow/ChestNameText  \"Guide Chest\"", output);
             Assert.Contains("OpenChestShow/TipText  \"Tap to open\"", output);
             Assert.Matches("LocalNotification: 1 in 00:00:0[789].*: Your chest is ready!", output);

@@ -8,8 +8,8 @@ using Xunit;
 public class MainMenuTests
 {
     // The debug keys change coins, diamonds and fans through the server; the head button opens the profile, where a
-    // new nickname and avatar are picked; C shows the settings; Escape asks to quit and yes schedules the unlocking
-    // chest's notification and quits. Logged in again with LocalTest, the practice view shoots and S swaps to keeping.
+    // new nickname and avatar are picked; the video (no ad) pays 500 coins when the game regains the focus; C shows the
+    // settings; Escape asks to quit and yes schedules the unlocking chest's notification and quits. Logged in again with LocalTest, the practice view shoots and S swaps to keeping.
     [Fact]
     public void KeysProfileQuitAndPracticeViews()
     {
@@ -20,12 +20,14 @@ public class MainMenuTests
                 "key A UpArrow", "key B UpArrow", "key F UpArrow", "wait 1", "key A DownArrow", "wait 1", "screen",
                 "click HeadButton", "click UpdateInfoBtn", "click HeadImg2", "click RedigerBtn", "type InputNameField Kay",
                 "click CheckBtn", "click EnsureBtn", "click ConfirmBtn", "screen", "click BackBtn", "wait 1",
-                "key C", "screen",
+                "click WatchVideo", "focus off", "focus on", "wait 1", "key C", "screen",
                 "click PromptBox(Clone)/ConfirmButton", "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton",
                 "wait 1", "key Escape", "screen", "click MessageBox(Clone)/ConfirmButton", "screen");
             Assert.Contains("VC_MainMenu/CoinCount  \"14000\"", menu);
             Assert.Contains("VC_MainMenu/DiamondCount  \"10100\"", menu);
             Assert.Contains("VC_MainMenu/FansCount  \"10000\"", menu);
+            Assert.Contains("\"You earned 500 coins!\"", menu);
+            Assert.Contains("VC_MainMenu/CoinCount  \"14500\"", menu);
             Assert.Contains("VC_PlayerInfoView/NickNameText  \"Kay\"", menu);
             Assert.Contains("\nIcon_AvatarMale2\n", menu.Replace("\r", ""));
             Assert.Matches("GW_ParasArea\\(Clone\\)/ParasText  \".*ShootVersion = 1", menu);
@@ -40,37 +42,6 @@ public class MainMenuTests
             Assert.Matches("is goal:(True|False)", practice);
             Assert.Contains("i am keeper", practice);
             Assert.Contains("LocalLoopGameView/VC_Keeping/LeftArrow", practice);
-        }
-    }
-
-    // After the video, regaining focus gives the reward: the coin panel shows 500 coins, once.
-    [Fact]
-    public void RegainingFocusAfterTheVideoShowsTheCoinReward()
-    {
-        TextManager.Instance.Initial();
-        var view = new GameObject("MainView");
-        var menu = new GameObject("VC_MainMenu").AddComponent<VC_MainMenu>();
-        menu.transform.SetParent(view.transform);
-        var watched = typeof(VC_MainMenu).GetField("haveWatchVideo", BindingFlags.NonPublic | BindingFlags.Static);
-        var focus = typeof(VC_MainMenu).GetMethod("OnApplicationFocus", BindingFlags.NonPublic | BindingFlags.Instance);
-        try
-        {
-            watched.SetValue(null, true);
-            focus.Invoke(menu, new object[] { true });
-            var panel = view.GetComponentInChildren<ADOverPanel>(true);
-            Assert.True(panel.gameObject.activeSelf);
-            Assert.Equal("You earned 500 coins!", panel.transform.FindChildRecursive("CoinImage").GetComponentInChildren<Text>().text);
-            Assert.False((bool)watched.GetValue(null));
-
-            panel.gameObject.SetActive(false);
-            focus.Invoke(menu, new object[] { true });
-            Assert.False(panel.gameObject.activeSelf);
-        }
-        finally
-        {
-            watched.SetValue(null, false);
-            Object.Destroy(view);
-            PlayerLoop.RunFrame();
         }
     }
 }

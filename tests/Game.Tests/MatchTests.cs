@@ -6,7 +6,7 @@ public class MatchTests
 {
     // Match shows the stadiums, locked by fans with their entry fees; Enter on a stadium the coins can't pay is refused
     // (the harmless mistake); matchmaking's back button cancels; Enter again pairs with the server's robot, and after
-    // the VS and home/away animations the first round is shot and scored by the server.
+    // the VS and home/away animations the first round is shot and scored by the server; the same in GameView2.
     [Fact]
     public void StadiumsRefusedEntryCancelAndTheFirstRound()
     {
@@ -40,6 +40,13 @@ public class MatchTests
             Assert.Matches("is goal:(True|False)", run);
             Assert.Contains("send next turn msg", run);
             Assert.Contains("receive start keeping msg", run);
+
+            // With ShootVersion 2 the shot is GameView2's: a tap on the handle stops the aim, the power swipe kicks.
+            session.SetConfig("ShootVersion", "2");
+            string second = session.Run("wait 6", "click MatchButton", "wait 2", "click Enter", "wait 13",
+                "click Handle", "wait 0.3", "drag PowerSlider 1700 140 1700 700", "wait 0.5", "screen");
+            Assert.Contains("GameView2/VC_Shooting2/PowerSlider  [slider 0.70]", second);
+            Assert.Contains("send shoot paras", second);
         }
     }
 }
