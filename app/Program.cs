@@ -171,6 +171,9 @@ public static class Program
             // So does a sprite: the round's result over the pitch (GoalResultText: Text_Goal, Text_Out, Text_Greatsave...).
             var sprite = On<SpriteRenderer>(go);
             if (shown.Count == 0 && sprite != null && sprite.sprite != null) shown.Add("[sprite " + sprite.sprite.name + "]");
+            // And the shot's aiming arrow over the ball: its heading, in degrees right of straight at the goal.
+            if (go.name == "Arrows" && go.transform.parent != null && On<Ball>(go.transform.parent.gameObject) != null)
+                shown.Add("[aim " + go.transform.rotation.eulerAngles.y.RoundAngle().ToString("0.0", CultureInfo.InvariantCulture) + "]");
             if (shown.Count == 0) continue;
             string path = PathOf(go);
             seen[path] = seen.TryGetValue(path, out int n) ? n + 1 : 1;

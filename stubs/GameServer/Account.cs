@@ -33,6 +33,8 @@ namespace GameServer
         public uint NextMailId = 1;
 
         public DailyEquip Daily;
+        // Seconds after UTC midnight at which the daily offers renew.
+        public long DailyRefreshTime;
         public readonly Dictionary<uint, int> GiftBagsBought = new Dictionary<uint, int>();
 
         public int LeagueLv = 1;
@@ -88,6 +90,8 @@ namespace GameServer
             a.ChestRecord.LeagueNextTime = Clock.NextMidnight;
 
             a.AddMail("Welcome", "Welcome to the league! Win matches to earn fans, coins and chests.", null);
+            // The gift lasts a short while: taken or not, it expires within the first session, and the client's
+            // CheckEmail then asks to delete it.
             a.AddMail("A gift for you", "Here is a chest, some coins and diamonds and a few Heavy Balls to start with.", new EmailAttachment
             {
                 ChestId = Catalog.WoodenChest,
@@ -99,7 +103,7 @@ namespace GameServer
                     Diamond = 20,
                     Equips = { new EquipAndFrag { EquipId = Catalog.HeavyBall, GainFragCount = 3 } }
                 }
-            });
+            }, GiftMailLife);
 
             a.Daily = Shop.NewDaily();
             a.LeagueLv = Catalog.Leagues.Where(l => l.MinFans <= a.Fans).Max(l => l.Id);
@@ -108,7 +112,10 @@ namespace GameServer
             return a;
         }
 
-        public void AddMail(string title, string content, EmailAttachment attachment)
+        public const long MailLife = 30 * 24 * 3600;
+        public const long GiftMailLife = 45;
+
+        public void AddMail(string title, string content, EmailAttachment attachment, long life = MailLife)
         {
             long now = Clock.Now;
             Mails.Add(new Email
@@ -117,7 +124,7 @@ namespace GameServer
                 Title = title,
                 Content = content,
                 RecTime = now,
-                DelTime = now + 30 * 24 * 3600,
+                DelTime = now + life,
                 Extra = "new_accounts",
                 SenderId = 0,
                 ReceiverId = Id,

@@ -918,10 +918,10 @@ namespace GameServer
 
         #region Shop
 
-        // A new set of daily offers comes once a UTC day.
+        // A new set of daily offers comes once the day's refresh point has passed since the last set.
         void RefreshDaily()
         {
-            if (me.Daily.LastRefreshTime / 86400 < Clock.Now / 86400)
+            if (me.Daily.LastRefreshTime < Shop.LastDailyRefresh(me))
             {
                 me.Daily = Shop.NewDaily();
             }

@@ -12,6 +12,8 @@ namespace GameServer
         public static readonly Random Dice = new Random();
 
         public const int DailyMaxCount = 3;
+        // The daily offers renew at a time of day this many seconds after the login that got the store data.
+        public const long DailyRefreshDelay = 60;
         public const int ItemPackSize = 5;
 
         public static readonly GiftBag StarterBag = new GiftBag
@@ -79,14 +81,22 @@ namespace GameServer
         {
             return new DailyStore
             {
-                Config = new DailyStoreConfig { RefreshTime = 86400, DiscountRate = 1, MaxCount = DailyMaxCount },
+                Config = new DailyStoreConfig { RefreshTime = a.DailyRefreshTime, DiscountRate = 1, MaxCount = DailyMaxCount },
                 Equip = a.Daily.Clone()
             };
+        }
+
+        // The last daily refresh point (the refresh time of day) at or before now.
+        public static long LastDailyRefresh(Account a)
+        {
+            long now = Clock.Now;
+            return now - (now - a.DailyRefreshTime) % 86400;
         }
 
         public static InitStoreMsg InitStore(Account a)
         {
             long now = Clock.Now;
+            a.DailyRefreshTime = (now + DailyRefreshDelay) % 86400;
             var bag = StarterBag.Clone();
             bag.StartTime = now;
             bag.EndTime = now + 7 * 24 * 3600;

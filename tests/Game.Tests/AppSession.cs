@@ -26,6 +26,8 @@ public sealed class AppSession : IDisposable
         {
             server = Start("GameServer.exe", port + " " + FreePort());
             server.StandardOutput.ReadLine();
+            // Its log is read on, so that a long session never fills the pipe and stalls the server.
+            new System.Threading.Thread(() => server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         }
         // The program reads its settings beside itself: a copy points Port at this session's server.
         var app = Path.Combine(dir, "app");

@@ -36,7 +36,6 @@ public class ChestTests : System.IDisposable
         PlayerLoop.RunFrame();
     }
 
-    // A one-hour chest; a diamond for each started ten minutes left opens it at once.
     // A new player: the guide chest unlocks in ten seconds on Updater's time and opens to its contents; while it unlocks,
     // losing the focus schedules the reminder and coming back cancels it.
     // The slots tick once a second (41 frames): "Tap to unlock" blinks, shown one tick and hidden the next, so three
@@ -86,6 +85,7 @@ public class ChestTests : System.IDisposable
         return new ChestPos { Number = pos, Id = Silver, Lv = 1, State = ChestState.Unlocking, LastUnlockTime = DateTimeHelper.utcNow - startedAgo, RemainTime = 3600 - startedAgo };
     }
 
+    // A one-hour chest; a diamond for each started ten minutes left opens it at once.
     [Fact]
     public void OpeningAtOnceCostsADiamondForEachStartedTenMinutesLeftAndNeedsThatMany()
     {

@@ -37,7 +37,8 @@ public class EmailTests : System.IDisposable
     }
 
     // A new player's two mails: the badge counts them; the welcome mail opens without attachment; the gift's
-    // attachments are taken and shown; then both, read, are deleted.
+    // attachments are taken and shown; the gift, which the server lets expire 45 s after it was sent, goes at
+    // CheckEmail's check a minute into the game; then the welcome mail, read, is deleted.
     [Fact]
     public void ANewPlayerReadsTakesTheGiftAndDeletesTheMail()
     {
@@ -46,12 +47,13 @@ public class EmailTests : System.IDisposable
             session.SetConfig("SkipBeginerTutorial", "true");
             string output = session.Run("wait 5", "type NameFiled Leo", "click EnsureButton", "wait 4", "screen",
                 "click Email", "wait 1", "click 1", "screen", "click CloseButton",
-                "click 2", "click attachmentGiftBtn", "wait 1", "click DeleteEmailBtn", "wait 1", "screen");
+                "click 2", "click attachmentGiftBtn", "wait 52", "screen", "click DeleteEmailBtn", "wait 1", "screen");
             Assert.Contains("Email/UnreadEmailAmount  \"2\"", output);
             string welcome = output.Substring(0, output.IndexOf("EmailShowText  \"2/50\""));
             Assert.Contains("VC_ContentemailBg/Contentext  \"Welcome to the league!", welcome);
             Assert.DoesNotContain("attachmentGiftBtn", welcome);
             Assert.Contains("getAttachmentShow/Attachments/StoreRewardPrefab(Clone)/TitleText  \"Wooden Chest\"", output);
+            Assert.Contains("EmailShowText  \"1/50\"", output);
             Assert.Contains("EmailShowText  \"0/50\"", output);
         }
     }

@@ -134,6 +134,8 @@ public class ShopTests : System.IDisposable
 
     // A new player registers, buys today's common piece and a gold pack, each shown as gained with the new totals,
     // then, as the harmless mistake, taps a chest dearer than the diamonds left: the shop says so and sends nothing.
+    // Once the daily countdown has run out (the server's refresh point is a minute after login), a daily tap offers
+    // the refresh, which brings the server's new offers, their counts back at zero.
     [Fact]
     public void ANewPlayerBuysForDiamondsAndIsToldWhenTheyDoNotCoverThePrice()
     {
@@ -146,7 +148,9 @@ public class ShopTests : System.IDisposable
                 "click GetAttachmentBtn", "click VC_ShoppingItemButton(Clone)#7", "click VC_GoldPack(Clone)/BuyBtn",
                 "wait 1", "screen",
                 "click GetAttachmentBtn", "click VC_ShoppingItemButton(Clone)#3",
-                "click VC_OrdinaryGood(Clone)/BuyBtn#4", "wait 1", "screen");
+                "click VC_OrdinaryGood(Clone)/BuyBtn#4", "wait 1", "screen",
+                "click TipView/CloseButton", "click VC_ShoppingItemButton(Clone)#2", "wait 56",
+                "click VC_ShoppingItem(Clone)/BuyBtn", "screen", "click TipView/ConfirmBtn", "wait 1", "screen");
 
             Assert.Contains("DailyStore/Content/VC_ShoppingItem(Clone)/Cost  \"21\"", output);
             Assert.Contains("RewardContent/StoreRewardPrefab(Clone)/boxTex1  \"X1000\"", output);
@@ -156,6 +160,9 @@ public class ShopTests : System.IDisposable
             Assert.Contains("StoreView/TipView/Tip  \"Not enough diamonds.\"", output);
             string afterTip = output.Substring(output.IndexOf("TipView/Tip  "));
             Assert.Contains("CoinAndDiamondPanel/DiamondCount  \"70\"", afterTip);
+            Assert.Contains("StoreView/TipView/Tip  \"Refresh the store for diamonds?\"", afterTip);
+            string refresh = afterTip.Substring(afterTip.IndexOf("TipView/Title  \"Refresh\""));
+            Assert.Matches("DailyStore/Content/VC_ShoppingItem\\(Clone\\)/Cost(#\\d)?  \"20\"", refresh);
         }
     }
 }
