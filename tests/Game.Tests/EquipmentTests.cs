@@ -11,32 +11,9 @@ using Xunit;
 // Equipment and appearance: EquipManager mirrors what the server confirms, the cards show it, EquipRedTip keeps the
 // "new" marks.
 [Collection("PlayerLoop")]
-public class EquipmentTests : System.IDisposable
+public class EquipmentTests : EquipmentFixture
 {
     const uint HomeJersey = 101, ProJersey = Catalog.GuideJersey, CaptainArmband = 104;
-
-    // The dispatcher that EquipManager tells of each change hands messages to the camera manager too.
-    readonly CameraManager cameras;
-    readonly LoadProfileMsg profile = Singleton<DataCenter>.Instance.MyPlayerMsg;
-
-    public EquipmentTests()
-    {
-        if (CameraManager.Instance == null)
-        {
-            cameras = CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
-        }
-    }
-
-    public void Dispose()
-    {
-        Singleton<DataCenter>.Instance.MyPlayerMsg = profile;
-        if (cameras != null)
-        {
-            Object.Destroy(cameras.gameObject);
-            CameraManager.Instance = null;
-            PlayerLoop.RunFrame();
-        }
-    }
 
     // A new player's equipment as the server stand-in pushes it after the profile, taken in by a fresh EquipManager
     // (its handler by reflection: the message's own case also shows the player's model in the menu's scene).

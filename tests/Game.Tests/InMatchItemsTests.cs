@@ -15,31 +15,8 @@ using Xunit;
 // In a match: the item panel (SelectItemPanel, SelectItemsShow, CanSelectItemButton) picks and buys balls and gloves
 // through ItemSelecter and EquipManager; GW_Emotion sends emojis and shows the bubbles.
 [Collection("PlayerLoop")]
-public class InMatchItemsTests : System.IDisposable
+public class InMatchItemsTests : EquipmentFixture
 {
-    // The dispatcher that EquipManager tells of each change hands messages to the camera manager too.
-    readonly CameraManager cameras;
-    readonly LoadProfileMsg profile = Singleton<DataCenter>.Instance.MyPlayerMsg;
-
-    public InMatchItemsTests()
-    {
-        if (CameraManager.Instance == null)
-        {
-            cameras = CameraManager.Instance = new GameObject("CameraManager").AddComponent<CameraManager>();
-        }
-    }
-
-    public void Dispose()
-    {
-        Singleton<DataCenter>.Instance.MyPlayerMsg = profile;
-        if (cameras != null)
-        {
-            Object.Destroy(cameras.gameObject);
-            CameraManager.Instance = null;
-            PlayerLoop.RunFrame();
-        }
-    }
-
     // A new player's first shot: the panel shows the worn Classic Ball; the popup lists the other balls, the unowned
     // ones with their price. The Star Ball costs more diamonds than the player has and the tap does nothing; the
     // Golden Ball is bought and, once the server echoes the choice, picked (the popup then lists the Classic Ball
