@@ -138,6 +138,24 @@ public class ChestTests : System.IDisposable
         Assert.Equal(0, ChestManager.Instance.chestRecord.free_opened_count);
     }
 
+    // The result view's chest: a won chest shows with its image, to fly to its slot.
+    [Fact]
+    public void TheResultViewShowsTheChestWon()
+    {
+        Load();
+        var result = Object.Instantiate(Resources.Load<GameObject>("UIPrefab/Views/ResultView"), canvas.transform);
+        try
+        {
+            var chest = result.GetComponentInChildren<VC_FightChest>(true);
+            chest.Show(true, Silver);
+            Assert.True(chest.transform.Find("ChestImage").gameObject.activeInHierarchy);
+        }
+        finally
+        {
+            Object.Destroy(result);
+        }
+    }
+
     // The harmless mistake: the pop-up of an unlocking chest refuses to open it at once without enough diamonds, and
     // stays open; with enough it asks the server and closes.
     [Fact]

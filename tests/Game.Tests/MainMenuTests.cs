@@ -9,7 +9,7 @@ public class MainMenuTests
 {
     // The debug keys change coins, diamonds and fans through the server; the head button opens the profile, where a
     // new nickname and avatar are picked; the video (no ad) pays 500 coins when the game regains the focus; C shows the
-    // settings; Escape asks to quit and yes schedules the unlocking chest's notification and quits. Logged in again with LocalTest, the practice view shoots and S swaps to keeping.
+    // settings; Escape asks to quit and yes schedules the unlocking chest's notification and quits. Logged in again with LocalTest, the practice views shoot and S swaps to keeping.
     [Fact]
     public void KeysProfileQuitAndPracticeViews()
     {
@@ -42,6 +42,13 @@ public class MainMenuTests
             Assert.Matches("is goal:(True|False)", practice);
             Assert.Contains("i am keeper", practice);
             Assert.Contains("LocalLoopGameView/VC_Keeping/LeftArrow", practice);
+
+            // ShootVersion 3: Kick stops the aim and shows the power bar, Kick again shoots; R resets, S swaps.
+            session.SetConfig("ShootVersion", "3");
+            string third = session.Run("wait 6", "click Kick", "wait 0.5", "click Kick", "wait 4", "key R", "key S", "wait 2", "screen");
+            Assert.Matches("is goal:(True|False)", third);
+            Assert.Contains("LocalLoopGameView3/VC_Keeping/LeftArrow", third);
+            Assert.DoesNotContain("Error: System.NullReferenceException", third);
         }
     }
 }
