@@ -918,25 +918,27 @@ namespace GameServer
 
         #region Shop
 
-        // A new set of daily offers comes once the day's refresh point has passed since the last set.
+        // A new set of daily offers comes once the day's refresh point has passed since the last set; the point moves on.
         void RefreshDaily()
         {
             if (me.Daily.LastRefreshTime < Shop.LastDailyRefresh(me))
             {
                 me.Daily = Shop.NewDaily();
+                me.DailyRefreshTime = Math.Min(Clock.Now % 86400 + Shop.DailyRefreshDelay, 86400);
             }
             Send(Shop.DailyStore(me));
         }
 
-        // A daily offer: cards of one piece (ten common, five rare or two epic), up to three times a day.
+        // A daily offer: cards of one piece (ten common, five rare or two epic), up to three times a day, each buy dearer
+        // than the last by 1, 4 or 20 diamonds as ShoppingItem shows it.
         void BuyDaily(BuyEquip m)
         {
             var d = me.Daily;
             var reply = new BuyEquip { Id = m.Id };
             int price, cards;
-            if (m.Id == d.CommonEquipId && d.CommonShopedCount < Shop.DailyMaxCount) { price = d.CommonPrice; cards = 10; }
-            else if (m.Id == d.RareEquipId && d.RareShopedCount < Shop.DailyMaxCount) { price = d.RarePrice; cards = 5; }
-            else if (m.Id == d.EpicEquipId && d.EpicShopedCount < Shop.DailyMaxCount) { price = d.EpicPrice; cards = 2; }
+            if (m.Id == d.CommonEquipId && d.CommonShopedCount < Shop.DailyMaxCount) { price = d.CommonPrice + d.CommonShopedCount; cards = 10; }
+            else if (m.Id == d.RareEquipId && d.RareShopedCount < Shop.DailyMaxCount) { price = d.RarePrice + d.RareShopedCount * 4; cards = 5; }
+            else if (m.Id == d.EpicEquipId && d.EpicShopedCount < Shop.DailyMaxCount) { price = d.EpicPrice + d.EpicShopedCount * 20; cards = 2; }
             else { Send(reply); return; }
             if (!me.PayDiamonds(price))
             {

@@ -12,8 +12,9 @@ namespace GameServer
         public static readonly Random Dice = new Random();
 
         public const int DailyMaxCount = 3;
-        // The daily offers renew at a time of day this many seconds after the login that got the store data.
-        public const long DailyRefreshDelay = 60;
+        // The daily offers renew at a time of day this many seconds after the login that got the store data, and again
+        // as long after each refresh; at midnight UTC at the latest, as TheDailyStore counts seconds after today's midnight.
+        public const long DailyRefreshDelay = 120;
         public const int ItemPackSize = 5;
 
         public static readonly GiftBag StarterBag = new GiftBag
@@ -96,7 +97,7 @@ namespace GameServer
         public static InitStoreMsg InitStore(Account a)
         {
             long now = Clock.Now;
-            a.DailyRefreshTime = (now + DailyRefreshDelay) % 86400;
+            a.DailyRefreshTime = Math.Min(now % 86400 + DailyRefreshDelay, 86400);
             var bag = StarterBag.Clone();
             bag.StartTime = now;
             bag.EndTime = now + 7 * 24 * 3600;

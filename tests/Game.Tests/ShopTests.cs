@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using SelveNo;
 using UnityEngine;
 using UnityEngine.UI;
@@ -132,10 +134,11 @@ public class ShopTests : System.IDisposable
         Assert.Equal("100", Child(view, "DiamondCount").GetComponent<Text>().text);
     }
 
-    // A new player registers, buys today's common piece and a gold pack, each shown as gained with the new totals,
-    // then, as the harmless mistake, taps a chest dearer than the diamonds left: the shop says so and sends nothing.
-    // Once the daily countdown has run out (the server's refresh point is a minute after login), a daily tap offers
-    // the refresh, which brings the server's new offers, their counts back at zero.
+    // A new player registers, buys today's common piece twice, each time for the dearer price shown, and a gold pack,
+    // each shown as gained with the new totals, then, as the harmless mistake, taps a chest dearer than the diamonds
+    // left: the shop says so and sends nothing. A minute on the daily offers still sell. Once the daily countdown has
+    // run out (the server's refresh point is two minutes after login), a daily tap offers the refresh, which brings
+    // the server's new offers, their counts back at zero, and a later point: the store opened again sells them.
     [Fact]
     public void ANewPlayerBuysForDiamondsAndIsToldWhenTheyDoNotCoverThePrice()
     {
@@ -145,24 +148,34 @@ public class ShopTests : System.IDisposable
             string output = session.Run("wait 5", "type NameFiled Bob", "click ManBtn1", "click EnsureButton", "wait 2",
                 "click StoreButton", "wait 1",
                 "click VC_ShoppingItemButton(Clone)#2", "click VC_ShoppingItem(Clone)/BuyBtn", "wait 1", "screen",
+                "click GetAttachmentBtn", "click VC_ShoppingItem(Clone)/BuyBtn", "wait 1", "screen",
                 "click GetAttachmentBtn", "click VC_ShoppingItemButton(Clone)#7", "click VC_GoldPack(Clone)/BuyBtn",
                 "wait 1", "screen",
                 "click GetAttachmentBtn", "click VC_ShoppingItemButton(Clone)#3",
                 "click VC_OrdinaryGood(Clone)/BuyBtn#4", "wait 1", "screen",
-                "click TipView/CloseButton", "click VC_ShoppingItemButton(Clone)#2", "wait 56",
-                "click VC_ShoppingItem(Clone)/BuyBtn", "screen", "click TipView/ConfirmBtn", "wait 1", "screen");
+                "click TipView/CloseButton", "click VC_ShoppingItemButton(Clone)#2", "wait 60",
+                "click VC_ShoppingItem(Clone)/BuyBtn", "wait 1", "screen", "click GetAttachmentBtn", "wait 55",
+                "click VC_ShoppingItem(Clone)/BuyBtn", "screen", "click TipView/ConfirmBtn", "wait 1", "screen",
+                "click ExitBtn", "click StoreButton", "wait 1", "click VC_ShoppingItemButton(Clone)#2",
+                "click VC_ShoppingItem(Clone)/BuyBtn", "wait 1", "screen");
 
             Assert.Contains("DailyStore/Content/VC_ShoppingItem(Clone)/Cost  \"21\"", output);
+            Assert.Contains("DailyStore/Content/VC_ShoppingItem(Clone)/Cost  \"22\"", output);
             Assert.Contains("RewardContent/StoreRewardPrefab(Clone)/boxTex1  \"X1000\"", output);
             Assert.Contains("RewardContent/StoreRewardPrefab(Clone)/TitleText  \"Coins\"", output);
             Assert.Contains("CoinAndDiamondPanel/CoinCount  \"6000\"", output);
             Assert.Contains("ChestStore/Content/VC_OrdinaryGood(Clone)/BuyBtn/Cost#4  \"500\"", output);
             Assert.Contains("StoreView/TipView/Tip  \"Not enough diamonds.\"", output);
+            Assert.Contains("DailyStore/Content/VC_ShoppingItem(Clone)/Cost  \"23\"", output);
             string afterTip = output.Substring(output.IndexOf("TipView/Tip  "));
-            Assert.Contains("CoinAndDiamondPanel/DiamondCount  \"70\"", afterTip);
             Assert.Contains("StoreView/TipView/Tip  \"Refresh the store for diamonds?\"", afterTip);
             string refresh = afterTip.Substring(afterTip.IndexOf("TipView/Title  \"Refresh\""));
             Assert.Matches("DailyStore/Content/VC_ShoppingItem\\(Clone\\)/Cost(#\\d)?  \"20\"", refresh);
+            // 100 diamonds less 20 and 21 for the common piece, 10 for the gold pack, 22 for the common piece a minute
+            // on and 20 for the new common piece.
+            var diamonds = Regex.Matches(output, "DiamondCount  \"(\\d+)\"");
+            Assert.Equal(new[] { "80", "59", "49", "49", "27", "27", "27", "7" },
+                diamonds.Cast<Match>().Select(m => m.Groups[1].Value));
         }
     }
 }
