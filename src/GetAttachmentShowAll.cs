@@ -67,10 +67,8 @@ public class GetAttachmentShowAll : MonoBehaviour
         rect.localScale = new Vector3(1, 1, 1);
         rect.rotation = Quaternion.Euler(0, 0, 0);
 
-        // Listeners are cleared on getAttachmentBtnAll, while the handler is added to
-        // getAllAttachmentBtn.
         getAttachmentBtnAll.onClick.RemoveAllListeners();
-        getAllAttachmentBtn.onClick.AddListener(OnGetAttachmentAllquedingClick);
+        getAttachmentBtnAll.onClick.AddListener(OnGetAttachmentAllquedingClick);
     }
     public void OnGetAttachmentAllquedingClick()
     {

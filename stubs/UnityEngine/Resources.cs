@@ -146,6 +146,11 @@ namespace UnityEngine
                         });
                         continue;
                     }
+                    if (item == "inactive")
+                    {
+                        target.gameObject.SetActive(false);
+                        continue;
+                    }
                     if (item.EndsWith(".anim"))
                     {
                         target.GetComponent<Animator>().AddClip(item.Substring(0, item.Length - 5), 1f);

@@ -87,6 +87,27 @@ public class EmailTests : System.IDisposable
         Assert.Equal(1, attachments.childCount);
     }
 
+    // Take-all's Rewards popup lists the mails' chests; its OK opens them on screen, one after another.
+    [Fact]
+    public void TakeAllsOkOpensTheChestsTaken()
+    {
+        EmailManager.Instance.ReciveMessage(new AllEmailDataMsg { Emails = {
+            Mail(3, new EmailAttachment { ChestId = 1, ChestLv = 1, ChestCount = 1 }),
+            Mail(4, new EmailAttachment { ChestId = 6, ChestLv = 1, ChestCount = 1 }) } });
+        var view = Object.Instantiate(Resources.Load<GameObject>("UIPrefab/Views/EmailView"), canvas.transform);
+        var popup = view.GetComponentInChildren<GetAttachmentShowAll>(true);
+        var taken = new GetedAttachmentMsg();
+        taken.Attachment.Add(new EmailAttachment1 { ChestContent = { new ChestContent { Coin = 10 } } });
+        taken.Attachment.Add(new EmailAttachment1 { ChestContent = { new ChestContent { Coin = 20 } } });
+
+        popup.ShowGetAttachmentAll(new System.Collections.Generic.List<uint> { 3, 4 }, taken);
+        var ok = popup.transform.FindChildRecursive("GetAttachmentBtnAll").GetComponent<Button>();
+        Assert.True(ok.gameObject.activeInHierarchy);
+        ok.onClick.Invoke();
+
+        Assert.True(canvas.transform.Find("OpenChestShow").gameObject.activeSelf);
+    }
+
     // CheckEmail looks once a minute of game time and asks the server to delete the mail whose time is up; the
     // server's reply takes it out of the mailbox.
     [Fact]
