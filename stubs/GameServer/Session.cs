@@ -924,7 +924,7 @@ namespace GameServer
             if (me.Daily.LastRefreshTime < Shop.LastDailyRefresh(me))
             {
                 me.Daily = Shop.NewDaily();
-                me.DailyRefreshTime = Math.Min(Clock.Now % 86400 + Shop.DailyRefreshDelay, 86400);
+                Shop.MoveDailyRefresh(me);
             }
             Send(Shop.DailyStore(me));
         }

@@ -94,10 +94,16 @@ namespace GameServer
             return now - (now - a.DailyRefreshTime) % 86400;
         }
 
+        // The next daily refresh point: DailyRefreshDelay from now, as seconds after today's UTC midnight, at most midnight.
+        public static void MoveDailyRefresh(Account a)
+        {
+            a.DailyRefreshTime = Math.Min(Clock.Now % 86400 + DailyRefreshDelay, 86400);
+        }
+
         public static InitStoreMsg InitStore(Account a)
         {
             long now = Clock.Now;
-            a.DailyRefreshTime = Math.Min(now % 86400 + DailyRefreshDelay, 86400);
+            MoveDailyRefresh(a);
             var bag = StarterBag.Clone();
             bag.StartTime = now;
             bag.EndTime = now + 7 * 24 * 3600;
