@@ -147,7 +147,7 @@ public static class AITool
 
     /// <summary>
     /// Solves for a launch whose one floor bounce, with decay k, reaches target; returns two
-    /// candidates of (vx, vy, time) for the two flight-time roots, or an empty list when no real
+    /// candidates of (vx, vy, time) for each flight-time root, or an empty list when no real
     /// positive root exists.
     /// </summary>
     public static List<Vector3> CalSpeedDirectionWithReboundOnce(Vector3 target, float speed, float horRotSpeed, float gravity)
@@ -200,31 +200,29 @@ public static class AITool
             // Roots are x^2, so the square root gives the time.
             selectedXList.Add(Math.Sqrt(r.X));
         }
-        double x = 0;
-        if (selectedXList.Count == 1)
-            x = selectedXList[0];
-        if (selectedXList.Count >= 2)
-            x = (selectedXList[0] + selectedXList[1]) / 2;
         if (selectedXList.Count <= 0)
         {
             return result;
         }
 
-        double delta = 2 * g + 2 * k * g;
-        double A_ = x * x * g * g * g * g * k * k + (1 + k) * 8 * target.z * g * g * g;
-        // Computed in float via Mathf.Sqrt; a negative A_ yields NaN.
-        double B_ = Mathf.Sqrt((float)A_);
+        foreach (double x in selectedXList)
+        {
+            double delta = 2 * g + 2 * k * g;
+            double A_ = x * x * g * g * g * g * k * k + (1 + k) * 8 * target.z * g * g * g;
+            // Computed in float via Mathf.Sqrt; a negative A_ yields NaN.
+            double B_ = Mathf.Sqrt((float)A_);
 
-        double value1 = 2 * delta;
-        double value2 = -(2 + k) * (g * g * x);
-        double value3 = target.x / x;
-        double value4 = (target.y - rotSpeed * x * x / 2) / x;
+            double value1 = 2 * delta;
+            double value2 = -(2 + k) * (g * g * x);
+            double value3 = target.x / x;
+            double value4 = (target.y - rotSpeed * x * x / 2) / x;
 
-        double time = (value2 + B_) / value1;
-        result.Add(new Vector3((float)value3, (float)value4, (float)time));
+            double time = (value2 + B_) / value1;
+            result.Add(new Vector3((float)value3, (float)value4, (float)time));
 
-        time = (value2 - B_) / value1;
-        result.Add(new Vector3((float)value3, (float)value4, (float)time));
+            time = (value2 - B_) / value1;
+            result.Add(new Vector3((float)value3, (float)value4, (float)time));
+        }
 
         return result;
     }
