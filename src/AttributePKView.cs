@@ -158,6 +158,8 @@ public class AttributePKView : ViewComponetBase
 				attrShow.Add(attri_contrast);
 			}
 
+			attrShow[count_].gameObject.SetActive(true);
+
 			// The first argument picks the side: false fills the shop item's column, true the
 			// equipped one's. The next ratio is passed only for upgradable items.
 			if(!equipmentR.canUpgrade)
