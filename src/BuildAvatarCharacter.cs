@@ -83,9 +83,8 @@ public class BuildAvatarCharacter
 
 #endregion bones
 
-        // Always builds as male on construction, whatever the male argument was; isMale is
-        // overwritten by Build.
-        Build(null, true);
+        // Builds on construction with the male argument; Build sets isMale again.
+        Build(null, male);
     }
 
     public void Build(Facade[] facades = null, bool isMale = true, bool rebuild = false)
@@ -181,9 +180,8 @@ public class BuildAvatarCharacter
                     names = Facade.GetDefaultModelName(partData.part, isMale);
                     string parentName = getDummyName(names[0]);
                     Transform parentTransform = skeleton.transform.FindNextLayerChild(parentName);
-                    // Destroying while looping forward over childCount skips every other child;
-                    // for example three children leave one behind.
-                    for (int i = 0; i < parentTransform.childCount; i++)
+                    // Loops backward so destroying a child does not shift the ones still to visit.
+                    for (int i = parentTransform.childCount - 1; i >= 0; i--)
                     {
                         Object.DestroyImmediate(parentTransform.GetChild(i).gameObject);
                     }
@@ -391,6 +389,10 @@ public class BuildAvatarCharacter
                 Transform child = parentTransform.GetChild(0);
                 if (child != null)
                 {
+                    for (int i = 1; i < parentTransform.childCount; i++)
+                    {
+                        Object.Destroy(parentTransform.GetChild(i).gameObject);
+                    }
                     // Detaching first removes the child from the hierarchy at once, since Destroy
                     // only takes effect at the end of the frame.
                     parentTransform.DetachChildren();
@@ -576,11 +578,11 @@ public class BuildAvatarCharacter
             return;
         }
 
-        for (int i = 0; i < parent.childCount; i++)
+        for (int i = parent.childCount - 1; i >= 0; i--)
         {
             if (parent.GetChild(i) != null)
             {
-                Object.DestroyImmediate(parent.GetChild(i));
+                Object.DestroyImmediate(parent.GetChild(i).gameObject);
             }
             else
             {
