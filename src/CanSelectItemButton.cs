@@ -38,7 +38,7 @@ public class CanSelectItemButton : MonoBehaviour
         {
             // Owned items are selected; otherwise one purchase is allowed per SetItem, guarded by
             // haveShop against repeated taps.
-            if (itemCount > 0)
+            if (itemCount > 0 || item.isUnlimited)
             {
                 ItemSelecter.Instance.SetItemId(itemId);
                 action(itemId);
