@@ -140,9 +140,9 @@ public class ChestManager : IGameMessageReceiver
     public void OpenChest(uint id, int pos = -1)
     {
         OpenChestMsg msg = new OpenChestMsg();
-        // A slot position wins over the id, and id 0 also means the chest is taken from its slot.
+        // A slot position wins over the id.
         // Pos -1 marks chests outside the slots, such as free or league.
-        if (pos != -1 || id == 0)
+        if (pos != -1)
         {
             msg.Id = getPosId(pos);
         }
