@@ -148,6 +148,7 @@ public class ContrastEquipAttributeShow : ViewComponetBase
                 VC_AttributeContrast signle = obj.GetComponent<VC_AttributeContrast>();
                 attrShow.Add(signle);
             }
+            attrShow[j].gameObject.SetActive(true);
             // The overload without nextRatio is used for items that cannot be upgraded, so no
             // next-level value is shown for them.
             if (!r_Equipment.canUpgrade)
@@ -168,8 +169,8 @@ public class ContrastEquipAttributeShow : ViewComponetBase
             }
             j++;
         }
-        // Hides leftover rows from an earlier Show with more shared stats. Rows below j are not
-        // switched back on, so a row hidden earlier stays hidden.
+        // Hides leftover rows from an earlier Show with more shared stats. Rows below j are
+        // switched back on as they are filled.
         for (int i = j; i < attrShow.Count; i++)
         {
             attrShow[i].gameObject.SetActive(false);
