@@ -482,7 +482,7 @@ public class DataCenter : Singleton<DataCenter>, IGameMessageReceiver, IFixedUpd
                     {
 
                         float oppTiredOffset = OppTiredValue - preTurnOppTiredValue;
-                        OppTiredValue += oppTiredOffset * (1 - (OppAttributes.Endurance - staEn)) / tiredMax;
+                        OppTiredValue += oppTiredOffset * (1 - (OppAttributes.Endurance - staEn) / baseStaMnx);
                         preTurnOppTiredValue = OppTiredValue;
                     }
 
