@@ -350,9 +350,10 @@ public class Dummys : Singleton<Dummys>
             }
             else
             {
-                // GetRootObject returns null when the name is unknown, and then .transform throws
-                // before the null check below.
-                entityTransform = Singleton<Dummys>.Instance.GetRootObject(typeStr).transform;
+                // GetRootObject returns null when the name is unknown, and then entityTransform
+                // stays null for the check below.
+                var rootObj = Singleton<Dummys>.Instance.GetRootObject(typeStr);
+                entityTransform = rootObj != null ? rootObj.transform : null;
             }
             if (entityTransform == null)
             {
