@@ -38,16 +38,16 @@ public class EntityGenerator
         myMale = male;
         if (_myPlayer == null || reload) {
             List<Facade> facades = EquipManager.Instance.GetCurrentPlayerFacades(type);
+            Facade glovesFacade = null;
             // When gloves are hidden, the hands get the default glove model with the skin texture.
             // Equipped gloves are then removed from the list so that Build does not put them back.
             if(!showGloves && facades!=null){
                 Facade skinFacade =  facades.Find(o=>o.part == FacadePart.SKIN_COLOR);
                 string[] glovesModelNames= Facade.GetDefaultModelName(FacadePart.GLOVES, myMale);
-                Facade glovesFacade = new Facade();
+                glovesFacade = new Facade();
                 glovesFacade.part = FacadePart.GLOVES;
                 glovesFacade.model = glovesModelNames[0];
                 glovesFacade.texture = skinFacade.texture;
-                _myBuild.ReplacePart(glovesFacade, false);
                 //facades滤掉gloves
                 facades = facades.FindAll(o=>o.part!= FacadePart.GLOVES);
             }
@@ -70,6 +70,10 @@ public class EntityGenerator
                 {
                     _myBuild.Build(facades.ToArray(), male, true);
                 }
+            }
+            if (glovesFacade != null)
+            {
+                _myBuild.ReplacePart(glovesFacade, false);
             }
             _myPlayer = _myBuild.skeleton;
         }
@@ -180,16 +184,16 @@ public class EntityGenerator
             }
         }
         List<Facade> facades = EquipManager.Instance.GetPlayerFacades(list, basefacade);
+        Facade glovesFacade = null;
 
         //换白手套
          if(facades!=null && !showGloves && facades.Count >0 && basefacade!=null){
             Facade skinFacade =  facades.Find(o=>o.part == FacadePart.SKIN_COLOR);
             string[] glovesModelNames= Facade.GetDefaultModelName(FacadePart.GLOVES, oppMale);
-            Facade glovesFacade = new Facade();
+            glovesFacade = new Facade();
             glovesFacade.part = FacadePart.GLOVES;
             glovesFacade.model = glovesModelNames[0];
             glovesFacade.texture = skinFacade.texture;
-            _oppBuild.ReplacePart(glovesFacade, false);
             //facades滤掉gloves
             facades = facades.FindAll(o=>o.part!= FacadePart.GLOVES);
         }
@@ -227,6 +231,10 @@ public class EntityGenerator
         else
         {
             _oppBuild.Build(fs, male, true);
+        }
+        if (glovesFacade != null)
+        {
+            _oppBuild.ReplacePart(glovesFacade, false);
         }
         _oppPlayer = _oppBuild.skeleton;
         return _oppBuild.skeleton;
@@ -438,10 +446,10 @@ public class EntityGenerator
     }
 
     /// <summary>
-    /// Applies the first BALL-part equipment marked isUnlimited to the chosen avatar.
+    /// Applies the first GLOVES-part equipment marked isUnlimited to the chosen avatar.
     /// </summary>
     public void SetUnLimitedGloves(bool isMyPlayer) {
-        uint glovesId = EquipManager.Instance.equipments.Find(o => o.part == FacadePart.BALL && o.isUnlimited).id;
+        uint glovesId = EquipManager.Instance.equipments.Find(o => o.part == FacadePart.GLOVES && o.isUnlimited).id;
         if (isMyPlayer) {
             MyPlayerChanged(glovesId);
         } else {
@@ -450,7 +458,7 @@ public class EntityGenerator
     }
 
     /// <summary>
-    /// Uses the same lookup as SetUnLimitedGloves, passed to Ball so it replaces the current ball.
+    /// Looks up the first BALL-part equipment marked isUnlimited, passed to Ball so it replaces the current ball.
     /// </summary>
     public GameObject DefaultBall(){
         uint glovesId = EquipManager.Instance.equipments.Find(o => o.part == FacadePart.BALL && o.isUnlimited).id ;
