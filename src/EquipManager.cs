@@ -226,9 +226,9 @@ public class EquipManager : IGameMessageReceiver
         config.item_shop_count2 = recMsg.ItemShopCount2;
         config.item_shop_count3 = recMsg.ItemShopCount3;
 
-        config.item_shop_price_ratio1 = (int)recMsg.ItemShopPriceRatio1;
-        config.item_shop_price_ratio2 = (int)recMsg.ItemShopPriceRatio2;
-        config.item_shop_price_ratio3 = (int)recMsg.ItemShopPriceRatio3;
+        config.item_shop_price_ratio1 = recMsg.ItemShopPriceRatio1;
+        config.item_shop_price_ratio2 = recMsg.ItemShopPriceRatio2;
+        config.item_shop_price_ratio3 = recMsg.ItemShopPriceRatio3;
 
         usingBaseFacade.copyFromProto(baseFacade);
         if (equipments == null)
