@@ -334,6 +334,8 @@ public class Game : Singleton<Game>, IGameMessageReceiver, IFixedUpdate, IRender
                     {
                         oppRoundResluts.Add(r1);
                     }
+                    MyScore = (uint)myRoundResluts.Count(r => r == true);
+                    OppScore = (uint)oppRoundResluts.Count(r => r == true);
                 }
             break;
             
