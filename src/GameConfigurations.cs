@@ -425,6 +425,10 @@ public class GameConfigurations
                     {
                         item.Value = "\"" + paraDic[item.Key].ToString() + "\"";
                     }
+                    else if (paraDic[item.Key] is bool)
+                    {
+                        item.Value = (bool)paraDic[item.Key] ? "true" : "false";
+                    }
                     else
                     {
                         item.Value = paraDic[item.Key].ToString();
@@ -552,9 +556,9 @@ public class GameConfigurations
 
             configItem.Content = conLine;
 
-            // The pattern needs a "--" comment, so lines without a dash get an empty one; a bare
+            // The pattern needs a "--" comment, so lines without one get an empty one; a bare
             // "--" is later stored as no comment.
-            if (!conLine.Contains("-"))
+            if (!conLine.Contains("--"))
             {
                 conLine += " --";
             }
@@ -582,7 +586,7 @@ public class GameConfigurations
             {
                 configItem.IsValidKey = false;
 
-                if (line.Trim().StartsWith("--["))
+                if (line.Trim().StartsWith("--[") && !line.Trim().StartsWith("--[[") && !line.Trim().StartsWith("--[="))
                 {
                     configItem.IsSection = true;
                     var configNeed = line.Trim();
