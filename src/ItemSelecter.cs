@@ -317,13 +317,13 @@ public class ItemSelecter : IGameMessageReceiver
                         SetItemId(msg.BallItemId, false);
                     }
 
-                    if (msg.GlovesItemId != oppLastGlovesId && !Player.GetOppPlayer().IsRobot)
+                    if (msg.GlovesItemId != 0 && msg.GlovesItemId != oppLastGlovesId && !Player.GetOppPlayer().IsRobot)
                     {
                         oppLastGlovesId = msg.GlovesItemId;
                         EntityGenerator.Instance.OppPlayerChanged(msg.GlovesItemId);
                     }
 
-                    if (msg.GlovesItemId != oppLastGlovesId && Player.GetOppPlayer().IsRobot)
+                    if (msg.GlovesItemId != 0 && msg.GlovesItemId != oppLastGlovesId && Player.GetOppPlayer().IsRobot)
                     {
                         oppLastGlovesId = msg.GlovesItemId;
                         EntityGenerator.Instance.OppPlayerChanged(msg.GlovesItemId);
@@ -336,7 +336,7 @@ public class ItemSelecter : IGameMessageReceiver
                         SetItemId(msg.GlovesItemId, false);
                     }
 
-                    if (msg.BallItemId != oppLastBallId && !Player.GetOppPlayer().IsRobot)
+                    if (msg.BallItemId != 0 && msg.BallItemId != oppLastBallId && !Player.GetOppPlayer().IsRobot)
                     {
                         oppLastBallId = msg.BallItemId;
                         Ball.GetBall().ChangeModel(EntityGenerator.Instance.Ball(msg.BallItemId));
