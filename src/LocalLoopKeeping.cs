@@ -66,8 +66,8 @@ public class LocalLoopKeeping : VC_Fight
 
         if (Input.GetKeyDown (KeyCode.R))
         {
-            myPlayer.ResetShooter ();
-            oppPlayer.ResetKeeper ();
+            myPlayer.ResetKeeper ();
+            oppPlayer.ResetShooter ();
             yu.ResetBallState ();
             yu.LastShootTime = Tool.GetFrameTime ();
             myPlayer.StateMachine.StartPlayerStateMachine (null);
