@@ -36,6 +36,7 @@ public class MChangeModelPropeties : MechanismBase
     protected override void Apply()
     {
         base.Apply();
+        isCreated = false;
 
         var changeModelTargeString = GetConig<string>("changeModelTarget");
         var newPositionString = GetConig<string>("modelNewPositon");
