@@ -35,7 +35,7 @@ public class MPlayAnimation : MechanismBase
 
         // Captured before the new clip starts, since SetAnimationClip replaces it.
         preAnimatinId = entity.GetAnimationCurrentClipId();
-        entity.SetAnimationClip(id, true, 1, DefaultAnitionCallBack);
+        entity.SetAnimationClip(id, true, 1, DefaultAnitionCallBack, isLoop);
     }
 
     /// <summary>
