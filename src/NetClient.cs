@@ -246,12 +246,12 @@ public class NetClient : ConnectionDelegate, IFixedUpdate
 
     public void SendCachedMessages()
     {
-        foreach (var message in cacheMessages)
+        var pending = new List<IMessage>(cacheMessages);
+        cacheMessages.Clear();
+        foreach (var message in pending)
         {
             Send(message);
         }
-
-        cacheMessages.Clear();
     }
 
     void EndSend(IAsyncResult ar)
