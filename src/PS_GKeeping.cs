@@ -16,7 +16,7 @@ public class PS_GKeeping : PlayerState
 
     private List<PlayerStateEnum> subStates = new List<PlayerStateEnum>()
     {
-         PlayerStateEnum.PST_ST_Ready,
+         PlayerStateEnum.PST_GK_Ready,
          PlayerStateEnum.PST_GK_Diving
     };
 
@@ -45,6 +45,7 @@ public class PS_GKeeping : PlayerState
 
         RequestSubstate(PlayerStateEnum.PST_GK_Ready);
         m_receivedGKCmd = false;
+        m_diveTime = null;
 
         if (m_DivingParams.Velocity.Count == 0)
         {
@@ -58,9 +59,8 @@ public class PS_GKeeping : PlayerState
     public override void OnFixedUpdate(uint deltaTime)
     {
         base.OnFixedUpdate(deltaTime);
-        // Diving starts on the first fixed step after a dive time has been scheduled; the
-        // scheduled value itself is never compared with the clock.
-        if(m_diveTime.HasValue) {
+        // Diving starts on the first fixed step at or after the scheduled dive time.
+        if(m_diveTime.HasValue && Tool.GetFrameTime() >= m_diveTime.Value) {
             Dive_Impl();
         }
     }
