@@ -511,8 +511,8 @@ public class Player : BasePlayer
                 // height to share the offset.
                 if (touch3D.z <= 0)
                 {
-                    x = absXOfHalfGoalAndBallRadius;
-                    z = 0;
+                    z = absXOfHalfGoalAndBallRadius;
+                    x = 0;
                 }
                 else
                 {
