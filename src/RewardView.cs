@@ -22,8 +22,8 @@ public class RewardView : MonoBehaviour {
 	void Awake ()
 	{
   		ConfirmBtn = transform.FindChildRecursive ("GetAttachmentBtn").GetComponent<Button> ();
-		// Reward rows are destroyed on confirm. Chests are opened from ChestList before it is
-		// cleared, and the panel is hidden either way.
+		// Reward rows are destroyed on confirm. Chests are opened from ChestList, which is replaced
+		// only when there is no chest, and the panel is hidden either way.
 		ConfirmBtn.onClick.AddListener (() =>
 			{
 				ItemList.ForEach(g=>{Destroy(g);});ItemList.Clear();
@@ -35,7 +35,7 @@ public class RewardView : MonoBehaviour {
 				else{
 					gameObject.SetActive(false);
 				}
-				ChestList.Clear();
+				if(!HaveChest) ChestList = new List<SelveNo.ChestContent>();
 				foreach(var item in ItemList)
 				{
 					Destroy(item);
@@ -142,12 +142,21 @@ public class RewardView : MonoBehaviour {
 	void ShowBigGiftReward(uint id,List<SelveNo.ChestContent> chestList)
 	{
 		var result = StoreManager.Instance.activityStoreData.GiftBags.Where (data => data.Id == id);
+		int chestIndex = 0;
 		foreach (var item in result) {
 			if(item.GiftChests!=null&&item.GiftChests.Count!=0)
 			{
 				foreach(var temp in item.GiftChests)
 				{
 					ShowTreasureBox(temp.Id,chestList);
+				}
+				foreach(var temp in item.GiftChests)
+				{
+					for(int k = 0; k < temp.Count; k++)
+					{
+						if(chestIndex < chestList.Count) chestList[chestIndex].ChestId = temp.Id;
+						chestIndex++;
+					}
 				}
 			}
 			if(item.GiftEquips!=null&&item.GiftEquips.Count!=0)
