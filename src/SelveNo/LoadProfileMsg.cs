@@ -307,7 +307,7 @@ namespace SelveNo {
         }
         if (HaveSetData(mask, global::PLAYER_DATA.PpDiamond)) {
             if (BasicData.Diamond != playerData.Diamond) {
-                changes.Add(global::PLAYER_DATA.PpCoin);
+                changes.Add(global::PLAYER_DATA.PpDiamond);
             }
             BasicData.Diamond = playerData.Diamond;
         }
@@ -335,7 +335,7 @@ namespace SelveNo {
         }
         if (HaveSetData(mask, global::PLAYER_DATA.PpAttributes)) {
             if (BasicData.Attributes != playerData.Attributes) {
-                changes.Add(global::PLAYER_DATA.PpAchievements);
+                changes.Add(global::PLAYER_DATA.PpAttributes);
             }
             BasicData.Attributes = playerData.Attributes;
             if (BasicData.Attributes != null && BasicData.Attributes.SideStep == 0) {
