@@ -85,7 +85,7 @@ public class SequenceFrameAnimationSprite
     }
     public void Play(int offset)
     {
-        if (mainTexs == null || mainTexs.Count < 0)
+        if (mainTexs == null || mainTexs.Count <= 0)
         {
             Debug.Log("anitmtion is null");
             return;
