@@ -314,7 +314,7 @@ public class SkillManager : Singleton<SkillManager>, IGameMessageReceiver, IFixe
             case OPCODE_GAME.OpYouLost:
                 ReleaseSkill();
                 GameConfigurations.Instance.RevertMyConfigToGlobal();
-                GameConfigurations.Instance.RevertMyConfigToGlobal();
+                GameConfigurations.Instance.RevertOppConfigToGlobal();
                 break;
             case OPCODE_GAME.MsgUseItem:
                 ApplyAllUseItems();
@@ -522,7 +522,7 @@ public class SkillManager : Singleton<SkillManager>, IGameMessageReceiver, IFixe
                 }
                 else
                 {
-                    int id = int.Parse(eInstGroupIDs[j]);
+                    int id = int.Parse(groupInstId);
                     MechanismBase mechanism = FindMechismByid(id);
                     if (mechanism == null)
                     {
