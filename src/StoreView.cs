@@ -747,7 +747,7 @@ public  class StoreView :ViewComponetBase
         }
 
         // Each of the three daily slots, common, rare and epic, finds its widget by equipment id;
-        // when the daily set changes to new ids, fresh widgets are added next to the old ones.
+        // when the daily set changes to new ids, fresh widgets replace the old ones.
         ShoppingItem temp1 = ShoppingItemList.Find((ShoppingItem o) =>
         {
             return o.equipID == datas.Equip.CommonEquipId;
@@ -804,6 +804,16 @@ public  class StoreView :ViewComponetBase
         Equipment tempEquip3 = EquipManager.Instance.GetEquipment(datas.Equip.EpicEquipId);
 
         temp3.SetParams(tempEquip3, datas.Equip.EpicPrice, (int)datas.Equip.EpicShopedCount);
+
+        ShoppingItemList.RemoveAll((ShoppingItem o) =>
+        {
+            if (o == temp1 || o == temp2 || o == temp3)
+            {
+                return false;
+            }
+            GameObject.Destroy(o.gameObject);
+            return true;
+        });
 
         for (int i = 0; i < viewList.Count; i++)
         {
