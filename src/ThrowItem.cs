@@ -97,6 +97,7 @@ public class ThrowItem : Entity {
 					var hitMsg = new ClientInnerMsg(OPCODE_GAME.MsgThrowItemHit);
 					Singleton<MessageDispatcher>.Instance.DispatchMessage(hitMsg);
 					needCollideTest = false;
+					return;
 				}
             }
         }
