@@ -63,9 +63,9 @@ public static class UITools
         Vector3 recP2 = uiCamera.WorldToScreenPoint(recWorldCorners[2]);
         Vector3 recP3 = uiCamera.WorldToScreenPoint(recWorldCorners[3]);
 
-        // Each rect starts at the transform's screen position and takes its size from that
-        // diagonal, so the test uses screen space of the UI camera.
-        Rect recRect = new Rect(recPosition, recP2 - recP0);
+        // Each rect starts at the bottom-left corner's screen position and takes its size from the
+        // corner diagonal, so the test uses screen space of the UI camera.
+        Rect recRect = new Rect(recP0, recP2 - recP0);
 
         // other 
         Vector3 otherPosition = uiCamera.WorldToScreenPoint(other.transform.position);
@@ -75,7 +75,7 @@ public static class UITools
         Vector3 otherP2 = uiCamera.WorldToScreenPoint(otherWordCorners[2]);
         Vector3 otherP3 = uiCamera.WorldToScreenPoint(otherWordCorners[3]);
 
-        Rect otherRect = new Rect(otherPosition, otherP2 - otherP0);
+        Rect otherRect = new Rect(otherP0, otherP2 - otherP0);
 
         return recRect.Overlaps(otherRect);
     }
