@@ -129,9 +129,9 @@ public class VC_Attribute : MonoBehaviour
         this.showMax = false;
         this.valueText.text = value.ToString();
         slider = Mathf.Clamp(slider, 0, 1);
-        // startSlider is used as a raw width, not multiplied by bg_width the way slider is. So a
-        // start of 0.5 means 0.5 units, not half the bar.
-        valueRectTF.sizeDelta = new Vector2(startSlider, 0);
+        // startSlider is multiplied by bg_width the way slider is. So a
+        // start of 0.5 means half the bar.
+        valueRectTF.sizeDelta = new Vector2(startSlider * this.bg_width, 0);
         upText.gameObject.SetActive(false);
         // The up text appears and the callback runs only after the tween completes. The callback
         // runs before the text is set.
