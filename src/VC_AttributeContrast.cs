@@ -28,11 +28,10 @@ public class VC_AttributeContrast : MonoBehaviour {
             return r_showIncreated;
         }
         set {
-            // This setter toggles both sides' increased markers, while lShowIncreated toggles only
-            // the left one, so setting it after the left flag overrides that.
+            // This setter toggles the right side's increased marker; the left one keeps its own flag.
             r_showIncreated = value;
             rIncreasedRectTF.gameObject.SetActive (r_showIncreated);
-            lIncreasedRectTF.gameObject.SetActive (r_showIncreated);
+            lIncreasedRectTF.gameObject.SetActive (l_showIncreated);
         }
     }
 
