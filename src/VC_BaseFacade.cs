@@ -37,20 +37,23 @@ public class VC_BaseFacade : MonoBehaviour {
             selectedBGImage.gameObject.SetActive (true);
             selectedIcon.gameObject.SetActive (true);
         }
-        // A listener is added on every call and none are removed, so calling SetParams again on
-        // the same object stacks click handlers.
-        button.onClick.AddListener (() => {
-            if (isNew) {
-                EquipRedTip.Instance.ClickedEquip (id);
-                isNew = false;
-                newImage.gameObject.SetActive (false);
-            }
-            // Clicking the appearance already in use only clears the new mark and sends no replace
-            // request.
-            if (!EquipManager.Instance.IsUsingFacade (id)) {
-                EquipManager.Instance.ReplaceBaseFacade (id);
-            }
-        });
+        // The listener from an earlier call is removed before it is added again, so calling
+        // SetParams again on the same object keeps a single click handler.
+        button.onClick.RemoveListener (OnClicked);
+        button.onClick.AddListener (OnClicked);
+    }
+
+    private void OnClicked () {
+        if (isNew) {
+            EquipRedTip.Instance.ClickedEquip (id);
+            isNew = false;
+            newImage.gameObject.SetActive (false);
+        }
+        // Clicking the appearance already in use only clears the new mark and sends no replace
+        // request.
+        if (!EquipManager.Instance.IsUsingFacade (id)) {
+            EquipManager.Instance.ReplaceBaseFacade (id);
+        }
     }
 
     private void Init () {

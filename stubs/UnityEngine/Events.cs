@@ -25,6 +25,11 @@ namespace UnityEngine.Events
             listeners.Add(call);
         }
 
+        public void RemoveListener(UnityAction call)
+        {
+            listeners.RemoveAll(listener => listener.Equals(call));
+        }
+
         // Listeners added or removed by a listener take effect from the next Invoke, as in Unity.
         public void Invoke()
         {
