@@ -51,8 +51,8 @@ public class VC_GiftPackItem : MonoBehaviour,IUpdate
         endTimetText = transform.FindChildRecursive("TimerText").GetComponent<Text>();
         buyBtn = transform.FindChildRecursive("BuyBtn").GetComponent<Button>();
         cost = buyBtn.transform.FindChildRecursive("Text").GetComponent<Text>();
-        // Another listener is added on every enable, so after re-enabling, one click runs the
-        // handler more than once.
+        // Earlier listeners are cleared before adding, so one click runs the handler once.
+        buyBtn.onClick.RemoveAllListeners();
         buyBtn.onClick.AddListener(() =>
         {
             // The check is <=, so a click is accepted even when BoughtCount equals MaxCount.
