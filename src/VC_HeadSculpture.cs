@@ -86,8 +86,7 @@ public class VC_HeadSculpture : ViewComponetBase {
     private IEnumerator ShowWifiState() {
         if(headSculptureType == HeadSculptureTye.MySculpture) {
             // Blinks every 0.2 s until the player is back online, dispatching MsgDisconnected on
-            // each pass; if the player is already online the loop never runs and the icon keeps
-            // its current state.
+            // each pass; once the player is online the loop ends and the icon is hidden.
             while(!myPlayer.IsOnline) {
                 yield return new WaitForSeconds(0.2f);
                 nowifiGo.gameObject.SetActive(!nowifiGo.gameObject.activeSelf);
@@ -101,6 +100,7 @@ public class VC_HeadSculpture : ViewComponetBase {
                 nowifiGo.gameObject.SetActive(!nowifiGo.gameObject.activeSelf);
             }
         }
+        nowifiGo.gameObject.SetActive(false);
     }
 
     public void IsMask(bool isMask) {
