@@ -35,10 +35,12 @@ public class VC_Keeping : VC_Fight
     List<Vector2> gesture = new List<Vector2>();
     public bool getDiveEvent = false;
     bool cacheFlag = false;
+    bool arrowsHiddenBySwipe = false;
     public override void Intial(params object[] paras)
     {
         base.Intial();
         getDiveEvent = false;
+        arrowsHiddenBySwipe = false;
 
         keeper = GetKeeper();
 
@@ -65,8 +67,9 @@ public class VC_Keeping : VC_Fight
             leftArrow.gameObject.SetActive(true);
             rightArrow.gameObject.SetActive(true);
             // A pointer-down and a pointer-up entry are added to the arrows' triggers each time
-            // this branch runs. Entries from earlier rounds are not removed.
+            // this branch runs. Listeners left from earlier rounds are removed first.
             var leftTrigger = leftArrow.GetComponent<EventTrigger>();
+            leftTrigger.triggers.ForEach(e => { e.callback.RemoveListener(OnLeftArrowDown); e.callback.RemoveListener(OnLeftArrowUp); });
             var down = new EventTrigger.Entry();
             down.eventID = EventTriggerType.PointerDown;
             down.callback.AddListener(OnLeftArrowDown);
@@ -80,6 +83,7 @@ public class VC_Keeping : VC_Fight
             leftTrigger.triggers.Add(up);
 
             var rightTrigger = rightArrow.GetComponent<EventTrigger>();
+            rightTrigger.triggers.ForEach(e => { e.callback.RemoveListener(OnRightArrowDown); e.callback.RemoveListener(OnRightArrowPointUp); });
             var rDown = new EventTrigger.Entry();
             rDown.eventID = EventTriggerType.PointerDown;
             rDown.callback.AddListener(OnRightArrowDown);
@@ -126,7 +130,7 @@ public class VC_Keeping : VC_Fight
                                                      /
                                                      (keeperMoveSpeed * RALVITIA.Application.Instance.FrameLength));
 
-            if (myPlayer.IsKeeper)
+            if (myPlayer.IsKeeper && !Game.Instance.IsBeginner && !arrowsHiddenBySwipe)
             {
                 leftArrow = transform.FindChildRecursive("LeftArrow").GetComponent<Button>();
                 rightArrow = transform.FindChildRecursive("RightArrow").GetComponent<Button>();
@@ -244,6 +248,7 @@ public class VC_Keeping : VC_Fight
                 SyncStop();
             }
             keeper.DiveByTouch(gesture);
+            getDiveEvent = false;
         }
 
         keeper.StateMachine.OnFixedUpdate(deltaTime);
@@ -388,6 +393,7 @@ public class VC_Keeping : VC_Fight
                 // round.
                 leftArrow.gameObject.SetActive(false);
                 rightArrow.gameObject.SetActive(false);
+                arrowsHiddenBySwipe = true;
             }
         }
 
@@ -457,6 +463,14 @@ public class VC_Keeping : VC_Fight
                 if (HaveDived)
                     return;
                 var syncMoveCmd = message as SyncMovingCmdMsg;
+                if (syncMoveCmd.StepCount == 0)
+                {
+                    var stopPos = syncMoveCmd.NowKeeperPos;
+                    if (stopPos != null)
+                        keeper.SetPosition(new Vector3(stopPos.X, stopPos.Y, stopPos.Z));
+                    StopMove();
+                    break;
+                }
                 if (syncMoveCmd.Direction == SyncMovingCmdMsg.Types.Direction.Right)
                 {
                     var pot = syncMoveCmd.NowKeeperPos;
