@@ -17,6 +17,7 @@ public class VC_Load : ViewComponetBase
 	private float progress;
 	private bool haveLoginSucess;
 	private bool gotoView;
+	private bool systemsInited;
 	public override void Intial(params object[] paras)
 	{
 		base.Intial();
@@ -220,6 +221,7 @@ public class VC_Load : ViewComponetBase
 		Singleton<SpritePool>.Instance.Initail();
 
 		Singleton<LoadProgress>.Instance.MoveForward();
+		systemsInited = true;
 		// Login may arrive before this point; progress then goes to 1 only here, after every
 		// system has initialised.
 		if (haveLoginSucess)
@@ -237,10 +239,13 @@ public class VC_Load : ViewComponetBase
 		var opCode = message.OpCode();
 		switch (opCode)
 		{
-			// Login success sets the target to full right away, so the bar may fill before
-			// InitalAllSystem is done.
+			// Login success sets the target to full only once InitalAllSystem is done; otherwise
+			// InitalAllSystem sets it when it finishes.
 			case OPCODE_GAME.MsgLoginSucess:
-				progress = 1;
+				if (systemsInited)
+				{
+					progress = 1;
+				}
 				haveLoginSucess = true;
 
 				break;
