@@ -321,7 +321,7 @@ public class VC_MainMenu : ViewComponetBase
 
     void OnApplicationFocus(bool focus)
     {
-        if(haveWatchVideo)
+        if(focus && haveWatchVideo)
         {
             Debug.Log("广告完毕,加金币");
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
@@ -495,7 +495,7 @@ public class VC_MainMenu : ViewComponetBase
     public override void OnRenderUpdate()
     {
         base.OnRenderUpdate();
-        if (Input.GetKey(KeyCode.A) && Input.GetKeyDown(KeyCode.UpArrow))
+        if (Debug.isDebugBuild && Input.GetKey(KeyCode.A) && Input.GetKeyDown(KeyCode.UpArrow))
         {
             CoinCountChangedMsg msg = new CoinCountChangedMsg();
             msg.ChangeType = SelveNo.ChangeType.Increase;
@@ -509,7 +509,7 @@ public class VC_MainMenu : ViewComponetBase
             msg.ChangeValue = 1000;
             Game.Instance.SendExternalMsg(msg);
         }
-        if (Input.GetKey(KeyCode.B) && Input.GetKeyDown(KeyCode.UpArrow))
+        if (Debug.isDebugBuild && Input.GetKey(KeyCode.B) && Input.GetKeyDown(KeyCode.UpArrow))
         {
             DiamondCountChangedMsg msg = new DiamondCountChangedMsg();
             msg.ChangeDiamondType = ChangeDiamondType.IncreasDiamond;
@@ -523,7 +523,7 @@ public class VC_MainMenu : ViewComponetBase
             msg.ChangeDiamondValue = 10000;
             Game.Instance.SendExternalMsg(msg);
         }
-        if (Input.GetKey(KeyCode.F) && Input.GetKeyDown(KeyCode.UpArrow))
+        if (Debug.isDebugBuild && Input.GetKey(KeyCode.F) && Input.GetKeyDown(KeyCode.UpArrow))
         {
             FansCountChangedMsg msg = new FansCountChangedMsg();
             msg.ChangeFansType = ChangeFansType.IncreasFans;

@@ -109,6 +109,9 @@ namespace UnityEngine
     // Logs to standard output.
     public static class Debug
     {
+        // The stand-in runs the scripts as a development build does.
+        public static bool isDebugBuild => true;
+
         public static void Log(object message) => Console.WriteLine(message);
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
