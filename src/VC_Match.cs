@@ -411,7 +411,7 @@ public class VC_Match : ViewComponetBase
             // Visit. When this player is home, the models built during the VS animation are kept.
             if(!Singleton<DataCenter>.Instance.IsHome)
             {
-                var oppModel = EntityGenerator.Instance.OppPlayer(opp, null, HomeType.Home, Singleton<DataCenter>.Instance.OppPlayerMsg.BasicData.Gender == "male", isRobot);
+                var oppModel = EntityGenerator.Instance.OppPlayer(opp, usingBaseFacade, HomeType.Home, Singleton<DataCenter>.Instance.OppPlayerMsg.BasicData.Gender == "male", isRobot);
                 oppModel.name = "oppPlayerModel";
                 oppPlayer.ChangeModel(oppModel);
             }
