@@ -225,8 +225,14 @@ public class VC_PlayerInfoView : ViewComponetBase
         medalImgItem = ResourceManager.Instance.Load<GameObject>("UIPrefab/ViewComponet/MedalImgItem");
         ensureMedalBtn = CoordinateSysExt.FindChildRecursive(transform, "EnsureMedalBtn").GetComponent<Button>();
         changeMedalText.text = (string)Singleton<TextManager>.Instance["TXT_00260"];
-        // Each call to ChangeSculptureBgFun instantiates 20 medal items under medalContent and
-        // appends them to both lists.
+        // Each call to ChangeSculptureBgFun removes the items of the previous call, then
+        // instantiates 20 medal items under medalContent and appends them to both lists.
+        foreach (Image oldMedal in medalList)
+        {
+            GameObject.Destroy(oldMedal.gameObject);
+        }
+        checkList.Clear();
+        medalList.Clear();
         int n = 20;
         for (int i=0;i<n;i++)
         {
@@ -255,6 +261,7 @@ public class VC_PlayerInfoView : ViewComponetBase
                 checkImg.gameObject.SetActive(true);
             }
         }
+        ensureMedalBtn.onClick.RemoveListener(EnsureMedalFun);
         ensureMedalBtn.onClick.AddListener(EnsureMedalFun);
     }
     public void UpdateInfoFun()
