@@ -113,8 +113,7 @@ public class VC_Register : ViewComponetBase
         login.HeadIcon = head.LocalP1Sculpture(login.Gender);
         Singleton<Game>.Instance.SendExternalMsg(login);
         Debug.Log("send LoginMsg");
-        // The button is disabled to block a second login. It is not re-enabled here, even when
-        // login fails.
+        // The button is disabled to block a second login. It is re-enabled when login fails.
         ensureBtn.interactable = false;
         Loading = true;
 	}
@@ -131,6 +130,7 @@ public class VC_Register : ViewComponetBase
                 {
                     Debug.LogError("please register");
                     Archive.SetRegisteredFlag(string.Empty);
+                    ensureBtn.interactable = true;
                     return;
                 }
                 Archive.SetRegisteredFlag(responseLogin.DeviceToken);
