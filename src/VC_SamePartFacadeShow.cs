@@ -60,6 +60,7 @@ public class VC_SamePartFacadeShow : MonoBehaviour
                 vc.gameObject.SetActive(false);
                 continue;
             }
+            vc.gameObject.SetActive(true);
             string path = _facades[i].GetIconPath();
             Sprite sprite = ResourceManager.Instance.Load<Sprite>(path);
             Image iconImage = vc.transform.FindNextLayerChild("FacadeIcon").GetComponent<Image>();
