@@ -194,6 +194,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
                             ajustAccHint.transform.position = worldPos;
                             currenTweener.Kill();
                             currenTweener = ajustAccHint.DOMove(endAjustAccHint.transform.position, 1).OnComplete(BlingBling);
+                            isHintAjustAcc = true;
                         }
 
                         break;
@@ -234,6 +235,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
                     if (overlayCanvas != null)
                     { 
                         overlayCanvas.gameObject.SetActive(false);
+                        isHintAjustAcc = false;
                         if (currenTweener != null)
                         {
                             currenTweener.Pause();
@@ -315,6 +317,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
     private IEnumerator BingOver()
     {
         yield return new WaitForSeconds(1);
+        if (!overlayCanvas.activeSelf) yield break;
         ParticleSystem contactPoint = Effects.Instance.GetParticleSystem(EffectID.ContactPoint);
         Camera hignPolyCamera = CameraManager.Instance.GetCamera(CameraManager.CameraType.HighPolyCamera);
         var screenPoint = hignPolyCamera.WorldToScreenPoint(contactPoint.transform.position);
