@@ -708,6 +708,7 @@ public class VC_Shooting : VC_Fight
         }
         else
         {
+            maxSpeedFactor = 1;
             powerBg.GetComponent<RectTransform>().localScale = powerBgPreLocalScale;
             curedUiSetting.GetComponent<RectTransform>().localScale = new Vector3(blendSliderPreLocalScale.x, blendSliderPreLocalScale.y, blendSliderPreLocalScale.z);
         }
@@ -1171,8 +1172,9 @@ public class VC_Shooting : VC_Fight
         touchStartTime = null;
         slideTime = 0f;
         // These reset values match the field initialisers, so the next Intial starts from the same
-        // state as the first.
-        operateAllTime = 15;
+        // state as the first; operateAllTime is read from config again because Intial loads it
+        // only once.
+        operateAllTime = Player.GetShooterConfig<float>("ShooterOperateAllTime");
         haveOperatedTime = 0;
         ballShooted = false;
         lastResult = BallResult.Unknow;
@@ -1200,6 +1202,7 @@ public class VC_Shooting : VC_Fight
             Singleton<ObjectPool>.Instance.Push("GamePlay/Power", this.powerObj);
             powerBg.localScale = powerBgPreLocalScale;
             blendSliderRect.localScale = blendSliderPreLocalScale;
+            this.powerObj = null;
         }
     }
 }
