@@ -253,6 +253,7 @@ public class VC_Shooting3 : VC_Fight
             powerSlider.enabled = false;
             powerSliderBg.localScale = Vector3.zero;
             haveNotifyPowerChanged = false;
+            kick.onClick.RemoveListener(OnClickKick);
             kick.onClick.AddListener(OnClickKick);
             endrag = powerSlider.GetComponent<EndDragCallBack>();
             powerSlider.value = 0;
@@ -561,6 +562,7 @@ public class VC_Shooting3 : VC_Fight
                 numberArray.Add(pData.position.y);
                 msg.Put("uIClickHintPos", numberArray);
                 Singleton<MessageDispatcher>.Instance.DispatchMessage(msg);
+                lastTouchPoint = new KeyValuePair<Vector3, RaycastHit?>(Vector3.zero, null);
                 TouchHolyBall(pData);
             }
         }
@@ -1112,7 +1114,7 @@ public class VC_Shooting3 : VC_Fight
         slide = false;
         touchStartTime = null;
         slideTime = 0;
-        operateAllTime = 15;
+        operateAllTime = Player.GetShooterConfig<float>("ShooterOperateAllTime");
         haveOperatedTime = 0;
         ballShooted = false;
         lastResult = BallResult.Unknow;
