@@ -154,7 +154,7 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
         max = maxStadium + 1;
         List<StadiumItem> list = null;
         // Beginners read rows 1 to 11 of the design sheet (row 0 is skipped) and append them to
-        // AllStadiumsData. Calling this again would add the same stadiums twice.
+        // AllStadiumsData. Stadiums whose ID is already there are not added again.
         if (Singleton<Game>.Instance.IsBeginner)
         {
             list = new List<StadiumItem>();
@@ -182,7 +182,10 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
                 stadiumItem.MaxRobotLv = uint.Parse(dataTable.Rows[i][10].ToString());
                 stadiumItem.FansWinNum = uint.Parse(dataTable.Rows[i][13].ToString());
                 list.Add(stadiumItem);
-                Singleton<DataCenter>.Instance.AllStadiumsData.Stadiums.Add(stadiumItem);
+                if (!Singleton<DataCenter>.Instance.AllStadiumsData.Stadiums.Any(s => s.Id == stadiumItem.Id))
+                {
+                    Singleton<DataCenter>.Instance.AllStadiumsData.Stadiums.Add(stadiumItem);
+                }
             }
         }
         else
@@ -197,6 +200,10 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
         {
             GameObject gameObject = Singleton<ObjectPool>.Instance.Pop("UIPrefab/ViewComponet/VC_stadium");
             gameObject.gameObject.SetActive(true);
+            foreach (Transform child in gameObject.transform)
+            {
+                child.gameObject.SetActive(true);
+            }
             stas.Add(gameObject);
             Transform parent = base.transform.FindChildRecursive("Content", false);
             gameObject.transform.SetParent(parent);
@@ -422,10 +429,10 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
     {
         base.OnRenderUpdate();
 
-        // While the list moves faster than v (150 units/s), the nearest page is tracked, skipping
-        // the blank first and twelfth pages. Once it slows down after a drag, it snaps to that
-        // page.
-        if (Mathf.Abs(scrollView.velocity.x) > v)
+        // While the list moves faster than v (150 units/s) or no snap is pending, the nearest page
+        // is tracked, skipping the blank first and twelfth pages. Once it slows down after a drag,
+        // it snaps to that page.
+        if (Mathf.Abs(scrollView.velocity.x) > v || !autoAjust)
         {
             currentId = 0;
             float cur = scrollView.horizontalNormalizedPosition;
