@@ -416,8 +416,8 @@ public class VirtualClient : IGameMessageReceiver
                     }
                     if (!Game.Instance.IsBeginner)
                     {
-                        // 5% chance to send a random limited ball item. This requires at least one
-                        // non-unlimited ball; with none, the index into an empty list throws.
+                        // 5% chance to send a random limited ball item. With no non-unlimited
+                        // ball, nothing is sent.
                         if (UnityEngine.Random.Range(0f, 1f) < robotUseItemProbility)
                         {
                             var equips = EquipManager.Instance.GetEquipsByPart(FacadePart.BALL);
@@ -425,6 +425,10 @@ public class VirtualClient : IGameMessageReceiver
                             {
                                 return !b.isUnlimited;
                             });
+                            if (equips.Count == 0)
+                            {
+                                return;
+                            }
                             int equipindex = UnityEngine.Random.Range(0, equips.Count);
                             var equip = equips[equipindex];
                             SelveNo.SelectedItemMsg selectItem = new SelveNo.SelectedItemMsg();
@@ -593,9 +597,8 @@ public class VirtualClient : IGameMessageReceiver
                         }
                         if (!Game.Instance.IsBeginner)
                         {
-                            // Same 5% item rule as the shooter, using gloves. The same
-                            // preconditions hold: at least one limited pair for the random pick,
-                            // and at most one unlimited pair.
+                            // Same 5% item rule as the shooter, using gloves. With no limited
+                            // pair, nothing is sent, and at most one unlimited pair may exist.
                             if (UnityEngine.Random.Range(0f, 1f) < robotUseItemProbility)
                             {
                                 var equips = EquipManager.Instance.GetEquipsByPart(FacadePart.GLOVES);
@@ -603,6 +606,10 @@ public class VirtualClient : IGameMessageReceiver
                                 {
                                     return !g.isUnlimited;
                                 });
+                                if (equips.Count == 0)
+                                {
+                                    return;
+                                }
                                 int equipindex = UnityEngine.Random.Range(0, equips.Count);
                                 var equip = equips[equipindex];
                                 SelveNo.SelectedItemMsg selectItem = new SelveNo.SelectedItemMsg();
