@@ -57,34 +57,37 @@ namespace echoserver.Tool
 
 		public MessageParser GetMessageParser(short messageId)
 		{
-			if (cachedMessageParsers.Keys.Contains(messageId))
+			lock (this)
 			{
-				return cachedMessageParsers[messageId];
-			}
-			if (allIMessageType == null)
-			{
-				// Built once, on the first parser cache miss: every type in this assembly that
-				// implements IMessage.
-				allIMessageType = Assembly.GetExecutingAssembly().GetTypes().Where(t => t.GetInterfaces().Contains(typeof(IMessage))).ToList();
-			}
-			// The first type whose code matches and which has a static public Descriptor wins.
-			foreach (var type in allIMessageType)
-			{
-				if (GetMessageCode(type) != messageId)
+				if (cachedMessageParsers.Keys.Contains(messageId))
 				{
-					continue;
+					return cachedMessageParsers[messageId];
 				}
-				var protoDesc = type.GetProperty("Descriptor", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as MessageDescriptor;
-				if (protoDesc == null)
+				if (allIMessageType == null)
 				{
-					continue;
+					// Built once, on the first parser cache miss: every type in this assembly that
+					// implements IMessage.
+					allIMessageType = Assembly.GetExecutingAssembly().GetTypes().Where(t => t.GetInterfaces().Contains(typeof(IMessage))).ToList();
 				}
-				// Only hits are cached; an unknown id returns null and scans the list again on
-				// every call.
-				cachedMessageParsers.Add(messageId, protoDesc.Parser);
-				return protoDesc.Parser;
+				// The first type whose code matches and which has a static public Descriptor wins.
+				foreach (var type in allIMessageType)
+				{
+					if (GetMessageCode(type) != messageId)
+					{
+						continue;
+					}
+					var protoDesc = type.GetProperty("Descriptor", BindingFlags.Static | BindingFlags.Public).GetValue(null, null) as MessageDescriptor;
+					if (protoDesc == null)
+					{
+						continue;
+					}
+					// Only hits are cached; an unknown id returns null and scans the list again on
+					// every call.
+					cachedMessageParsers.Add(messageId, protoDesc.Parser);
+					return protoDesc.Parser;
+				}
+				return null;
 			}
-			return null;
 		}
 
 		private short GetMessageCodeImpl(Type messageType)
