@@ -128,7 +128,7 @@ public class SequenceFrameAnimation
     }
     public void Play(int offset)
     {
-        if (mainTexs == null || mainTexs.Count < 0)
+        if (mainTexs == null || mainTexs.Count <= 0)
         {
             Debug.Log("anitmtion is null");
             return;
