@@ -659,6 +659,7 @@ public class VC_Shooting : VC_Fight
                 ti.Put("uIClickHintPos", posList);
 
                 Singleton<MessageDispatcher>.Instance.DispatchMessage(ti);
+                lastTouchPoint = new KeyValuePair<Vector3, RaycastHit?>(Vector3.zero, null);
                 TouchHolyBall(eventData);
             }
         }

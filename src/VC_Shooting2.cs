@@ -139,8 +139,8 @@ public class VC_Shooting2:VC_Fight
         {       
             bg = GetComponent<Image>();
             keeping = GetComponetInView<VC_Keeping>();
-            // The config value overrides the field default of 15; OnLeave resets the field to 15,
-            // so this read is what sets the real limit each round.
+            // The config value overrides the field default of 15; OnLeave reads it again for the
+            // rounds after the first.
             operateAllTime = Player.GetShooterConfig<float>("ShooterOperateAllTime");
             shootCamera = CameraManager.Instance.GetCamera(CameraManager.CameraType.ShootCamera);
             touchArea = transform.FindChildRecursive("TouchArea");
@@ -573,10 +573,13 @@ public class VC_Shooting2:VC_Fight
         if (touchY < 0)
         {
             // Hitting below centre lifts the ball, so the top speed is cut in proportion. Example:
-            // touchY -0.5 with a factor of 0.4 gives 0.8 of full speed. maxSpeedFactor is not
-            // raised again until OnLeave.
+            // touchY -0.5 with a factor of 0.4 gives 0.8 of full speed.
             var holdValue=Player.GetShooterConfig<float>("BallElevationAngleTooHighDampFactor");
             maxSpeedFactor = 1-Mathf.Abs(touchY)*holdValue;
+        }
+        else
+        {
+            maxSpeedFactor = 1f;
         }
 
         CloseBg();
@@ -637,6 +640,7 @@ public class VC_Shooting2:VC_Fight
                 dataList.Add(pointData.position.y);
                 hideMsg.Put("uIClickHintPos",dataList);
                 Singleton<MessageDispatcher>.Instance.DispatchMessage(hideMsg);
+                lastTouchPoint = new KeyValuePair<Vector3, RaycastHit?>(Vector3.zero, default(RaycastHit?));
                 TouchHolyBall(pointData);
             }
         }
@@ -1120,7 +1124,7 @@ public class VC_Shooting2:VC_Fight
         slide = false;
         touchStartTime = null;
         slideTime = 0;
-        operateAllTime = 15;
+        operateAllTime = Player.GetShooterConfig<float>("ShooterOperateAllTime");
         haveOperatedTime = 0;
         ballShooted = false;
         lastResult = BallResult.Unknow;

@@ -601,6 +601,10 @@ public class VC_Shooting3 : VC_Fight
             float factor = Player.GetShooterConfig<float>("BallElevationAngleTooHighDampFactor");
             maxSpeedFactor = 1 - Mathf.Abs(touchY) * factor;
         }
+        else
+        {
+            maxSpeedFactor = 1;
+        }
         CloseBg();
     }
 
