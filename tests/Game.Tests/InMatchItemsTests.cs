@@ -20,7 +20,7 @@ public class InMatchItemsTests : EquipmentFixture
     // A new player's first shot: the panel shows the worn Classic Ball; the popup lists the other balls, the unowned
     // ones with their price. The Star Ball costs more diamonds than the player has and the tap does nothing; the
     // Golden Ball is bought and, once the server echoes the choice, picked (the popup then lists the Classic Ball
-    // instead). An emoji shows the player's own bubble.
+    // instead), where a tap picks the Classic Ball back. An emoji shows the player's own bubble.
     [Fact]
     public void APlayerBuysAndPicksABallThenSendsAnEmoji()
     {
@@ -31,10 +31,11 @@ public class InMatchItemsTests : EquipmentFixture
                 "click ConfirmButton", "click MatchButton", "wait 2", "click Enter", "wait 12", "screen",
                 "click SelectedButton", "click CanSelecteItem(Clone)#3", "wait 1", "screen",
                 "click CanSelecteItem(Clone)#2", "wait 1", "screen",
-                "click SelectedButton", "wait 1", "click EmotionBtn", "click Emotext2", "screen");
+                "click SelectedButton", "wait 1", "click EmotionBtn", "click Emotext2", "screen",
+                "click CanSelecteItem(Clone)", "wait 1", "screen");
             var stages = output.Split(new[] { "OppUserName" }, System.StringSplitOptions.None);
 
-            Assert.Equal(5, stages.Length);
+            Assert.Equal(6, stages.Length);
             Assert.Contains("SelectItemPanel/SelectedItem/CountText  \"∞\"", stages[1]);
             Assert.Contains("CanSelecteItem(Clone)/NameText  \"Heavy Ball\"", stages[2]);
             Assert.Contains("CanSelecteItem(Clone)/NameText#3  \"Star Ball\"", stages[2]);
@@ -45,6 +46,8 @@ public class InMatchItemsTests : EquipmentFixture
             Assert.Contains("CanSelecteItem(Clone)/NameText  \"Classic Ball\"", stages[4]);
             Assert.DoesNotContain("Golden Ball", stages[4]);
             Assert.Contains("GW_Emotion(Clone)/MyExpressEmoTextBG/MyExpressEmoText  [image Emotext2]", stages[4]);
+            Assert.DoesNotContain("SelectItemsShow", stages[5]);
+            Assert.Contains("SelectItemPanel/SelectedItem/CountText  \"∞\"", stages[5]);
         }
     }
 

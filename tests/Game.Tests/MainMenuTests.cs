@@ -20,12 +20,14 @@ public class MainMenuTests
                 "key A UpArrow", "key B UpArrow", "key F UpArrow", "wait 1", "key A DownArrow", "wait 1", "screen",
                 "click HeadButton", "click UpdateInfoBtn", "click HeadImg2", "click RedigerBtn", "type InputNameField Kay",
                 "click CheckBtn", "click EnsureBtn", "click ConfirmBtn", "screen", "click BackBtn", "wait 1",
-                "click WatchVideo", "focus off", "focus on", "wait 1", "key C", "screen",
+                "click WatchVideo", "focus off", "wait 1", "screen", "focus on", "wait 1", "key C", "screen",
                 "click PromptBox(Clone)/ConfirmButton", "click VC_ChestPos0/ChestIcon", "click ChestPosInfoShow/OperateButton",
                 "wait 1", "key Escape", "screen", "click MessageBox(Clone)/ConfirmButton", "screen");
             Assert.Contains("VC_MainMenu/CoinCount  \"14000\"", menu);
             Assert.Contains("VC_MainMenu/DiamondCount  \"10100\"", menu);
             Assert.Contains("VC_MainMenu/FansCount  \"10000\"", menu);
+            // While the ad holds the focus, nothing is paid yet.
+            Assert.Contains("VC_MainMenu/CoinCount  \"14000\"", menu.Substring(menu.IndexOf("NickNameText  \"Kay\"")));
             Assert.Contains("\"You earned 500 coins!\"", menu);
             Assert.Contains("VC_MainMenu/CoinCount  \"14500\"", menu);
             Assert.Contains("VC_PlayerInfoView/NickNameText  \"Kay\"", menu);

@@ -69,8 +69,8 @@ public class ShopTests : System.IDisposable
         return view.transform.FindChildRecursive(name);
     }
 
-    // A gift bag bought as often as it may be shows sold out; otherwise one tap asks for it and the button stays off
-    // until the view is built again.
+    // A gift bag bought as often as it may be shows sold out; otherwise one tap asks for it once, also after another
+    // tab and back, and the button stays off until the view is built again.
     [Fact]
     public void AGiftBagSellsUpToItsMaxCount()
     {
@@ -82,6 +82,8 @@ public class ShopTests : System.IDisposable
 
         var open = Open(100, Bag(0));
         var item = open.GetComponentInChildren<VC_GiftPackItem>();
+        open.GetComponent<StoreView>().ShowShoppingItem(StorePart.GemStore);
+        open.GetComponent<StoreView>().ShowShoppingItem(StorePart.ActiveStore);
         button = item.transform.FindChildRecursive("BuyBtn").GetComponent<Button>();
         Assert.Equal("Get", button.transform.FindChildRecursive("Text").GetComponent<Text>().text);
         UnityEngine.EventSystems.UIInput.Click(button.gameObject);
@@ -138,7 +140,8 @@ public class ShopTests : System.IDisposable
     // each shown as gained with the new totals, then, as the harmless mistake, taps a chest dearer than the diamonds
     // left: the shop says so and sends nothing. A minute on the daily offers still sell. Once the daily countdown has
     // run out (the server's refresh point is two minutes after login), a daily tap offers the refresh, which brings
-    // the server's new offers, their counts back at zero, and a later point: the store opened again sells them.
+    // the server's new offers in place of the old, their counts back at zero, and a later point: the store opened
+    // again sells them.
     [Fact]
     public void ANewPlayerBuysForDiamondsAndIsToldWhenTheyDoNotCoverThePrice()
     {
@@ -171,6 +174,8 @@ public class ShopTests : System.IDisposable
             Assert.Contains("StoreView/TipView/Tip  \"Refresh the store for diamonds?\"", afterTip);
             string refresh = afterTip.Substring(afterTip.IndexOf("TipView/Title  \"Refresh\""));
             Assert.Matches("DailyStore/Content/VC_ShoppingItem\\(Clone\\)/Cost(#\\d)?  \"20\"", refresh);
+            // The new offers take the old ones' places.
+            Assert.DoesNotContain("DailyStore/Content/VC_ShoppingItem(Clone)/Cost#4", refresh);
             // 100 diamonds less 20 and 21 for the common piece, 10 for the gold pack, 22 for the common piece a minute
             // on and 20 for the new common piece.
             var diamonds = Regex.Matches(output, "DiamondCount  \"(\\d+)\"");
