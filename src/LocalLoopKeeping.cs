@@ -18,7 +18,7 @@ public class LocalLoopKeeping : VC_Fight
     {
         base.Intial ();
 
-        yu.LastShootTime = Tool.GetFrameTime ();
+        ball.LastShootTime = Tool.GetFrameTime ();
 
         keeperCamera = CameraManager.Instance.GetCamera (CameraManager.CameraType.KeeperCamera);
         CameraManager.Instance.SwitchCamera (CameraManager.CameraType.KeeperCamera);
@@ -26,8 +26,8 @@ public class LocalLoopKeeping : VC_Fight
 
         ViewComponetBase.canvas.enabled = false;
 
-        yu.DummyType = Dummys.DummyType.DummyBall1;
-        yu.ResetBallState ();
+        ball.DummyType = Dummys.DummyType.DummyBall1;
+        ball.ResetBallState ();
 
         myPlayer.IsKeeper = true;
         myPlayer.DummyType = Dummys.DummyType.DummyGK;
@@ -54,7 +54,7 @@ public class LocalLoopKeeping : VC_Fight
         if (Input.GetMouseButtonUp (0))
         {
             slide = false;
-            yu.LastShootTime = Tool.GetFrameTime ();
+            ball.LastShootTime = Tool.GetFrameTime ();
             myPlayer.DiveByTouch (gesture);
         }
         if (slide)
@@ -68,8 +68,8 @@ public class LocalLoopKeeping : VC_Fight
         {
             myPlayer.ResetKeeper ();
             oppPlayer.ResetShooter ();
-            yu.ResetBallState ();
-            yu.LastShootTime = Tool.GetFrameTime ();
+            ball.ResetBallState ();
+            ball.LastShootTime = Tool.GetFrameTime ();
             myPlayer.StateMachine.StartPlayerStateMachine (null);
         }
 
@@ -77,11 +77,11 @@ public class LocalLoopKeeping : VC_Fight
         {
             // index 0 gives DummyBall1, then DummyBall2 up to DummyBall5, then back to DummyBall1.
             // Enum.Parse throws if one of these names is missing.
-            yu.DummyType = (Dummys.DummyType)Enum.Parse (typeof (Dummys.DummyType), "DummyBall" + (index++ % 5 + 1));
-            yu.ResetBallState ();
+            ball.DummyType = (Dummys.DummyType)Enum.Parse (typeof (Dummys.DummyType), "DummyBall" + (index++ % 5 + 1));
+            ball.ResetBallState ();
             myPlayer.ResetKeeper ();
             oppPlayer.ResetShooter ();
-            yu.LastShootTime = Tool.GetFrameTime ();
+            ball.LastShootTime = Tool.GetFrameTime ();
             myPlayer.StateMachine.StartPlayerStateMachine (null);
             // Replays the last recorded gesture at once.
             myPlayer.DiveByTouch (gesture);

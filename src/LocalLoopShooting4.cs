@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public class LocalLoopShooting4 : ViewComponetBase
 {
-    Button isRelay;
+    Button replayButton;
     public override void Intial(params object[] paras)
     {
         base.Intial();
@@ -22,17 +22,17 @@ public class LocalLoopShooting4 : ViewComponetBase
         }
         //默认第4个
         Singleton<Game>.Instance.BallPosIndex = 3;
-        isRelay = transform.FindChildRecursive("IsReplay").GetComponent<Button>();
-        isRelay.GetComponentInChildren<Text>().text = yu.Replay ? "取消回放" : "回放";
-        isRelay.onClick.AddListener(OnRelay);
+        replayButton = transform.FindChildRecursive("IsReplay").GetComponent<Button>();
+        replayButton.GetComponentInChildren<Text>().text = ball.Replay ? "取消回放" : "回放";
+        replayButton.onClick.AddListener(OnRelay);
         // Dummy names are built from BallPosIndex, so the enum must hold DummyBallN, DummyShootN,
         // DummyShootCameraN and DummyShootGkSideN for that index or Enum.Parse throws.
         if (Singleton<Game>.Instance.GameMode == E_GAME_MODE.EGM_SHOOTING)
         {
 			// With index 3 this parses "DummyBall3"; ball, shooter and camera must all use the
 			// same index to line up.
-			yu.DummyType = (Dummys.DummyType)Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
-			yu.ResetBallState();
+			ball.DummyType = (Dummys.DummyType)Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
+			ball.ResetBallState();
             Debug.Log("i am shooter");
             myPlayer.IsKeeper = false;
             //要保证球和射门者的站位一致  
@@ -52,8 +52,8 @@ public class LocalLoopShooting4 : ViewComponetBase
         {
 			// Keeper side: the opponent shoots from the GkSide dummy of the same index, facing the
 			// local keeper.
-			yu.DummyType = (Dummys.DummyType)Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
-			yu.ResetBallState();
+			ball.DummyType = (Dummys.DummyType)Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
+			ball.ResetBallState();
             goal.SetTransparent(0f);
             oppPlayer.IsKeeper = false;
             //要保证球和射门者的站位一致  
@@ -69,7 +69,7 @@ public class LocalLoopShooting4 : ViewComponetBase
         }
         
         // Arrows on the ball are hidden in both modes.
-        yu.transform.Find("Arrows").gameObject.SetActive(false);
+        ball.transform.Find("Arrows").gameObject.SetActive(false);
         myPlayer.SetTransparent();
         oppPlayer.SetTransparent();
         //加载场地数据  
@@ -105,15 +105,15 @@ public class LocalLoopShooting4 : ViewComponetBase
     /// </summary>
     void OnRelay()
     {
-        if (isRelay.GetComponentInChildren<Text>().text.Equals("回放"))
+        if (replayButton.GetComponentInChildren<Text>().text.Equals("回放"))
         {
-            yu.Replay = true;
-            isRelay.GetComponentInChildren<Text>().text = "取消回放";
+            ball.Replay = true;
+            replayButton.GetComponentInChildren<Text>().text = "取消回放";
         }
         else
         {
-            yu.Replay = false;
-            isRelay.GetComponentInChildren<Text>().text = "回放";
+            ball.Replay = false;
+            replayButton.GetComponentInChildren<Text>().text = "回放";
         }
     }
     public override void ReciveMessage(IMessage message)

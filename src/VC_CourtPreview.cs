@@ -17,7 +17,7 @@ public class VC_CourtPreview : ViewComponetBase
         // The ball and both dummies are reset first. The shooter and keeper roles depend on
         // IsHome: the home side shoots and the away side keeps.
         Singleton<Game>.Instance.BallPosIndex = 3;
-        yu.ResetPosAndState(false);
+        ball.ResetPosAndState(false);
         Singleton<SoundsManger>.Instance.Play(SoundID.Bg_Stadium, true, true);
         if (Singleton<DataCenter>.Instance.IsHome)
         {

@@ -32,7 +32,7 @@ public class VC_KeepGuide : ViewComponetGuideBase {
             PromptBox.Show((string)Singleton<TextManager>.Instance["TXT_00005"][0]
                 , (string[])Singleton<TextManager>.Instance["TXT_00006"], OnKeepHintOver);
             myPlayer.OnKeeping += OnGkeeping;
-            yu.shooted += OnShooted;
+            ball.shooted += OnShooted;
             handAnimator = base.transform.FindChildRecursive("Hand").GetComponent<Animator>();
             fingerTop = handAnimator.transform.Find("FingerTop").GetComponent<RectTransform>();
             handAnimator.gameObject.SetActive(false);
@@ -95,19 +95,19 @@ public class VC_KeepGuide : ViewComponetGuideBase {
     public override void OnLeave() {
         base.OnLeave();
         keeping.RenderUpdateToggle = true;
-        yu.shooted -= OnShooted;
+        ball.shooted -= OnShooted;
         // Unsubscribes from the current keeper; that has to be the player subscribed in Intial.
         Player.GetKeeper().OnKeeping -= OnGkeeping;
     }
 
 
     public override void OnFixedUpdate(uint deltaTime) {
-        if(!yu.LastShootTime.HasValue) {
+        if(!ball.LastShootTime.HasValue) {
             return;
         }
         // About 800 ms of frame time after the shot, the game pauses once and the hand hint
         // starts; guideKeep stops this from firing again.
-        if (RALVITIA.Application.Instance.GetFrameTime - yu.LastShootTime.Value > 800 && !guideKeep) {
+        if (RALVITIA.Application.Instance.GetFrameTime - ball.LastShootTime.Value > 800 && !guideKeep) {
             RALVITIA.Application.Instance.ApplicationState = RALVITIA.ApplicationState.Pause;
             guideKeep = true;
             handAnimator.gameObject.SetActive(true);

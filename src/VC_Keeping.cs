@@ -256,7 +256,7 @@ public class VC_Keeping : VC_Fight
 
         // This runs once when the ball result changes while the ball is not idle. If the keeper
         // never dived, an empty keeping command is sent so the round can still finish.
-        if (yu.BallState != BallState.Ready && yu.BallResult != lastResult)
+        if (ball.BallState != BallState.Ready && ball.BallResult != lastResult)
         {
             if (keeper.haveOperateChance)
             {
@@ -268,7 +268,7 @@ public class VC_Keeping : VC_Fight
                 }
             }
             var keepingResult = new KeepingResultMsg();
-            keepingResult.IsGoal = yu.BallResult == BallResult.Goal;
+            keepingResult.IsGoal = ball.BallResult == BallResult.Goal;
             Debug.Log("is goal:" + keepingResult.IsGoal);
             if (keeper.IsMyPlayer())
             {
@@ -277,7 +277,7 @@ public class VC_Keeping : VC_Fight
         }
         // lastResult is stored every frame so the check above fires only on the change and not on
         // every frame afterwards.
-        lastResult = yu.BallResult;
+        lastResult = ball.BallResult;
     }
 
     void StopMove()
@@ -446,7 +446,7 @@ public class VC_Keeping : VC_Fight
                     }
                     else
                     {
-                        if (yu.CollideKeeper)
+                        if (ball.CollideKeeper)
                         {
                             GoalResultText.Show(GoalResultText.GoalResult.GreatSave);
                         }

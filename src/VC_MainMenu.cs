@@ -48,9 +48,9 @@ public class VC_MainMenu : ViewComponetBase
     public override void Intial(params object[] paras)
     {
         base.Intial();
-        yu.ResetBallState();
+        ball.ResetBallState();
         
-        Transform arrow = yu.transform.Find("Arrows");
+        Transform arrow = ball.transform.Find("Arrows");
         if (arrow != null)
             arrow.gameObject.SetActive(false);
         if (Singleton<DataCenter>.Instance.MyLoginMsg.IsNewUser == true && Singleton<DataCenter>.Instance.isFirstEnterLeague == true)
@@ -148,7 +148,7 @@ public class VC_MainMenu : ViewComponetBase
         if (paras.Length <= 0 || !(paras[0] is string) || (string)paras[0] != "Back3DCamera")
             CameraManager.Instance.SwitchCamera(CameraManager.CameraType.Back3DCamera);
 
-        yu.ResetBallState();
+        ball.ResetBallState();
         healthPointAni = base.transform.FindChildRecursive("HealthPointAni").gameObject;
         healthPointAni.SetActive(false);
         playerName = base.transform.FindChildRecursive("PlayerNameText").GetComponent<Text>();

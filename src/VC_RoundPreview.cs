@@ -43,12 +43,12 @@ public class VC_RoundPreview :　ViewComponetBase
                 Singleton<SimpleLog>.Instance.CreateLog("round-" + (Singleton<Game>.Instance.GetMyRoundResult().Count + Singleton<Game>.Instance.GetOppRoundResult().Count) + ".txt");
             }
 
-            if (!yu.gameObject.activeSelf)
+            if (!ball.gameObject.activeSelf)
             {
-                yu.gameObject.SetActive(true);
+                ball.gameObject.SetActive(true);
             }
             Singleton<SoundsManger>.Instance.Play(SoundID.Whistle);  // play round preview sound
-            arrows = yu.transform.Find("Arrows");
+            arrows = ball.transform.Find("Arrows");
         }
 
         roundMessage.gameObject.SetActive(true);
@@ -63,8 +63,8 @@ public class VC_RoundPreview :　ViewComponetBase
             // The ball, shooter and shoot camera dummies are picked by appending BallPosIndex to a
             // name, so every index needs matching DummyBall, DummyShoot and DummyShootCamera enum
             // members or Enum.Parse throws.
-            yu.DummyType = (Dummys.DummyType)System.Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
-            yu.ResetBallState();
+            ball.DummyType = (Dummys.DummyType)System.Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
+            ball.ResetBallState();
 
             Debug.Log("i am shooter");
             myPlayer.IsKeeper = false;
@@ -87,8 +87,8 @@ public class VC_RoundPreview :　ViewComponetBase
         }
         else
         {
-            yu.DummyType = (Dummys.DummyType)System.Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
-            yu.ResetBallState();
+            ball.DummyType = (Dummys.DummyType)System.Enum.Parse(typeof(Dummys.DummyType), "DummyBall" + Singleton<Game>.Instance.BallPosIndex);
+            ball.ResetBallState();
 
             goal.SetTransparent(0f);
 

@@ -24,7 +24,7 @@ public class VC_RoundResult : ViewComponetBase
         shooter = GetShooter();
        
         // The ball is released before the players are moved to their finished dummies.
-        yu.ReleaseFromHoldingState();
+        ball.ReleaseFromHoldingState();
 
         shooter.SetTransparent(1f);
         shooter.DummyType = Dummys.DummyType.DummyStFinished00;
@@ -142,7 +142,7 @@ public class VC_RoundResult : ViewComponetBase
         // Only the keeper's own update is ticked here, while both players' state machines are
         // advanced.
         keeper.OnFixedUpdate(deltaTime);
-        yu.OnFixedUpdate(deltaTime);
+        ball.OnFixedUpdate(deltaTime);
 
         keeper.StateMachine.OnFixedUpdate(deltaTime);
         shooter.StateMachine.OnFixedUpdate(deltaTime);

@@ -48,7 +48,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
         centerArea = transform.FindChildRecursive("CenterArea").GetComponent<RectTransform>();
         hintClickBall.gameObject.SetActive(false);
         touchAreaMask = transform.FindChildRecursive("TouchAreaMask").GetComponent<RectTransform>();
-        yu.shooted += OnBallShooted;
+        ball.shooted += OnBallShooted;
         Player.GetKeeper().OnKeeping += OnGkeeping;
         // Midpoint of the arrow's swing, e.g. LeftAngle -30 and RightAngle 30 give 0; the pause
         // window in OnRenderUpdate is measured from here.
@@ -337,7 +337,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
     private void HintTouchBall()
     {
         hintClickBall.gameObject.SetActive(true);
-        Vector3 screenPos = shootCamera.WorldToScreenPoint(yu.transform.position);
+        Vector3 screenPos = shootCamera.WorldToScreenPoint(ball.transform.position);
         // This value is overwritten by the call below; only the rectangle-local point is used.
         Vector2 mouse_pos = new Vector2(screenPos.x / Screen.width, screenPos.y / Screen.height);
         RectTransformUtility.ScreenPointToLocalPointInRectangle(hintClickBall.transform.parent.GetComponent<RectTransform>(), screenPos, uiCamera, out mouse_pos);
@@ -361,7 +361,7 @@ public class VC_Shoot2GuideRound3 : ViewComponetGuideBase
         }
         Effects.Instance.Stop(EffectID.ContactPoint);
         Effects.Instance.Stop(EffectID.ContactPoint2);
-        yu.shooted -= OnBallShooted;
+        ball.shooted -= OnBallShooted;
         Player.GetKeeper().OnKeeping -= OnGkeeping;
 
     }
@@ -398,7 +398,7 @@ public class VC_ShootGuide : ViewComponetGuideBase
     {
         base.Intial();
         shoot4 = GetComponetInView<VC_Shooting>();
-        yu.shooted += OnBallShooted;
+        ball.shooted += OnBallShooted;
         Player.GetKeeper().OnKeeping += OnGkeeping;
         middleArrowAngle = (shoot4.LeftAngle + shoot4.RightAngle) / 2;
         shoot4.NeedCountDown = false;
@@ -518,7 +518,7 @@ public class VC_ShootGuide : ViewComponetGuideBase
     public override void OnLeave()
     {
         base.OnLeave();
-        yu.shooted -= OnBallShooted;
+        ball.shooted -= OnBallShooted;
         Player.GetKeeper().OnKeeping -= OnGkeeping;
     }
 }

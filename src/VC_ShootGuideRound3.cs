@@ -56,7 +56,7 @@ public class VC_ShootGuideRound3 : ViewComponetGuideBase
         touchAreaMask = transform.FindChildRecursive("TouchAreaMask").GetComponent<RectTransform>();
         // Both handlers overwrite the parameters they receive, so every shot in this round ends
         // the same way. They are unsubscribed in OnLeave.
-        yu.shooted += OnBallShooted;
+        ball.shooted += OnBallShooted;
         Player.GetKeeper().OnKeeping += OnGkeeping;
         // Midpoint of the arrow's swing. For example, LeftAngle 20 and RightAngle 80 give 50.
         middleArrowAngle = (shoot4.LeftAngle + shoot4.RightAngle) / 2;
@@ -305,7 +305,7 @@ public class VC_ShootGuideRound3 : ViewComponetGuideBase
     void HintTouchBall()
     {
         hintClickBall.gameObject.SetActive(true);
-        var playPos = shootCamera.WorldToScreenPoint(yu.transform.position);
+        var playPos = shootCamera.WorldToScreenPoint(ball.transform.position);
         var anchorPos = new Vector2(playPos.x / Screen.width, playPos.y / Screen.height);
         RectTransformUtility.ScreenPointToLocalPointInRectangle(hintClickBall.transform.parent.GetComponent<RectTransform>(), playPos, uiCamera, out anchorPos);
         hintClickBall.anchoredPosition = anchorPos;
@@ -328,7 +328,7 @@ public class VC_ShootGuideRound3 : ViewComponetGuideBase
         }
         Effects.Instance.Stop(EffectID.ContactPoint);
         Effects.Instance.Stop(EffectID.ContactPoint2);
-        yu.shooted -= OnBallShooted;
+        ball.shooted -= OnBallShooted;
         Player.GetKeeper().OnKeeping -= OnGkeeping;
     }
 

@@ -121,7 +121,7 @@ public class VC_Shooting : VC_Fight
             powerFillSprite = Singleton<SpritePool>.Instance.GetSprite("UI/Match/powerfill");
             powerFillExceedSprite = Singleton<SpritePool>.Instance.GetSprite("UI/Match/powerfill_exceed");
             powerFillNoBlendSprite = Singleton<SpritePool>.Instance.GetSprite("UI/Match/powerfill01");
-            arrows = yu.transform.Find("Arrows");
+            arrows = ball.transform.Find("Arrows");
 
             
         }
@@ -158,7 +158,7 @@ public class VC_Shooting : VC_Fight
 
 
             shootCameraRotatePivot = new GameObject("ShootCameraRotatePivot");
-            shootCameraRotatePivot.transform.position = yu.transform.position;
+            shootCameraRotatePivot.transform.position = ball.transform.position;
             var pivotFoward = shootCamera.transform.forward;
             pivotFoward = new Vector3(pivotFoward.x, 0, pivotFoward.z);
 
@@ -210,10 +210,10 @@ public class VC_Shooting : VC_Fight
 
         if (!myPlayer.IsKeeper)
         {
-            yu.shooted = myPlayer_shooted;
+            ball.shooted = myPlayer_shooted;
         }
 
-        Vector2 shootPoint = new Vector2(yu.transform.position.x, yu.transform.position.z);
+        Vector2 shootPoint = new Vector2(ball.transform.position.x, ball.transform.position.z);
         // The goal's x is negated, so goal coordinates are mirrored in x relative to Unity space;
         // right reuses left.y so both posts share one depth.
         Vector2 left = new Vector2(-goal.MinEdge.ToUnityVector3().x, goal.MinEdge.ToUnityVector3().z);
@@ -232,8 +232,8 @@ public class VC_Shooting : VC_Fight
         // Angle gives an unsigned value from straight ahead; the sign of the post's x offset from
         // the ball makes the post on one side negative, so LeftAngle and RightAngle bound a yaw
         // range around zero.
-        LeftAngle = Vector2.Angle(t_dir, t_dir3) * Mathf.Sign(left.x - yu.transform.position.x) - exAngle;
-        RightAngle = Vector2.Angle(t_dir2, t_dir3) * Mathf.Sign(right.x - yu.transform.position.x) + exAngle;
+        LeftAngle = Vector2.Angle(t_dir, t_dir3) * Mathf.Sign(left.x - ball.transform.position.x) - exAngle;
+        RightAngle = Vector2.Angle(t_dir2, t_dir3) * Mathf.Sign(right.x - ball.transform.position.x) + exAngle;
 
         if (myPlayer.IsShooter)
         {
@@ -253,7 +253,7 @@ public class VC_Shooting : VC_Fight
             powerVal.gameObject.SetActive(false);
             powerSlider.value = 0;
 
-            var powerObjPos = new Vector3(yu.transform.position.x + 0.5f, 0, yu.transform.position.z);
+            var powerObjPos = new Vector3(ball.transform.position.x + 0.5f, 0, ball.transform.position.z);
 
             powerObj.transform.position = powerObjPos;
 
@@ -296,7 +296,7 @@ public class VC_Shooting : VC_Fight
             DestroyImmediate(highPolyBall.gameObject);
         }
 
-        var model = yu.GetModel();
+        var model = ball.GetModel();
         highPolyBall = Instantiate(model, highPolyCamera.transform);
         var highpolyTran = highPolyCamera.transform.Find("ball_highpolyPin");
         highPolyBall.localPosition = highpolyTran.localPosition;
@@ -425,7 +425,7 @@ public class VC_Shooting : VC_Fight
                 var y = powerSliderHandle.transform.position.y;
                 // The displayed speed is TouchFactorToSpeed times 36; that product is shown with
                 // the km/h unit, one decimal place.
-                powerVal.text = (this.yu.TouchFactorToSpeed(powerSlider.value, this.maxSpeedFactor) * 36).ToString("f1") + this.powerSliderUint;
+                powerVal.text = (this.ball.TouchFactorToSpeed(powerSlider.value, this.maxSpeedFactor) * 36).ToString("f1") + this.powerSliderUint;
                 var powerValPos = powerVal.transform.position;
                 powerVal.transform.position = new Vector3(powerValPos.x, y, powerValPos.z);
             }
@@ -456,7 +456,7 @@ public class VC_Shooting : VC_Fight
         {
             powerVal.gameObject.SetActive(true);
             var y = powerSliderHandle.transform.position.y;
-            powerVal.text = (this.yu.TouchFactorToSpeed(touspeed, this.maxSpeedFactor) * 36).ToString("f1") + this.powerSliderUint;
+            powerVal.text = (this.ball.TouchFactorToSpeed(touspeed, this.maxSpeedFactor) * 36).ToString("f1") + this.powerSliderUint;
             var powerValPos = powerVal.transform.position;
             powerVal.transform.position = new Vector3(powerValPos.x, y, powerValPos.z);
         }
@@ -773,10 +773,10 @@ public class VC_Shooting : VC_Fight
         // smaller max and adds relatively more tiredness.
         float maxTiredValue = Player.GetShooterConfig<float>("Att_BallSpeed_Max");
         float diredValueLeapFactor = Player.GetShooterConfig<float>("TiredValueLeapFactor");
-        Singleton<DataCenter>.Instance.MyTiredValue += yu.m_initSpeed.Speed / maxTiredValue * diredValueLeapFactor;
+        Singleton<DataCenter>.Instance.MyTiredValue += ball.m_initSpeed.Speed / maxTiredValue * diredValueLeapFactor;
 
         var maxSpeed = Player.GetShooterConfig<float>("MaxBallSpeed_CurvCtrl");
-        var mySpeed = yu.m_initSpeed.Speed;
+        var mySpeed = ball.m_initSpeed.Speed;
         var realRotateSpeedFactor = Player.GetShooterConfig<float>("BallMaxRotateSpeed") * mySpeed / maxSpeed;
         var rotateSpeedFinal = ballRotateSpeed;
 
@@ -789,7 +789,7 @@ public class VC_Shooting : VC_Fight
 
         rotateSpeedFinal = Quaternion.Euler(xRotateSpeed, yRotateSpeed, zRotateSpeed);
 
-        yu.SetRotateSpeed(rotateSpeedFinal.ToMyRotation());
+        ball.SetRotateSpeed(rotateSpeedFinal.ToMyRotation());
 
         // Moving the camera out from under the pivot lets it follow the ball freely; the arrow
         // swing re-parents it the next time.
@@ -822,10 +822,10 @@ public class VC_Shooting : VC_Fight
         base.OnFixedUpdate(deltaTime);
         shooter = GetShooter();
         shooter.StateMachine.OnFixedUpdate(deltaTime);
-        yu.OnFixedUpdate(deltaTime);
+        ball.OnFixedUpdate(deltaTime);
         // The result is sent once per change of BallResult while the ball moves; lastResult is
         // updated after the check so the next tick does not send it again.
-        if (yu.BallState != BallState.Stoped && yu.BallResult != lastResult)
+        if (ball.BallState != BallState.Stoped && ball.BallResult != lastResult)
         {
             if (keeper.HasGKeepingParams())
             {
@@ -833,7 +833,7 @@ public class VC_Shooting : VC_Fight
             }
         }
 
-        lastResult = yu.BallResult;
+        lastResult = ball.BallResult;
 
         CountDown(deltaTime);
 
@@ -1049,7 +1049,7 @@ public class VC_Shooting : VC_Fight
         }
 
         var resultMsg = new ShootingResultMsg();
-        resultMsg.IsGoal = (yu.BallResult == BallResult.Goal);
+        resultMsg.IsGoal = (ball.BallResult == BallResult.Goal);
         Debug.Log("is goal:" + resultMsg.IsGoal);
         Singleton<Game>.Instance.SendExternalMsg(resultMsg);
     }
@@ -1077,7 +1077,7 @@ public class VC_Shooting : VC_Fight
                     float diredValueLeapFactor = Player.GetShooterConfig<float>("TiredValueLeapFactor");
                     // Against a robot the opponent's tiredness is raised on this client, with the
                     // same formula as the shooter's own in Kick.
-                    Singleton<DataCenter>.Instance.OppTiredValue += yu.m_initSpeed.Speed / maxTiredValue * diredValueLeapFactor;
+                    Singleton<DataCenter>.Instance.OppTiredValue += ball.m_initSpeed.Speed / maxTiredValue * diredValueLeapFactor;
                 }
                 break;
             case OPCODE_GAME.OpRoundFinished:
@@ -1085,7 +1085,7 @@ public class VC_Shooting : VC_Fight
                 var finish = message as RoundFinishedMsg;
                 if (amIShooter && finish != null)
                 {
-                    if (yu.BallResult == BallResult.Goal)
+                    if (ball.BallResult == BallResult.Goal)
                     {
                         GoalResultText.Show(GoalResultText.GoalResult.Goal);
                     }
@@ -1138,9 +1138,9 @@ public class VC_Shooting : VC_Fight
 
         arrowMoveDirection = MoveDirection.None;
 
-        yu.shooted = null;
+        ball.shooted = null;
 
-        yu.shooted = null;
+        ball.shooted = null;
         shooter.StateMachine.Stop();
 
         GameConfigurations.Instance.OnMyConfigChanged -= InstanceOnMyConfigChanged;

@@ -137,7 +137,7 @@ public class VC_Shooting3 : VC_Fight
             powerFillExceedSprite = SpritePool.Instance.GetSprite("UI/Match/powerfill_exceed");
             powerFillNoBlendSprite = SpritePool.Instance.GetSprite("UI/Match/powerfill01");
 
-            arrows = yu.transform.Find("Arrows");
+            arrows = ball.transform.Find("Arrows");
 
 
             powerSlider = transform.Find("PowerSlider").GetComponent<Slider>();
@@ -187,7 +187,7 @@ public class VC_Shooting3 : VC_Fight
             // The pivot sits at the ball with a level forward direction. The camera is parented to
             // it in SwingArrow, so turning the pivot orbits the camera around the ball.
             shootCameraRotatePivot = new GameObject("ShootCameraRotatePivot");
-            shootCameraRotatePivot.transform.position = yu.transform.position;
+            shootCameraRotatePivot.transform.position = ball.transform.position;
             var shootCameraForward = shootCamera.transform.forward;
             shootCameraForward = new Vector3(shootCameraForward.x, 0, shootCameraForward.z);
             shootCameraRotatePivot.transform.forward = shootCameraForward;
@@ -218,7 +218,7 @@ public class VC_Shooting3 : VC_Fight
 
         rapidBulrEffect.enabled = false;
 
-        Vector2 ballPostion = new Vector2(yu.transform.position.x, yu.transform.position.z);
+        Vector2 ballPostion = new Vector2(ball.transform.position.x, ball.transform.position.z);
         // The x coordinates of the goal edges are negated before comparison with the ball
         // position.
         Vector2 criticalPos1 = new Vector2(-goal.MinEdge.ToUnityVector3().x, goal.MinEdge.ToUnityVector3().z);
@@ -237,8 +237,8 @@ public class VC_Shooting3 : VC_Fight
         float tiredAngle = Singleton<DataCenter>.Instance.MyTiredValue / tiredEx * tiredAngleEx;
         // The angle from the Z axis to each goal edge is signed by the side the edge lies on,
         // giving the left and right limits used by the arrow, the drag and SetCurrentArrowAngle.
-        LeftAngle = Vector2.Angle(leftVector, zAxisVector) * Mathf.Sign(criticalPos1.x - yu.transform.position.x) - tiredAngle;
-        RightAngle = Vector2.Angle(rightVector, zAxisVector) * Mathf.Sign(criticalPos2.x - yu.transform.position.x) + tiredAngle;
+        LeftAngle = Vector2.Angle(leftVector, zAxisVector) * Mathf.Sign(criticalPos1.x - ball.transform.position.x) - tiredAngle;
+        RightAngle = Vector2.Angle(rightVector, zAxisVector) * Mathf.Sign(criticalPos2.x - ball.transform.position.x) + tiredAngle;
 
         if (myPlayer.IsShooter)
         {
@@ -315,7 +315,7 @@ public class VC_Shooting3 : VC_Fight
         powerSlider.enabled = false;
         powerVal.gameObject.SetActive(true);
         var factorT = 1 - Mathf.Abs(powerSlider.value - 0.5f);
-        powerVal.text = (yu.TouchFactorToSpeed(factorT, maxSpeedFactor) * 36).ToString("f1") + powerSliderUint;
+        powerVal.text = (ball.TouchFactorToSpeed(factorT, maxSpeedFactor) * 36).ToString("f1") + powerSliderUint;
 
     }
 
@@ -348,16 +348,16 @@ public class VC_Shooting3 : VC_Fight
 
         if (highPolyBall != null)
             DestroyImmediate(highPolyBall.gameObject);
-        var ball = yu.GetModel();
-        highPolyBall = Instantiate(ball, highPolyCamera.transform);
+        var ballModel = ball.GetModel();
+        highPolyBall = Instantiate(ballModel, highPolyCamera.transform);
         var highPolyBallPin = highPolyCamera.transform.Find("ball_highpolyPin");
         highPolyBall.localPosition = highPolyBallPin.localPosition;
         highPolyBall.name = "ball_highpoly";
         highPolyBall.gameObject.layer = LayerMask.NameToLayer("HighPolyCamera");
         highPolyBall.gameObject.SetActive(true);
-        // This changes the collider on the model returned by yu, not on the copy, and it runs
+        // This changes the collider on the ball's own model, not on the copy, and it runs
         // again each time the ball model changes.
-        ball.GetComponent<SphereCollider>().radius = 0.8f;
+        ballModel.GetComponent<SphereCollider>().radius = 0.8f;
         Vector3 centerPoint = highPolyBall.transform.position;
         var extents = highPolyBall.GetComponent<Renderer>().bounds.extents;
         // The radius is shrunk slightly so that a point pulled onto the rim still casts a ray that
@@ -663,10 +663,10 @@ public class VC_Shooting3 : VC_Fight
 
         float maxSpeed = Player.GetShooterConfig<float>("Att_BallSpeed_Max");
         float TiredValueLeapFactor = Player.GetShooterConfig<float>("TiredValueLeapFactor");
-        Singleton<DataCenter>.Instance.MyTiredValue += (yu.m_initSpeed.Speed / maxSpeed) * TiredValueLeapFactor;
+        Singleton<DataCenter>.Instance.MyTiredValue += (ball.m_initSpeed.Speed / maxSpeed) * TiredValueLeapFactor;
 
         float curvCtrlMaxSpeed = Player.GetShooterConfig<float>("MaxBallSpeed_CurvCtrl");
-        float ballSpeed = yu.m_initSpeed.Speed;
+        float ballSpeed = ball.m_initSpeed.Speed;
         // Spin is capped in proportion to launch speed: at half of MaxBallSpeed_CurvCtrl the cap
         // is half of BallMaxRotateSpeed.
         float maxRotateSpeed = Player.GetShooterConfig<float>("BallMaxRotateSpeed") * ballSpeed / curvCtrlMaxSpeed;
@@ -677,7 +677,7 @@ public class VC_Shooting3 : VC_Fight
         float rotateY = AITool.RoundAngle(rotateSpeed.eulerAngles.y) / 180f * maxRotateSpeed;
         float rotateZ = 0;
         rotateSpeed = Quaternion.Euler(rotateX, rotateY, rotateZ);
-        yu.SetRotateSpeed(rotateSpeed.ToMyRotation());
+        ball.SetRotateSpeed(rotateSpeed.ToMyRotation());
         // Moves the camera off the swing pivot so that later pivot rotation or its destruction in
         // OnLeave no longer drags the camera.
         shootCamera.transform.SetParent(CameraManager.Instance.transform.Find("DummyShootCamera"));
@@ -691,13 +691,13 @@ public class VC_Shooting3 : VC_Fight
 
         shooter = GetShooter();
         shooter.StateMachine.OnFixedUpdate(deltaTime);
-        yu.OnFixedUpdate(deltaTime);
+        ball.OnFixedUpdate(deltaTime);
         // A change in the ball result is reported only while the ball is not in the Released state
         // and the keeper's parameters are known. lastResult is updated every tick so each change
         // fires only once.
-        if (yu.BallState != BallState.Released)
+        if (ball.BallState != BallState.Released)
         {
-            if (yu.BallResult != lastResult)
+            if (ball.BallResult != lastResult)
             {
                 if (keeper.HasGKeepingParams())
                 {
@@ -705,7 +705,7 @@ public class VC_Shooting3 : VC_Fight
                 }
             }
         }
-        lastResult = yu.BallResult;
+        lastResult = ball.BallResult;
         CountDown(deltaTime);
         LerpArrowAngle(deltaTime);
         AutoAjustPowerVal(deltaTime);
@@ -942,7 +942,7 @@ public class VC_Shooting3 : VC_Fight
         }
 
         ShootingResultMsg msg = new ShootingResultMsg();
-        msg.IsGoal = (yu.BallResult == BallResult.Goal);
+        msg.IsGoal = (ball.BallResult == BallResult.Goal);
         Debug.Log("is goal:" + msg.IsGoal);
         Singleton<Game>.Instance.SendExternalMsg(msg);
     }
@@ -1024,7 +1024,7 @@ public class VC_Shooting3 : VC_Fight
                     {
                         float maxSpeed = Player.GetShooterConfig<float>("Att_BallSpeed_Max");
                         float TiredValueLeapFactor = Player.GetShooterConfig<float>("TiredValueLeapFactor");
-                        Singleton<DataCenter>.Instance.OppTiredValue += (yu.m_initSpeed.Speed / maxSpeed) * TiredValueLeapFactor;
+                        Singleton<DataCenter>.Instance.OppTiredValue += (ball.m_initSpeed.Speed / maxSpeed) * TiredValueLeapFactor;
                     }
                 }
                 break;
@@ -1033,7 +1033,7 @@ public class VC_Shooting3 : VC_Fight
                 RoundFinishedMsg msg1 = message as RoundFinishedMsg;
                 if (isShooter && msg1 != null)
                 {
-                    if (yu.BallResult == BallResult.Goal)
+                    if (ball.BallResult == BallResult.Goal)
                     {
                         GoalResultText.Show(GoalResultText.GoalResult.Goal);
                     }

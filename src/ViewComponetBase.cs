@@ -21,7 +21,6 @@ public abstract class ViewComponetBase : MonoBase,IGameMessageReceiver
     /// </summary>
     protected static Canvas canvas;
     protected Ball ball;
-    protected Ball yu { get { return ball; } }
     private static RectTransform viewRoot;
     private static RectTransform globalWidgetRoot;
 
