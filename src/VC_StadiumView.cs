@@ -59,15 +59,15 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
         this.myPlayer.transform.position = new Vector3(this.myPlayer.transform.position.x, this.myPlayer.transform.position.y + 1000f, this.myPlayer.transform.position.z);
         pageAllList.Clear();
         this.scrollView = base.GetComponent<ScrollRect>();
-        Button component = this.scrollView.transform.parent.FindChildRecursive("BackButton", false).GetComponent<Button>();
-        component.onClick.AddListener(new UnityAction(this.OnBack));
+        Button backButton = this.scrollView.transform.parent.FindChildRecursive("BackButton", false).GetComponent<Button>();
+        backButton.onClick.AddListener(new UnityAction(this.OnBack));
         this.content = this.scrollView.transform.FindChildRecursive("Content", false).GetComponent<RectTransform>();
         this.mask = this.scrollView.viewport.GetComponent<Mask>();
         for (int i = 1; i <= 10; i++)
         {
-            Image component2 = base.transform.FindChildRecursive("Page" + i.ToString(), false).GetComponent<Image>();
-            component2.gameObject.SetActive(false);
-            pageAllList.Add(component2);
+            Image pageImage = base.transform.FindChildRecursive("Page" + i.ToString(), false).GetComponent<Image>();
+            pageImage.gameObject.SetActive(false);
+            pageAllList.Add(pageImage);
         }
         this.LoadResources();
     }
@@ -198,47 +198,47 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
         list.Insert(0, item);
         for (int j = 0; j < list.Count; j++)
         {
-            GameObject gameObject = Singleton<ObjectPool>.Instance.Pop("UIPrefab/ViewComponet/VC_stadium");
-            gameObject.gameObject.SetActive(true);
-            foreach (Transform child in gameObject.transform)
+            GameObject card = Singleton<ObjectPool>.Instance.Pop("UIPrefab/ViewComponet/VC_stadium");
+            card.SetActive(true);
+            foreach (Transform child in card.transform)
             {
                 child.gameObject.SetActive(true);
             }
-            stas.Add(gameObject);
+            stas.Add(card);
             Transform parent = base.transform.FindChildRecursive("Content", false);
-            gameObject.transform.SetParent(parent);
-            gameObject.transform.localScale = Vector3.one;
-            gameObject.transform.localPosition = new Vector3(gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0f);
-            Button enterBtn = gameObject.transform.FindChildRecursive("Enter", false).GetComponent<Button>();
+            card.transform.SetParent(parent);
+            card.transform.localScale = Vector3.one;
+            card.transform.localPosition = new Vector3(card.transform.localPosition.x, card.transform.localPosition.y, 0f);
+            Button enterBtn = card.transform.FindChildRecursive("Enter", false).GetComponent<Button>();
             // j == 1 is the first real stadium, because index 0 is the leading blank card.
             if (j == 1)
             {
                 this.firstStadiumBtn = enterBtn;
             }
-            Image matchFeeImage = gameObject.transform.FindChildRecursive("MatchFeeImage", false).GetComponent<Image>();
-            Image fansIsNotEnough = gameObject.transform.FindChildRecursive("FansIsNotEnough", false).GetComponent<Image>();
-            Text needFansCount = gameObject.transform.FindChildRecursive("NeedFansCount", false).GetComponent<Text>();
+            Image matchFeeImage = card.transform.FindChildRecursive("MatchFeeImage", false).GetComponent<Image>();
+            Image fansIsNotEnough = card.transform.FindChildRecursive("FansIsNotEnough", false).GetComponent<Image>();
+            Text needFansCount = card.transform.FindChildRecursive("NeedFansCount", false).GetComponent<Text>();
             this.enterBtnList.Add(enterBtn);
             this.matchFeeList.Add(matchFeeImage);
-            this.stadiumList.Add(gameObject.transform);
+            this.stadiumList.Add(card.transform);
             this.fansIsNotEnoughList.Add(fansIsNotEnough);
-            Text component = gameObject.transform.FindChildRecursive("ID", false).GetComponent<Text>();
-            Text component2 = gameObject.transform.FindChildRecursive("StaName", false).GetComponent<Text>();
-            Text component3 = gameObject.transform.FindChildRecursive("MaxFansAvalible", false).GetComponent<Text>();
-            Text component4 = gameObject.transform.FindChildRecursive("Award", false).GetComponent<Text>();
-            Text component5 = gameObject.transform.FindChildRecursive("FansGained", false).GetComponent<Text>();
-            Text component6 = gameObject.transform.FindChildRecursive("MatchFee", false).GetComponent<Text>();
-            Image component7 = gameObject.transform.FindChildRecursive("Lock", false).GetComponent<Image>();
-            component7.color = new Color(component7.color.r, component7.color.g, component7.color.b, 1f);
-            Image component8 = gameObject.transform.FindChildRecursive("StaIcon", false).GetComponent<Image>();
-            component8.material = normalMaterial;
+            Text idText = card.transform.FindChildRecursive("ID", false).GetComponent<Text>();
+            Text nameText = card.transform.FindChildRecursive("StaName", false).GetComponent<Text>();
+            Text maxFansText = card.transform.FindChildRecursive("MaxFansAvalible", false).GetComponent<Text>();
+            Text awardText = card.transform.FindChildRecursive("Award", false).GetComponent<Text>();
+            Text fansGainedText = card.transform.FindChildRecursive("FansGained", false).GetComponent<Text>();
+            Text matchFeeText = card.transform.FindChildRecursive("MatchFee", false).GetComponent<Text>();
+            Image lockImage = card.transform.FindChildRecursive("Lock", false).GetComponent<Image>();
+            lockImage.color = new Color(lockImage.color.r, lockImage.color.g, lockImage.color.b, 1f);
+            Image stadiumIcon = card.transform.FindChildRecursive("StaIcon", false).GetComponent<Image>();
+            stadiumIcon.material = normalMaterial;
             // The first and last cards are spacers, so the first and last stadiums can reach the
             // viewport centre. Their children are hidden and the rest of the setup is skipped. The
             // last list entry therefore never gets a card of its own.
             if (j == 0 || j == list.Count - 1)
             {
-                component.text = "0";
-                foreach (Transform transform in gameObject.transform)
+                idText.text = "0";
+                foreach (Transform transform in card.transform)
                 {
                     transform.gameObject.SetActive(false);
                 }
@@ -247,46 +247,46 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
             int ID = (int)list[j].Id;
             string name = list[j].Name;
             uint fansRequirement = list[j].FansRequirement;
-            float num2 = (float)list[j].MaxFansAvaliable;
+            float maxFans = (float)list[j].MaxFansAvaliable;
             float entryFees = (float)list[j].EntryFees;
-            float num3 = (float)list[j].Awards;
-            component.text = ID.ToString();
-            component7.gameObject.SetActive(false);
-            gameObject.GetComponent<VC_StadimAnimation>().Initial();
-            component8.sprite = Singleton<SpritePool>.Instance.GetSprite("UI/Stadiums/Icon_Stadium" + j.ToString().PadLeft(2, '0'));
-            component2.text = name;
+            float awards = (float)list[j].Awards;
+            idText.text = ID.ToString();
+            lockImage.gameObject.SetActive(false);
+            card.GetComponent<VC_StadimAnimation>().Initial();
+            stadiumIcon.sprite = Singleton<SpritePool>.Instance.GetSprite("UI/Stadiums/Icon_Stadium" + j.ToString().PadLeft(2, '0'));
+            nameText.text = name;
             // Values of 1000 or more are shown in thousands, e.g. 2500 gives "2.5K". Numbers are
             // not rounded, so 1234 gives "1.234K".
-            if (num2 >= 1000f)
+            if (maxFans >= 1000f)
             {
                 if (currentStaFansGained >= 1000f)
                 {
-                    component3.text = (currentStaFansGained / 1000f).ToString() + "K/" + (num2 / 1000f).ToString() + "K";
+                    maxFansText.text = (currentStaFansGained / 1000f).ToString() + "K/" + (maxFans / 1000f).ToString() + "K";
                 }
                 else
                 {
-                    component3.text = currentStaFansGained.ToString() + "/" + (num2 / 1000f).ToString() + "K";
+                    maxFansText.text = currentStaFansGained.ToString() + "/" + (maxFans / 1000f).ToString() + "K";
                 }
             }
             else
             {
-                component3.text = currentStaFansGained.ToString() + "/" + num2.ToString();
+                maxFansText.text = currentStaFansGained.ToString() + "/" + maxFans.ToString();
             }
             
-            if (num3 >= 1000f)
+            if (awards >= 1000f)
             {
-                if (num3 >= 1000000f)
+                if (awards >= 1000000f)
                 {
-                    component4.text = (num3 / 1000000f).ToString() + "M";
+                    awardText.text = (awards / 1000000f).ToString() + "M";
                 }
                 else
                 {
-                    component4.text = (num3 / 1000f).ToString() + "K";
+                    awardText.text = (awards / 1000f).ToString() + "K";
                 }
             }
             else
             {
-                component4.text = num3.ToString();
+                awardText.text = awards.ToString();
             }
             enterBtn.enabled = true;
             enterBtn.onClick.RemoveAllListeners();
@@ -304,54 +304,54 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
                 {
                     if (entryFees >= 1000000f)
                     {
-                        component6.text = (entryFees / 1000000f).ToString() + "M";
+                        matchFeeText.text = (entryFees / 1000000f).ToString() + "M";
                     }
                     else
                     {
-                        component6.text = (entryFees / 1000f).ToString() + "K";
+                        matchFeeText.text = (entryFees / 1000f).ToString() + "K";
                     }
                 }
                 else
                 {
-                    component6.text = entryFees.ToString();
+                    matchFeeText.text = entryFees.ToString();
                 }
             }
             else
             {
-                component6.text = (string)Singleton<TextManager>.Instance["TXT_00175"];
+                matchFeeText.text = (string)Singleton<TextManager>.Instance["TXT_00175"];
             }
-            component5.text = "+" + list[j].FansWinNum;
-            int num4;
+            fansGainedText.text = "+" + list[j].FansWinNum;
+            int newestStadiumId;
             if (isNewSta)
             {
-                // num4 is the ID of the newest stadium to display: the one being revealed, or the
+                // newestStadiumId is the ID of the newest stadium to display: the one being revealed, or the
                 // current maximum.
-                num4 = (int)(maxStadium + 1);
+                newestStadiumId = maxStadium + 1;
             }
             else
             {
-                num4 = (int)maxStadium;
+                newestStadiumId = maxStadium;
             }
-            if (ID == num4)
+            if (ID == newestStadiumId)
             {
-                component8.material = fadeMaterial;
-                this.stadiumItem = gameObject;
+                stadiumIcon.material = fadeMaterial;
+                this.stadiumItem = card;
                 if (isNewSta)
                 {
-                    component7.gameObject.SetActive(true);
-                    component8.materialForRendering.SetFloat("_Fade", 0f);
+                    lockImage.gameObject.SetActive(true);
+                    stadiumIcon.materialForRendering.SetFloat("_Fade", 0f);
                 }
             }
-            if (ID > num4)
+            if (ID > newestStadiumId)
             {
                 // The result is unsigned, so if Fans already exceeds the requirement it wraps
                 // around to a very large number instead of going negative.
-                uint num5 = fansRequirement - Singleton<DataCenter>.Instance.MyPlayerMsg.BasicData.Fans;
-                component7.gameObject.SetActive(true);
+                uint fansStillNeeded = fansRequirement - Singleton<DataCenter>.Instance.MyPlayerMsg.BasicData.Fans;
+                lockImage.gameObject.SetActive(true);
                 enterBtn.enabled = false;
-                needFansCount.text = num5.ToString();
-                component8.material = grayMaterial;
-                component8.materialForRendering.SetFloat("_Fade", 0f);
+                needFansCount.text = fansStillNeeded.ToString();
+                stadiumIcon.material = grayMaterial;
+                stadiumIcon.materialForRendering.SetFloat("_Fade", 0f);
             }
         }
     }
@@ -510,7 +510,7 @@ public class VC_StadiumView : ViewComponetBase, IEndDragHandler, IBeginDragHandl
     {
         float time = 0.8f;
         float nowTime= 0;
-        // stadiumItem is set in IntialUI only for the card whose ID equals num4. If no stadium
+        // stadiumItem is set in IntialUI only for the card whose ID equals newestStadiumId. If no stadium
         // matched, this throws.
         Image fansIsNotEnough = stadiumItem.transform.FindChildRecursive("FansIsNotEnough", false).GetComponent<Image>();
         Text needFansCount = stadiumItem.transform.FindChildRecursive("NeedFansCount", false).GetComponent<Text>();
