@@ -90,13 +90,11 @@ public class MessageDispatcher : Singleton<MessageDispatcher> {
 
     public bool HaveBufferCode(OPCODE_GAME code)
     {
-        bool a = bufferedRoundBaseMessages.Any(m => m.OpCode().Equals(code));
+        bool inRoundBuffer = bufferedRoundBaseMessages.Any(m => m.OpCode().Equals(code));
 
-        bool b = bufferedShootBasedMessages.Any(m => m.OpCode().Equals(code));
+        bool inShootBuffer = bufferedShootBasedMessages.Any(m => m.OpCode().Equals(code));
 
-        bool c = b || a;
-
-        return c;
+        return inShootBuffer || inRoundBuffer;
     }
 
     private void DispathchMessageInner(IMessage message)

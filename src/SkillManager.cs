@@ -210,34 +210,34 @@ public class SkillManager : Singleton<SkillManager>, IGameMessageReceiver, IFixe
         for (int i = 1; i < dataTable.Rows.Count; ++i)
         {
             SkillGrowthData sgd = new SkillGrowthData();
-            int a = int.Parse(dataTable.Rows[i][0].ToString());
-            string b = dataTable.Rows[i][2].ToString();
-            if (string.IsNullOrEmpty(b))
+            int id = int.Parse(dataTable.Rows[i][0].ToString());
+            string levelText = dataTable.Rows[i][2].ToString();
+            if (string.IsNullOrEmpty(levelText))
             {
                 continue;
             }
-            int c = int.Parse(b);
-            string d = dataTable.Rows[i][3].ToString();
-            string s = dataTable.Rows[i][4].ToString();
-            string e = dataTable.Rows[i][5].ToString();
-            string f = dataTable.Rows[i][6].ToString();
-            string g = dataTable.Rows[i][7].ToString();
-            string h = dataTable.Rows[i][8].ToString();
-            string m = dataTable.Rows[i][9].ToString();
-            string n = dataTable.Rows[i][10].ToString();
-            string p = dataTable.Rows[i][11].ToString();
+            int level = int.Parse(levelText);
+            string param1 = dataTable.Rows[i][3].ToString();
+            string param2 = dataTable.Rows[i][4].ToString();
+            string param3 = dataTable.Rows[i][5].ToString();
+            string param4 = dataTable.Rows[i][6].ToString();
+            string param5 = dataTable.Rows[i][7].ToString();
+            string param6 = dataTable.Rows[i][8].ToString();
+            string param7 = dataTable.Rows[i][9].ToString();
+            string param8 = dataTable.Rows[i][10].ToString();
+            string param9 = dataTable.Rows[i][11].ToString();
 
-            sgd.id = a;
-            sgd.level = c;
-            sgd.param1 = d;
-            sgd.param2 = s;
-            sgd.param3 = e;
-            sgd.param4 = f;
-            sgd.param5 = g;
-            sgd.param6 = h;
-            sgd.param7 = m;
-            sgd.param8 = n;
-            sgd.param9 = p;
+            sgd.id = id;
+            sgd.level = level;
+            sgd.param1 = param1;
+            sgd.param2 = param2;
+            sgd.param3 = param3;
+            sgd.param4 = param4;
+            sgd.param5 = param5;
+            sgd.param6 = param6;
+            sgd.param7 = param7;
+            sgd.param8 = param8;
+            sgd.param9 = param9;
 
             skillGrowthDatas.Add(sgd);
         }
