@@ -115,8 +115,7 @@ public static class AITool
 
     /// <summary>
     /// Like GenerateGoalInnerPos but with only a one-radius margin and no width check, so with
-    /// weight near 1 the point can fall outside the frame; the y and z locals hold the z and y
-    /// offsets respectively.
+    /// weight near 1 the point can fall outside the frame.
     /// </summary>
     public static Vector3 GenerateGoalOuterPos(float weight)
     {
@@ -137,12 +136,12 @@ public static class AITool
         // 球门里面的距离
         float distance = weight * farestDistance;
         // Z 轴的位置
-        float y = UnityEngine.Random.Range(0f, 1f) * (width / 2);
+        float zOffset = UnityEngine.Random.Range(0f, 1f) * (width / 2);
         // Y 轴的位置
-        float z = Mathf.Sqrt(distance * distance - y * y);
+        float yOffset = Mathf.Sqrt(distance * distance - zOffset * zOffset);
         if (UnityEngine.Random.Range(0f, 1f) > 0.5f)
-            z *= -1;
-        return new Vector3(center.x, center.y + z, center.z + y);
+            yOffset *= -1;
+        return new Vector3(center.x, center.y + yOffset, center.z + zOffset);
     }
 
     /// <summary>
@@ -254,15 +253,15 @@ public static class AITool
         float time, float height, float rotSpeed = 0)
     {
         // Same spin scaling as the other helpers: divided by a million and negated.
-        float rA = -rotSpeed / 1000 / 1000;
-        float zV = (target.x / time);
-        float yV = (target.y - 0.5f * rA * time * time) / time;
+        float rotationAcceleration = -rotSpeed / 1000 / 1000;
+        float vx = (target.x / time);
+        float vy = (target.y - 0.5f * rotationAcceleration * time * time) / time;
         // Chooses gravity so the vertical drop over time equals height; e.g. height 2 and time 1
         // give g = -4.
         float g = -2 * height / time / time;
-        float xV = (target.z - 0.5f * g * time * time) / time;
-        // The names are swapped: zV is the x velocity and xV the z velocity; w carries g.
-        return new Vector4(zV, yV, xV, g);
+        float vz = (target.z - 0.5f * g * time * time) / time;
+        // w carries g.
+        return new Vector4(vx, vy, vz, g);
     }
 
     /// <summary>

@@ -252,7 +252,7 @@ public class CameraManager : MonoBase, IGameMessageReceiver
 
         // The reference-aspect vertical FOV is converted to a horizontal FOV first, so the
         // horizontal extent authored at the reference aspect is what is preserved on every screen.
-        float vFOVRed = 2 * Mathf.Atan(Mathf.Tan(vFOV / 2) * aspectRatioRef);
+        float hFOVRef = 2 * Mathf.Atan(Mathf.Tan(vFOV / 2) * aspectRatioRef);
 
         // Cast before dividing, otherwise integer division truncates the aspect (1920/1080 would
         // become 1).
@@ -261,9 +261,9 @@ public class CameraManager : MonoBase, IGameMessageReceiver
         // Back to a vertical FOV for the current aspect. Example: 60° at reference 1.5 gives about
         // 81° horizontal; on a 2.0 screen that yields about 47° vertical, so wider screens narrow
         // the vertical view instead of cropping the sides.
-        float hFOVNow = 2 * Mathf.Atan(Mathf.Tan(vFOVRed / 2) / nowAspectRatio);
+        float vFOVNow = 2 * Mathf.Atan(Mathf.Tan(hFOVRef / 2) / nowAspectRatio);
 
-        camera.fieldOfView = hFOVNow * Mathf.Rad2Deg; ;
+        camera.fieldOfView = vFOVNow * Mathf.Rad2Deg; ;
     }
 
     //状态变量
