@@ -53,7 +53,7 @@ public class AnimationManager : IFixedUpdate
     /// Static, filled by MapAnimationId. Calling it a second time throws, because Dictionary.Add
     /// rejects existing keys.
     /// </summary>
-    private static Dictionary<AnimationId, string> animationNameToId = new Dictionary<AnimationId, string>();
+    private static Dictionary<AnimationId, string> animationNames = new Dictionary<AnimationId, string>();
 
     public static void MapAnimationId()
     {
@@ -164,7 +164,7 @@ public class AnimationManager : IFixedUpdate
 
         int index = 0;
         foreach (var animation in animationName) {
-            animationNameToId.Add((AnimationId)index, animation);
+            animationNames.Add((AnimationId)index, animation);
             index++;
         }
     }
@@ -173,9 +173,9 @@ public class AnimationManager : IFixedUpdate
     {
         // Unmapped ids give an empty name, so GetClip by id returns null and GetClipLength returns
         // -1.
-        if (animationNameToId.ContainsKey(id))
+        if (animationNames.ContainsKey(id))
         {
-            return animationNameToId[id];
+            return animationNames[id];
         }
         return string.Empty;
     }

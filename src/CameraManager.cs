@@ -445,11 +445,11 @@ public class CameraManager : MonoBase, IGameMessageReceiver
             Camera keeperCamera = GetCamera(CameraType.KeeperCamera);
             // Only x follows the keeper, keeping the offset captured in ResetCameraState; y and z
             // stay put, and changes of 0.1 or less are ignored to avoid jitter.
-            Vector3 targetBallPos = keeperCamera.transform.position;
-            Vector3 tempTargetBallPos = new Vector3(keeperCameraInitOffset.x + Player.GetKeeper().transform.position.x, targetBallPos.y, targetBallPos.z);
-            if (Mathf.Abs(targetBallPos.x - tempTargetBallPos.x) > 0.1f)
+            Vector3 cameraPos = keeperCamera.transform.position;
+            Vector3 targetPos = new Vector3(keeperCameraInitOffset.x + Player.GetKeeper().transform.position.x, cameraPos.y, cameraPos.z);
+            if (Mathf.Abs(cameraPos.x - targetPos.x) > 0.1f)
             {
-                keeperCamera.transform.position = Vector3.Lerp(keeperCamera.transform.position, tempTargetBallPos, 0.1f);
+                keeperCamera.transform.position = Vector3.Lerp(keeperCamera.transform.position, targetPos, 0.1f);
             }
 
             #region 绘制射门方向的外围线框

@@ -645,12 +645,12 @@ public class ChestManager : IGameMessageReceiver
         {
             if (configs.Chest[i].Id == id)
             {
-                RepeatedField<ChestDrop> swordsRanks = configs.Chest[i].Drops;
-                for (int index = 0; index < swordsRanks.Count; index++)
+                RepeatedField<ChestDrop> drops = configs.Chest[i].Drops;
+                for (int index = 0; index < drops.Count; index++)
                 {
-                    if (swordsRanks[index].Level == lv)
+                    if (drops[index].Level == lv)
                     {
-                        return swordsRanks[index].CardCount;
+                        return drops[index].CardCount;
                     }
                 }
             }
@@ -685,12 +685,12 @@ public class ChestManager : IGameMessageReceiver
         {
             if (id == configs.Chest[i].Id)
             {
-                RepeatedField<ChestDrop> swordsRanks = configs.Chest[i].Drops;
-                for (int index = 0; index < swordsRanks.Count; index++)
+                RepeatedField<ChestDrop> drops = configs.Chest[i].Drops;
+                for (int index = 0; index < drops.Count; index++)
                 {
-                    if (lv == swordsRanks[index].Level)
+                    if (lv == drops[index].Level)
                     {
-                        return swordsRanks[index].RareGarentee;
+                        return drops[index].RareGarentee;
                     }
                 }
             }
@@ -708,12 +708,12 @@ public class ChestManager : IGameMessageReceiver
         {
             if (id == configs.Chest[i].Id)
             {
-                RepeatedField<ChestDrop> swordsRanks = configs.Chest[i].Drops;
-                for (int index = 0; index < swordsRanks.Count; index++)
+                RepeatedField<ChestDrop> drops = configs.Chest[i].Drops;
+                for (int index = 0; index < drops.Count; index++)
                 {
-                    if (lv == swordsRanks[index].Level)
+                    if (lv == drops[index].Level)
                     {
-                        return swordsRanks[index].EpicGarentee;
+                        return drops[index].EpicGarentee;
                     }
                 }
             }

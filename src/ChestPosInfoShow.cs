@@ -290,14 +290,14 @@ public class ChestPosInfoShow : BaseChestInfoShow
                 if(ChestManager.Instance.unlockingPos == pos)
                 {
                     // 更新宝箱解锁时间的倒计时。
-                    var milSec = (long)ChestManager.Instance.GetRemainTime(pos);
+                    var remainSeconds = (long)ChestManager.Instance.GetRemainTime(pos);
                     // 如果没有剩余时间了，就让剩余时间为 0
-                    if(milSec < 0)
+                    if(remainSeconds < 0)
                     {
                         // Clamped so an expired timer shows zero instead of a negative time.
-                        milSec = 0;
+                        remainSeconds = 0;
                     }
-                    var text = DateTimeHelper.getTimeStr2(milSec);     
+                    var text = DateTimeHelper.getTimeStr2(remainSeconds);     
                     descriptionText.text = unlockingDesc(text);
                 }
 

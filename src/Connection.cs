@@ -52,7 +52,7 @@ public class Connection : IGameMessageReceiver, IFixedUpdate
     private bool getGameServer = false;
     private Timer checkGetGameServerTimer = null;
 
-    private int retryConnectTime = 0;
+    private int retryConnectCount = 0;
     private Timer retryConnect;
     /// <summary>
     /// While false, RetryConnect does nothing. Maintenance, forced update and relogin clear it;
@@ -318,7 +318,7 @@ public class Connection : IGameMessageReceiver, IFixedUpdate
             HideConnectIcon();
             // A game server link resets the retry budget. It also lets heartbeats start even if
             // one was pending when the last link dropped.
-            this.retryConnectTime = 0;
+            this.retryConnectCount = 0;
             this.m_lastHeartBeatBack = true;
             // Sent last, once the link is marked connected.
             NetClient.Instance.SendCachedMessages();
@@ -356,10 +356,10 @@ public class Connection : IGameMessageReceiver, IFixedUpdate
         {
             return;
         }
-        retryConnectTime++;
+        retryConnectCount++;
         // The count resets only on a game server connection or through OnReconnet, so the 11th
         // call without either gives up.
-        if (retryConnectTime > 10)
+        if (retryConnectCount > 10)
         {
             // Unregistered players who have never played go into the tutorial instead of seeing
             // the alert.
@@ -398,7 +398,7 @@ public class Connection : IGameMessageReceiver, IFixedUpdate
 
     private void OnReconnet()
     {
-        retryConnectTime = 0;
+        retryConnectCount = 0;
         ShowConnectIcon();
         Connect();
     }

@@ -328,13 +328,13 @@ public class EntityGenerator
                 itemGloves.transform.localEulerAngles = Vector3.zero;
             }
             //替换手套贴图
-            string[] ballTexObjectNames = facades[0].GetTextureResPath();
-            if (ballTexObjectNames != null && ballTexObjectNames.Length > 0)
+            string[] glovesTexturePaths = facades[0].GetTextureResPath();
+            if (glovesTexturePaths != null && glovesTexturePaths.Length > 0)
             {
-                for (int i = 0; i < ballTexObjectNames.Length; i++)
+                for (int i = 0; i < glovesTexturePaths.Length; i++)
                 {
-                    Texture ballTexture = ResourceManager.Instance.Load<Texture>(ballTexObjectNames[i]);
-                    BuildAvatarCharacter.ReplaceTexture(itemGloves.transform, ballTexture, false, i, string.Empty);
+                    Texture glovesTexture = ResourceManager.Instance.Load<Texture>(glovesTexturePaths[i]);
+                    BuildAvatarCharacter.ReplaceTexture(itemGloves.transform, glovesTexture, false, i, string.Empty);
                 }
             }
         }
@@ -461,8 +461,8 @@ public class EntityGenerator
     /// Looks up the first BALL-part equipment marked isUnlimited, passed to Ball so it replaces the current ball.
     /// </summary>
     public GameObject DefaultBall(){
-        uint glovesId = EquipManager.Instance.equipments.Find(o => o.part == FacadePart.BALL && o.isUnlimited).id ;
-        return Ball(glovesId);
+        uint ballId = EquipManager.Instance.equipments.Find(o => o.part == FacadePart.BALL && o.isUnlimited).id ;
+        return Ball(ballId);
     }
 
 }

@@ -854,7 +854,7 @@ public class EquipManager : IGameMessageReceiver
     {
         List<Facade> result = new List<Facade>();
 
-        var randomFace = DataCenter.Instance.male ? SelveNo.Facade.Types.Gender.Male : SelveNo.Facade.Types.Gender.Female;
+        var playerGender = DataCenter.Instance.male ? SelveNo.Facade.Types.Gender.Male : SelveNo.Facade.Types.Gender.Female;
 
         foreach (var kv in partFacadeDic)
         {
@@ -870,7 +870,7 @@ public class EquipManager : IGameMessageReceiver
                 //是当前数据库里存的默认开启皮肤
                 if (!list[0].isDefault)
                     continue;
-                if (list[0].gender == randomFace)
+                if (list[0].gender == playerGender)
                     continue;
 
                 result.AddRange(list);
@@ -1006,14 +1006,14 @@ public class EquipManager : IGameMessageReceiver
     public UsingBaseFacade GetRandomBaseFacade(bool male)
     {
 
-        var randomFace = male ? SelveNo.Facade.Types.Gender.Male : SelveNo.Facade.Types.Gender.Female;
+        var playerGender = male ? SelveNo.Facade.Types.Gender.Male : SelveNo.Facade.Types.Gender.Female;
         UsingBaseFacade res = new UsingBaseFacade();
 
         List<uint> skinColors = new List<uint>();
         List<uint> hairs = new List<uint>();
         List<uint> eyes = new List<uint>();
         List<uint> mouths = new List<uint>();
-        List<uint> noses = new List<uint>();
+        List<uint> faceTattoos = new List<uint>();
 
         List<uint> beards = new List<uint>();
         List<uint> eyesdecorates = new List<uint>();
@@ -1024,7 +1024,7 @@ public class EquipManager : IGameMessageReceiver
                 continue;
             // Every list in partFacadeDic is created holding one element, so reading Value[0]
             // cannot go out of range.
-            if (pair.Value[0].gender != randomFace && pair.Value[0].isDefault)
+            if (pair.Value[0].gender != playerGender && pair.Value[0].isDefault)
                 switch (pair.Value[0].part)
                 {
                     case FacadePart.SKIN_COLOR:
@@ -1040,7 +1040,7 @@ public class EquipManager : IGameMessageReceiver
                         mouths.Add(pair.Key);
                         break;
                     case FacadePart.FACE_TATTOO:
-                        noses.Add(pair.Key);
+                        faceTattoos.Add(pair.Key);
                         break;
                     case FacadePart.BEARD:
                         beards.Add(pair.Key);
@@ -1062,8 +1062,8 @@ public class EquipManager : IGameMessageReceiver
         res.eyes_num = eyes[index];
         index = Random.Range(0, mouths.Count);
         res.mouth_num = mouths[index];
-        index = Random.Range(0, noses.Count);
-        res.face_tattoo_num = noses[index];
+        index = Random.Range(0, faceTattoos.Count);
+        res.face_tattoo_num = faceTattoos[index];
         index = Random.Range(0, beards.Count);
         res.beard_num = beards[index];
         index = Random.Range(0, eyesdecorates.Count);

@@ -51,8 +51,8 @@ public class Equipment : IComparable
 		get
 		{
 			bool flag = false;
-			int fastnum = EquipManager.Instance.GetAttribute(id).cardCost;
-			if (fragmentCount >= fastnum)
+			int cardCost = EquipManager.Instance.GetAttribute(id).cardCost;
+			if (fragmentCount >= cardCost)
 			{
 				flag = true;
 			}

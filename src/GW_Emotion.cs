@@ -89,9 +89,9 @@ public class GW_Emotion : GlobalWidgetBase {
                 emotionBtn.interactable = true;
             }
         });
-        SelveNo.EmojiMsg emojiEnum = new SelveNo.EmojiMsg();
-        emojiEnum.Emoji =(SelveNo.EmojiType)Enum.Parse(typeof(SelveNo.EmojiType), emotionName);
-        Singleton<Game>.Instance.SendExternalMsg(emojiEnum);
+        SelveNo.EmojiMsg emojiMsg = new SelveNo.EmojiMsg();
+        emojiMsg.Emoji =(SelveNo.EmojiType)Enum.Parse(typeof(SelveNo.EmojiType), emotionName);
+        Singleton<Game>.Instance.SendExternalMsg(emojiMsg);
         emotionGrid.SetActive(false);
         // 显示表情
         if (emotionName.Contains("Emotext")) {

@@ -305,18 +305,18 @@ public class Game : Singleton<Game>, IGameMessageReceiver, IFixedUpdate, IRender
                 
             case OPCODE_GAME.OpFightstate:
                 Debug.Log("recieve fight state");
-                SelveNo.FightStateMsg state2 = message as SelveNo.FightStateMsg;
+                SelveNo.FightStateMsg fightState = message as SelveNo.FightStateMsg;
                 var myId = Singleton<DataCenter>.Instance.MyPlayerMsg.BasicData.Id;
-                if (state2.PLayer1Id == myId)
+                if (fightState.PLayer1Id == myId)
                 {
                     myRoundResluts.Clear();
                     oppRoundResluts.Clear();
-                    foreach (var r1 in state2.Player1RoundResults)
+                    foreach (var r1 in fightState.Player1RoundResults)
                     {
                         myRoundResluts.Add(r1);
                         MyScore = (uint)myRoundResluts.Count(r => r == true);
                     }
-                    foreach (var r2 in state2.Player2RoundResults)
+                    foreach (var r2 in fightState.Player2RoundResults)
                     {
                         oppRoundResluts.Add(r2);
                         OppScore = (uint)oppRoundResluts.Count(r => r == true);
@@ -326,11 +326,11 @@ public class Game : Singleton<Game>, IGameMessageReceiver, IFixedUpdate, IRender
                 {
                     myRoundResluts.Clear();
                     oppRoundResluts.Clear();
-                    foreach (var r2 in state2.Player2RoundResults)
+                    foreach (var r2 in fightState.Player2RoundResults)
                     {
                         myRoundResluts.Add(r2);
                     }
-                    foreach (var r1 in state2.Player1RoundResults)
+                    foreach (var r1 in fightState.Player1RoundResults)
                     {
                         oppRoundResluts.Add(r1);
                     }

@@ -19,7 +19,7 @@ public class GetAttachmentShowAll : MonoBehaviour
     GameObject attachmentsall;
     Text titleTextAll;
     Button getAllAttachmentBtn;
-    VC_EmailContainer eam;
+    VC_EmailContainer emailContainer;
     int curChestCountAll;
     int amountChest;
     GetedAttachmentMsg chestContentAll;//list for chestContent
@@ -43,7 +43,7 @@ public class GetAttachmentShowAll : MonoBehaviour
         titleTextAll = CoordinateSysExt.FindChildRecursive(transform.parent, "TitleTextAll").GetComponent<Text>();
         tex = CoordinateSysExt.FindChildRecursive(transform, "TextGet").GetComponent<Text>();
         getAllAttachmentBtn = CoordinateSysExt.FindChildRecursive(transform.parent, "GetGift_EmailBtn").GetComponent<Button>();
-        eam = CoordinateSysExt.FindChildRecursive(transform.parent, "EmailView").GetComponent<VC_EmailContainer>();
+        emailContainer = CoordinateSysExt.FindChildRecursive(transform.parent, "EmailView").GetComponent<VC_EmailContainer>();
 
 
         Transform trans = GameObject.Find("Canvas").transform;
