@@ -152,7 +152,7 @@ public class AttributePKView : ViewComponetBase
 			// rows needed.
 			if(attrShow.Count <= count_)
 			{
-				GameObject item_attr = GameObject.Instantiate(prefabAttrSignle, equipAttrRectTF) as GameObject;
+				GameObject item_attr = GameObject.Instantiate(prefabAttrSignle, equipAttrRectTF);
 				VC_AttributeContrast attri_contrast = item_attr.GetComponent<VC_AttributeContrast>();
 
 				attrShow.Add(attri_contrast);

@@ -44,7 +44,7 @@ public class CoinAndDiamondPanel : MonoBehaviour
     }
     public void ReciveMessage( IMessage message )
     {
-        switch ((OPCODE_GAME)message.OpCode())
+        switch (message.OpCode())
         {
             // Other opcodes are ignored; only a player-data change makes the labels re-read
             // DataCenter.

@@ -92,7 +92,7 @@ public class Effects
         {
 
             var loadEffect = ResourceManager.Instance.Load<GameObject>(Path.Combine(effectDir, effectId.ToString()));
-            GameObject effect = GameObject.Instantiate(loadEffect) as GameObject;
+            GameObject effect = GameObject.Instantiate(loadEffect);
             effect.name = effectId.ToString();
 
             effect.transform.SetParent(effectParent.transform);
@@ -193,7 +193,7 @@ public class Effects
         if (!allEffects.ContainsKey(effectId))
         {
             GameObject loadEffect = ResourceManager.Instance.Load<GameObject>(Path.Combine(effectDir, effectId.ToString()));
-            GameObject effect = GameObject.Instantiate(loadEffect) as GameObject;
+            GameObject effect = GameObject.Instantiate(loadEffect);
             effect.name = effectId.ToString();
             effect.transform.localScale = Vector3.one * particleZoom;
 

@@ -117,7 +117,7 @@ public class GW_Emotion : GlobalWidgetBase {
 
     public override void ReciveMessage(Google.Protobuf.IMessage message) {
         base.ReciveMessage(message);
-        switch ((OPCODE_GAME)message.OpCode()) {
+        switch (message.OpCode()) {
             case OPCODE_GAME.OpStartShooting:
             case OPCODE_GAME.OpStartGoalkeeping:
                 // The widget is shown once the player starts shooting or goalkeeping.

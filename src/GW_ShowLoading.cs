@@ -32,7 +32,7 @@ public class GW_ShowLoading : GlobalWidgetBase {
     }
 
     public override void ReciveMessage(Google.Protobuf.IMessage message) {
-        switch ((OPCODE_GAME)message.OpCode()) {
+        switch (message.OpCode()) {
             case OPCODE_GAME.MsgLoading:
                 var msg = message as ClientInnerMsg;
                 // MsgLoading carries a bool under the key "isload"; when true, the spinner is

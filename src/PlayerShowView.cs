@@ -251,7 +251,7 @@ public class PlayerShowView : ViewComponetBase
             index = (int)part;
             for (int i = 0; i < index; i++)
             {
-                height += (sameTypeEquips[(int)i].transform as RectTransform).GetHeightWithChildHaveGrid();
+                height += (sameTypeEquips[i].transform as RectTransform).GetHeightWithChildHaveGrid();
             }
         }
         else
@@ -259,7 +259,7 @@ public class PlayerShowView : ViewComponetBase
             index = (int)part - 7;
             for (int i = 0; i < index; i++)
             {
-                height += (sameTypeFacades[(int)i].transform as RectTransform).GetHeightWithChildHaveGrid();
+                height += (sameTypeFacades[i].transform as RectTransform).GetHeightWithChildHaveGrid();
             }
         }
         return height;

@@ -58,7 +58,7 @@ public class RewardView : MonoBehaviour {
 		}
 		if(chestShowPanel == null)
 		{
-		 	chestShowPanelPrefab = ResourceManager.Instance.Load<GameObject>("UIPrefab/ViewComponet/OpenChestShow") as GameObject;
+		 	chestShowPanelPrefab = ResourceManager.Instance.Load<GameObject>("UIPrefab/ViewComponet/OpenChestShow");
 			 chestShowPanel = Instantiate(chestShowPanelPrefab).GetComponent<OpenChestShow>();
 			chestShowPanel.gameObject.name = "OpenChestShow";
 			chestShowPanel.transform.parent = GameObject.Find("Canvas").gameObject.transform;
@@ -109,7 +109,7 @@ public class RewardView : MonoBehaviour {
 	{
 		var result = StoreManager.Instance.chestStoreData.ChestsData.Where (data => data.ChestId == id);
 		foreach (var item in result) {
-			GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+			GameObject tempPrefab = Instantiate(RewardPrefab,content);
 			ItemList.Add(tempPrefab);
 			tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowChest1(id,item.Lv,1,true);
 		}
@@ -121,7 +121,7 @@ public class RewardView : MonoBehaviour {
 	{
 		var result = StoreManager.Instance.diamondStoreData.DiamondPacksData.Where (data => data.DiamondPackId == id);
 		foreach (var item in result) {
-			GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+			GameObject tempPrefab = Instantiate(RewardPrefab,content);
 			ItemList.Add(tempPrefab);
 			tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowDiamond1(item.DiamondCount,true);
 		}
@@ -130,7 +130,7 @@ public class RewardView : MonoBehaviour {
 	{
 		var result = StoreManager.Instance.coinStoreData.CoinPacksData.Where (data => data.CoinPackId == id);
 		foreach (var item in result) {
-			GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+			GameObject tempPrefab = Instantiate(RewardPrefab,content);
 			ItemList.Add(tempPrefab);
 			tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowCoin1(item.CoinCount,true);
 		}
@@ -168,13 +168,13 @@ public class RewardView : MonoBehaviour {
 			}
 			if(item.CoinCount>=0)
 			{
-				GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+				GameObject tempPrefab = Instantiate(RewardPrefab,content);
 				ItemList.Add(tempPrefab);
 				tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowCoin1(item.CoinCount,true);
 			}
 			if(item.DiamondCount>=0)
 			{
-				GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+				GameObject tempPrefab = Instantiate(RewardPrefab,content);
 				ItemList.Add(tempPrefab);
 				tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowDiamond1(item.DiamondCount,true);
 			}
@@ -187,7 +187,7 @@ public class RewardView : MonoBehaviour {
 	void ShowEquipReward(uint id)
 	{
 		Equipment equip = EquipManager.Instance.GetEquipment (id);
-		GameObject tempPrefab = Instantiate(RewardPrefab,content) as GameObject;
+		GameObject tempPrefab = Instantiate(RewardPrefab,content);
 		ItemList.Add(tempPrefab);
 		tempPrefab.GetComponent<GetAttacnmentPrefab>().ShowEquip1(id,true,1);
 	}

@@ -258,7 +258,7 @@ public  class StoreView :ViewComponetBase
 
         for (int i = 0; i < count; i++)
         {
-            GameObject go = GameObject.Instantiate(temp, menuBtn, false) as GameObject;
+            GameObject go = GameObject.Instantiate(temp, menuBtn, false);
 
             ShoppingItemButton sib = go.GetComponent<ShoppingItemButton>();
 

@@ -210,7 +210,7 @@ public class VC_EmailContent : ViewComponetBase
             {
                 // A chest becomes one row. Equips become one row each, and coin and diamond one
                 // row each. All rows are parented under attachmentGiftBg in this order.
-                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false) as GameObject;
+                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false);
                 EquipContent.Add(prefabEmailDetail);
                 prefabEmailDetail.GetComponent<EmailAttachmentGift>().ShowChest(email0.Attachment.ChestId, email0.Attachment.ChestLv, email0.Attachment.ChestCount, email0.Geted);
             }
@@ -220,7 +220,7 @@ public class VC_EmailContent : ViewComponetBase
             {
                 for (int i = 0; i < email0.Attachment.EquipContent.Equips.Count; i++)
                 {
-                    GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false) as GameObject;
+                    GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false);
                     EquipContent.Add(prefabEmailDetail);
                     prefabEmailDetail.GetComponent<EmailAttachmentGift>().ShowEquip(email0.Attachment.EquipContent.Equips[i].EquipId, email0.Geted, email0.Attachment.EquipContent.Equips[i].GainFragCount);
                 }
@@ -229,7 +229,7 @@ public class VC_EmailContent : ViewComponetBase
             //金币
             if (email0.Attachment.EquipContent != null && email0.Attachment.EquipContent.Coin != 0)
             {
-                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false) as GameObject;
+                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false);
                 EquipContent.Add(prefabEmailDetail);
                 prefabEmailDetail.GetComponent<EmailAttachmentGift>().ShowCoin(email0.Attachment.EquipContent.Coin, email0.Geted);
             }
@@ -237,7 +237,7 @@ public class VC_EmailContent : ViewComponetBase
             //钻石
             if (email0.Attachment.EquipContent != null && email0.Attachment.EquipContent.Diamond != 0)
             {
-                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false) as GameObject;
+                GameObject prefabEmailDetail = GameObject.Instantiate(prefabEmailAttachmentClone, this.attachmentGiftBg.transform, false);
                 EquipContent.Add(prefabEmailDetail);
                 prefabEmailDetail.GetComponent<EmailAttachmentGift>().ShowDiamond(email0.Attachment.EquipContent.Diamond, email0.Geted);
             }

@@ -405,7 +405,7 @@ public class VC_MainMenu : ViewComponetBase
     public override void ReciveMessage(Google.Protobuf.IMessage message)
     {
         base.ReciveMessage(message);
-        switch ((OPCODE_GAME)message.OpCode())
+        switch (message.OpCode())
         {
             case OPCODE_GAME.OpLoadSkills:
                 LoadSkillMsg innerMsg = message as LoadSkillMsg;

@@ -150,7 +150,7 @@ public class VC_ShootGuideRound3 : ViewComponetGuideBase
     {
         base.ReciveMessage(message);
 
-        var op = (OPCODE_GAME)message.OpCode();
+        var op = message.OpCode();
         switch (op)
         {
             case OPCODE_GAME.MsgShootBeginAjustPower:

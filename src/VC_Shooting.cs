@@ -245,7 +245,7 @@ public class VC_Shooting : VC_Fight
             this.powerObj = Singleton<ObjectPool>.Instance.Pop("GamePlay/Power");
             dymanicPower = this.powerObj.GetComponent<RectTransform>();
             powerBg = CoordinateSysExt.FindChildRecursive(dymanicPower.transform, "PowerBg").GetComponent<RectTransform>();
-            powerBgPreLocalScale = (Vector3)powerBg.localScale;
+            powerBgPreLocalScale = powerBg.localScale;
             powerSliderGo = CoordinateSysExt.FindChildRecursive(dymanicPower.transform, "Power").gameObject;
             powerSlider = powerSliderGo.GetComponent<Slider>();
             powerSliderHandle = CoordinateSysExt.FindChildRecursive(powerSliderGo.transform, "Handle").GetComponent<RectTransform>();
@@ -272,7 +272,7 @@ public class VC_Shooting : VC_Fight
             // The widget popped from the pool is still inactive, so inactive objects are searched too.
             curedUiSetting = dymanicPower.GetComponentInChildren<CurvedUISettings>(true);
             blendSliderRect = curedUiSetting.GetComponent<RectTransform>();
-            blendSliderPreLocalScale = (Vector3)blendSliderRect.localScale;
+            blendSliderPreLocalScale = blendSliderRect.localScale;
             curedUiSetting.enabled = false;
             dymanicPower.gameObject.SetActive(false);
             dymanicPower.transform.rotation = shootCamera.transform.rotation;

@@ -385,7 +385,7 @@ public class VirtualClient : IGameMessageReceiver
                               if ((s.TurnType == (uint)Ball_Control_Type.BallToMe || s.TurnType == (uint)Ball_Control_Type.RoleToMe)
                                && (s.PassionCost < DataCenter.Instance.OppPassion)
                                && !s.IsItemSKill
-                               && skillInfo.ContainsKey((int)s.SkillID))
+                               && skillInfo.ContainsKey(s.SkillID))
                             {
                                 return true;
                             }
@@ -401,13 +401,13 @@ public class VirtualClient : IGameMessageReceiver
                         if (usableSkill != null)
                         {
                             var skillMsg = new SelveNo.UseSkillMsg();
-                            skillMsg.SkillId = (int)usableSkill.SkillID;
-                            skillMsg.SkillLevel = (int)skillInfo[(int)usableSkill.SkillID];
+                            skillMsg.SkillId = usableSkill.SkillID;
+                            skillMsg.SkillLevel = skillInfo[usableSkill.SkillID];
                             skillMsg.DeltaTimeBaseRound = UnityEngine.Random.Range(100, 200);
                             m_Server.ReceiveOppMsg(skillMsg);
                             // OnUpdate reads this value; skill 3 forces spin on the generated
                             // shot. It keeps its previous value when the skill roll fails.
-                            useSkillID = (int)usableSkill.SkillID;
+                            useSkillID = usableSkill.SkillID;
                         }
                         else
                         {
@@ -541,8 +541,8 @@ public class VirtualClient : IGameMessageReceiver
                             float keeperMoveStep = GameConfigurations.Instance.GetOppConfig<float>("KeeperMoveStep");
                             // Frames needed for one step, and the same count in milliseconds.
                             // movetime is the duration of one step.
-                            int keepermovenum = Mathf.RoundToInt((float)keeperMoveStep / (keeperMoveSpeed * RALVITIA.Application.Instance.FrameLength));
-                            int movetime = (int)keepermovenum * (int)(RALVITIA.Application.Instance.FrameLength * Constants.SecondToMs);
+                            int keepermovenum = Mathf.RoundToInt(keeperMoveStep / (keeperMoveSpeed * RALVITIA.Application.Instance.FrameLength));
+                            int movetime = keepermovenum * (int)(RALVITIA.Application.Instance.FrameLength * Constants.SecondToMs);
                             // 0 to 2 steps toward the side away from the kick spot. Spots above 3
                             // move left, the others move right.
                             int keepermovecount = UnityEngine.Random.Range(0, 3);
@@ -573,7 +573,7 @@ public class VirtualClient : IGameMessageReceiver
                                 if ((s.TurnType == (uint)Ball_Control_Type.RoleToTheOtherRole || s.TurnType == (uint)Ball_Control_Type.RoleToMe)
                                  && (s.PassionCost < DataCenter.Instance.OppPassion)
                                  && !s.IsItemSKill
-                                 && skillInfo.ContainsKey((int)s.SkillID))
+                                 && skillInfo.ContainsKey(s.SkillID))
                                 {
                                     return true;
                                 }
@@ -589,8 +589,8 @@ public class VirtualClient : IGameMessageReceiver
                             if (usableSkill != null)
                             {
                                 var skillMsg = new SelveNo.UseSkillMsg();
-                                skillMsg.SkillId = (int)usableSkill.SkillID;
-                                skillMsg.SkillLevel = (int)skillInfo[(int)usableSkill.SkillID];
+                                skillMsg.SkillId = usableSkill.SkillID;
+                                skillMsg.SkillLevel = skillInfo[usableSkill.SkillID];
                                 skillMsg.DeltaTimeBaseRound = UnityEngine.Random.Range(1000, 2000);
                                 m_Server.ReceiveOppMsg(skillMsg);
                             }
