@@ -14,7 +14,7 @@ public class Singleton<T> where T : Singleton<T>,new()
             // constructor.
             lock (syncRoot)
             {
-                if (_instance == null && _instance == null)
+                if (_instance == null)
                 {
                     _instance = new T();
                 }
