@@ -142,7 +142,7 @@ public class AttributePKView : ViewComponetBase
 		int count_ = 0;
 		// Walks the nine attribute names; an attribute is listed only when both items have a
 		// non-zero value for it.
-		for(int i = 0; i < 9; ++i)
+		for(int i = 0; i < EquipUpAttr.ATTRS_TOTAL; ++i)
 		{
 			EquipUpAttr.AttrName attrName = (EquipUpAttr.AttrName)i;
 			if(r_attr.currentAttr(attrName) == 0 || l_attr.currentAttr(attrName) == 0)

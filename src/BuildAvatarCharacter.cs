@@ -709,7 +709,7 @@ public class BuildAvatarCharacter
     {
         // Goes through parts 0 to 13 and gives any empty dummy its default models; BALL, CUSTOME,
         // EYES_DECORATE and BEARD are left out, so those can stay empty.
-        for (int i = 0; i < 14; i++)
+        for (int i = 0; i < (int)FacadePart.COUNT; i++)
         {
             FacadePart facadePart = (FacadePart)i;
             if(facadePart == FacadePart.BALL ||

@@ -134,7 +134,7 @@ public class ContrastEquipAttributeShow : ViewComponetBase
         int j = 0;
         // Walks the nine AttrName values in enum order. A row appears only when both items have a
         // nonzero value, so stats only one item has are not shown.
-        for (int i = 0; i < 9; i++)
+        for (int i = 0; i < EquipUpAttr.ATTRS_TOTAL; i++)
         {
             EquipUpAttr.AttrName attrName = (EquipUpAttr.AttrName)i;
 

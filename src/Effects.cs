@@ -208,7 +208,7 @@ public class Effects
         {
             // Only hides children whose names match EffectID values 1 to 42; they are not
             // destroyed.
-            for (int i = 1; i < 43; i++)
+            for (int i = 1; i < (int)EffectID.EffectMax; i++)
             {
                 string tmp = ((EffectID)i).ToString();
                 Transform findChild = effectTarget.transform.FindChildRecursive(tmp, false);

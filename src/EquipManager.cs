@@ -955,7 +955,7 @@ public class EquipManager : IGameMessageReceiver
 
     public static bool IsFacade(uint equipId)
     {
-        return equipId > 2000;
+        return equipId > facadeStart;
     }
     /// <summary>
     /// 通过装备等级获取对应技能等级

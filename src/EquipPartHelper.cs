@@ -7,7 +7,7 @@ public class EquipPartHelper
     /// listed here; any other value throws.
     /// </summary>
     static string[] strs = null;
-    static string[] unClickedTexPath = new string[7]
+    static string[] unClickedTexPath = new string[COUNT]
     {
         "UI/Equipments/typeicon_jersey01",
         "UI/Equipments/typeicon_shorts01",
@@ -17,7 +17,7 @@ public class EquipPartHelper
         "UI/Equipments/typeicon_ball01",
         "UI/Equipments/typeicon_costume01"
     };
-    static string[] clickedTexPath = new string[7]
+    static string[] clickedTexPath = new string[COUNT]
     {
         "UI/Equipments/typeicon_jersey02",
         "UI/Equipments/typeicon_shorts02",
@@ -45,7 +45,7 @@ public class EquipPartHelper
         // up here.
         if (strs == null)
         {
-            strs = new string[7] {
+            strs = new string[COUNT] {
                 Singleton<TextManager>.Instance["TXT_00072"],
                 Singleton<TextManager>.Instance["TXT_00073"],
                 Singleton<TextManager>.Instance["TXT_00074"],

@@ -141,7 +141,7 @@ public class EquipRedTip
         {
             // Ids above 2000 are outfits, not equipment, and are skipped here; exactly 2000 is
             // still looked up as equipment.
-            if (ids[i] > 2000)
+            if (ids[i] > EquipManager.facadeStart)
                 continue;
             Equipment e = EquipManager.Instance.GetEquipment(ids[i]);
             if (e.type == type && e.part == part)
@@ -155,7 +155,7 @@ public class EquipRedTip
     {
         for (int i = 0; i < ids.Count; i++)
         {
-            if (ids[i] > 2000)
+            if (ids[i] > EquipManager.facadeStart)
                 continue;
             Equipment e = EquipManager.Instance.GetEquipment(ids[i]);
             if (e.type == type)
@@ -173,7 +173,7 @@ public class EquipRedTip
         for (int i = 0; i < ids.Count; i++)
         {
             // Ids below 2000 are skipped; only the first facade entry for an id decides its part.
-            if (ids[i] < 2000)
+            if (ids[i] < EquipManager.facadeStart)
                 continue;
             var f = EquipManager.Instance.GetFacade(ids[i]);
             if (f[0].part == part)
@@ -192,7 +192,7 @@ public class EquipRedTip
         {
             // Uses > 2000 while HaveNewFacade(part) uses < 2000 to skip, so id 2000 counts only in
             // the part check.
-            if (ids[i] > 2000)
+            if (ids[i] > EquipManager.facadeStart)
                 return true;
         }
         return false;

@@ -30,25 +30,25 @@ public class FrameAnimationLoader
         "girl2_stand_to_sit"
     };
 
-    private List<Texture2D>[][] texsLists = new List<Texture2D>[4][];
+    private List<Texture2D>[][] texsLists = new List<Texture2D>[(int)ImageType.Max][];
 
 
 
     private FrameAnimationLoader()
     {
-        for (int i = 0; i < 4; ++i)
+        for (int i = 0; i < (int)ImageType.Max; ++i)
         {
-            texsLists[i] = new List<Texture2D>[3];
+            texsLists[i] = new List<Texture2D>[(int)AnimType.Max];
             LoadAnimation((ImageType)i);
         }
     }
 
     public void LoadAnimation(ImageType imageType)
     {
-        for (int i = 0; i < 3; ++i)
+        for (int i = 0; i < (int)AnimType.Max; ++i)
         {
             // Each animation is every Texture2D under its own resource folder.
-            string path = string.Concat(ANIM_PATH, "/", texspath[((int)imageType) * 3 + i]);
+            string path = string.Concat(ANIM_PATH, "/", texspath[((int)imageType) * (int)AnimType.Max + i]);
             texsLists[(int)imageType][i] = new List<Texture2D>();
             texsLists[(int)imageType][i].AddRange(ResourceManager.Instance.LoadAll<Texture2D>(path));
         }

@@ -32,12 +32,12 @@ public class FrameAnimationLoaderEx
         new int[2]{21,31},
         new int[2]{52,7}
     };
-    private Texture2D[] texsLists = new Texture2D[4];
+    private Texture2D[] texsLists = new Texture2D[(int)ImageType.Max];
 
 
     private FrameAnimationLoaderEx()
     {
-        for (int i = 0; i < 4; ++i)
+        for (int i = 0; i < (int)ImageType.Max; ++i)
         {
             string path = ANIM_PATH + "/" + texspath[i];
             texsLists[i] = ResourceManager.Instance.Load<Texture2D>(path);
@@ -51,8 +51,8 @@ public class FrameAnimationLoaderEx
     {
         AnimEx anim = new AnimEx();
         anim.tex = texsLists[(int)imageType];
-        anim.startFrameIndex = animIndex[3 * (int)imageType + (int)animType][0];
-        anim.length = animIndex[3 * (int)imageType + (int)animType][1];
+        anim.startFrameIndex = animIndex[(int)AnimType.Max * (int)imageType + (int)animType][0];
+        anim.length = animIndex[(int)AnimType.Max * (int)imageType + (int)animType][1];
         return anim;
     }
 

@@ -26,13 +26,13 @@ public class FrameAnimationLoaderSprite
         "girl2_s2s"
     };
 
-    private List<Sprite>[][] texsLists = new List<Sprite>[4][];
+    private List<Sprite>[][] texsLists = new List<Sprite>[(int)ImageType.Max][];
 
     private FrameAnimationLoaderSprite()
     {
-        for (int i = 0; i < 4; ++i)
+        for (int i = 0; i < (int)ImageType.Max; ++i)
         {
-            texsLists[i] = new List<Sprite>[3];
+            texsLists[i] = new List<Sprite>[(int)AnimType.Max];
             LoadAnimation((ImageType)i);
         }
     }
@@ -47,12 +47,12 @@ public class FrameAnimationLoaderSprite
         string parentPath = ANIM_PATH;
         List<Sprite> allSprites = new List<Sprite>();
         allSprites.AddRange(ResourceManager.Instance.LoadAll<Sprite>(parentPath));
-        for (int i = 0; i < 3; ++i)
+        for (int i = 0; i < (int)AnimType.Max; ++i)
         {
             texsLists[(int)imageType][i] = new List<Sprite>();
             texsLists[(int)imageType][i].AddRange(allSprites.FindAll(delegate (Sprite o)
             {
-                return o.name.IndexOf(texspath[((int)imageType) * 3 + i]) != -1;
+                return o.name.IndexOf(texspath[((int)imageType) * (int)AnimType.Max + i]) != -1;
             }));
         }
     }

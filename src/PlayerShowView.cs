@@ -153,7 +153,7 @@ public class PlayerShowView : ViewComponetBase
         var equipPartLabelOriginalObj = ResourceManager.Instance.Load<GameObject>(EQUIP_PART_BUTTON);
         // Makes seven equipment parts (FacadePart 0..6). Each gets a button and a section under
         // Content. The button and section lists share the same index.
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < EquipPartHelper.COUNT; i++)
         {
             GameObject obj = GameObject.Instantiate(equipPartLabelOriginalObj, equipPartLabelsTF, false);
             EquipPartButton epb = obj.transform.FindChildRecursive("EquipPartIcon").GetComponent<EquipPartButton>();
@@ -173,14 +173,14 @@ public class PlayerShowView : ViewComponetBase
         var facadePartButtonOriginalObj = ResourceManager.Instance.Load<GameObject>(FACADE_PART_BUTTON);
         // Makes seven facade parts, which map to FacadePart i + 7. They start hidden because the
         // view opens on the home equipment tab.
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < BaseFacadePartHelper.COUNT; i++)
         {
             GameObject obj = GameObject.Instantiate(facadePartButtonOriginalObj, equipPartLabelsTF, false);
             Transform icon = obj.transform.FindChildRecursive("FacadePartIcon");
             FacadePartButton epb = icon.GetComponent<FacadePartButton>();
             facadePartButtons.Add(epb);
             obj.SetActive(false);
-            FacadePart type = (FacadePart)(i + 7);
+            FacadePart type = (FacadePart)(i + EquipPartHelper.COUNT);
             epb.SetParams(facadePartButtons, type, ShowFacade);
 
             //初始化每个部位上的装备
@@ -246,7 +246,7 @@ public class PlayerShowView : ViewComponetBase
         var index = 0;
         // Relies on FacadePart values 0..6 being equipment parts and 7..13 being base facade
         // parts, which is the order Init creates the lists in.
-        if ((int)part < 7)
+        if ((int)part < EquipPartHelper.COUNT)
         {
             index = (int)part;
             for (int i = 0; i < index; i++)
@@ -256,7 +256,7 @@ public class PlayerShowView : ViewComponetBase
         }
         else
         {
-            index = (int)part - 7;
+            index = (int)part - EquipPartHelper.COUNT;
             for (int i = 0; i < index; i++)
             {
                 height += (sameTypeFacades[i].transform as RectTransform).GetHeightWithChildHaveGrid();
@@ -385,9 +385,9 @@ public class PlayerShowView : ViewComponetBase
                 facadePartButtons[i].transform.parent.gameObject.SetActive(true);
                 sameTypeFacades[i].gameObject.SetActive(true);
             }
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < BaseFacadePartHelper.COUNT; i++)
             {
-                FacadePart part = (FacadePart)(i + 7);
+                FacadePart part = (FacadePart)(i + EquipPartHelper.COUNT);
                 var facades = EquipManager.Instance.GetOwnedBaseFacades(part);
                 sameTypeFacades[i].SetParams(part, facades);
             }
@@ -413,7 +413,7 @@ public class PlayerShowView : ViewComponetBase
 
     private void UpdateEquipsInfo(HomeType type)
     {
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < EquipPartHelper.COUNT; i++)
         {
             List<Equipment> eds;
             // Parts 4, 5 and 6 list every owned item whatever its home or visit type, so both tabs
@@ -525,7 +525,7 @@ public class PlayerShowView : ViewComponetBase
         {
             // Skips the seven equip sections, which are inactive while the base facade tab is
             // shown.
-            start = 7;
+            start = EquipPartHelper.COUNT;
         }
         for (int i = 0; i < count; i++)
         {

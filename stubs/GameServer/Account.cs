@@ -26,7 +26,7 @@ namespace GameServer
         public readonly SelveNo.UsingBaseFacade Face = new SelveNo.UsingBaseFacade { SkinColor = 2001, HairDecorate = 2002, Eyes = 2004, EyesDecorate = 2005, Mouth = 2006, Beard = 2007, FaceTattoo = 2008 };
         public readonly Dictionary<uint, uint> Skills = new Dictionary<uint, uint>();
 
-        public readonly ChestPos[] Slots = new ChestPos[4];
+        public readonly ChestPos[] Slots = new ChestPos[ChestManager.POS_COUNT];
         public readonly ChestRecordMsg ChestRecord = new ChestRecordMsg();
 
         public readonly List<Email> Mails = new List<Email>();
@@ -246,7 +246,7 @@ namespace GameServer
         public EquipAndFrag GainEquip(uint id, int cards)
         {
             var got = new EquipAndFrag { EquipId = id, GainFragCount = cards };
-            if (id > 2000)
+            if (id > EquipManager.facadeStart)
             {
                 if (OwnedFacades.Contains(id))
                 {

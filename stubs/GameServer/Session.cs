@@ -641,7 +641,7 @@ namespace GameServer
         // A face part may take a default facade of that part or one the player owns.
         void ReplaceBaseFacade(ReplaceBaseFacadeMsg m)
         {
-            var facade = Catalog.Facades.FirstOrDefault(f => f.Id == m.ReplacedId && f.Id > 2000);
+            var facade = Catalog.Facades.FirstOrDefault(f => f.Id == m.ReplacedId && f.Id > EquipManager.facadeStart);
             var part = (FacadePart)m.Part;
             bool allowed = facade != null && (FacadePart)facade.Part == part && (facade.IsDefault || me.OwnedFacades.Contains(m.ReplacedId));
             if (allowed)
@@ -690,7 +690,7 @@ namespace GameServer
 
         static bool IsSlot(int pos)
         {
-            return pos >= 0 && pos < 4;
+            return pos >= 0 && pos < ChestManager.POS_COUNT;
         }
 
         // One chest unlocks at a time; its timer starts now.
