@@ -463,7 +463,6 @@ public class DataCenter : Singleton<DataCenter>, IGameMessageReceiver, IFixedUpd
                         OppPassion += (int)oppPassionIncrease;
                     }
 
-                    float tiredMax = GameConfigurations.Instance.GetMyConfig<float>("Global_TiredValueMax");
                     // Stadium ids are 1-based indexes into Stadiums, so stadiumId must be between
                     // 1 and the stadium count.
                     uint staEn = AllStadiumsData.Stadiums[stadiumId - 1].EnduranceNeeded;

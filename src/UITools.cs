@@ -56,8 +56,6 @@ public static class UITools
 
         // 获取BY rec的屏幕坐标
 
-        Vector3 recPosition = uiCamera.WorldToScreenPoint(rec.transform.position);
-
         Vector3 recP0 = uiCamera.WorldToScreenPoint(recWorldCorners[0]);
         Vector3 recP1 = uiCamera.WorldToScreenPoint(recWorldCorners[1]);
         Vector3 recP2 = uiCamera.WorldToScreenPoint(recWorldCorners[2]);
@@ -68,8 +66,6 @@ public static class UITools
         Rect recRect = new Rect(recP0, recP2 - recP0);
 
         // other 
-        Vector3 otherPosition = uiCamera.WorldToScreenPoint(other.transform.position);
-
         Vector3 otherP0 = uiCamera.WorldToScreenPoint(otherWordCorners[0]);
         Vector3 otherP1 = uiCamera.WorldToScreenPoint(otherWordCorners[1]);
         Vector3 otherP2 = uiCamera.WorldToScreenPoint(otherWordCorners[2]);
