@@ -67,9 +67,9 @@ public class VC_Keeping : VC_Fight
             leftArrow.gameObject.SetActive(true);
             rightArrow.gameObject.SetActive(true);
             // A pointer-down and a pointer-up entry are added to the arrows' triggers each time
-            // this branch runs. Listeners left from earlier rounds are removed first.
+            // this branch runs. Entries left from earlier rounds are cleared first.
             var leftTrigger = leftArrow.GetComponent<EventTrigger>();
-            leftTrigger.triggers.ForEach(e => { e.callback.RemoveListener(OnLeftArrowDown); e.callback.RemoveListener(OnLeftArrowUp); });
+            leftTrigger.triggers.Clear();
             var down = new EventTrigger.Entry();
             down.eventID = EventTriggerType.PointerDown;
             down.callback.AddListener(OnLeftArrowDown);
@@ -83,7 +83,7 @@ public class VC_Keeping : VC_Fight
             leftTrigger.triggers.Add(up);
 
             var rightTrigger = rightArrow.GetComponent<EventTrigger>();
-            rightTrigger.triggers.ForEach(e => { e.callback.RemoveListener(OnRightArrowDown); e.callback.RemoveListener(OnRightArrowPointUp); });
+            rightTrigger.triggers.Clear();
             var rDown = new EventTrigger.Entry();
             rDown.eventID = EventTriggerType.PointerDown;
             rDown.callback.AddListener(OnRightArrowDown);
