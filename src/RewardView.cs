@@ -22,8 +22,8 @@ public class RewardView : MonoBehaviour {
 	void Awake ()
 	{
   		ConfirmBtn = transform.FindChildRecursive ("GetAttachmentBtn").GetComponent<Button> ();
-		// Reward rows are destroyed on confirm. Chests are opened from ChestList, which is replaced
-		// only when there is no chest, and the panel is hidden either way.
+		// Reward rows are destroyed on confirm. Chests are opened from ChestList, which is kept for
+		// the chest panel's callback, and the panel is hidden either way.
 		ConfirmBtn.onClick.AddListener (() =>
 			{
 				ItemList.ForEach(g=>{Destroy(g);});ItemList.Clear();
@@ -35,7 +35,6 @@ public class RewardView : MonoBehaviour {
 				else{
 					gameObject.SetActive(false);
 				}
-				if(!HaveChest) ChestList = new List<SelveNo.ChestContent>();
 				foreach(var item in ItemList)
 				{
 					Destroy(item);
