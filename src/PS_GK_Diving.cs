@@ -31,6 +31,7 @@ public class PS_GK_Diving : PlayerState
         // 守门员跳扑出去了
         RequestSubstate(PlayerStateEnum.PST_GK_DivingTakeoff, parars);
         var clientInnerMsg = new ClientInnerMsg(OPCODE_GAME.MsgKeeperJumped);
+        clientInnerMsg.Put("params", divingParams);
         Singleton<MessageDispatcher>.Instance.DispatchMessage(clientInnerMsg);
     }
 

@@ -71,7 +71,7 @@ public class PS_Shooting : PlayerState {
 				this.RequestSubstate(PlayerStateEnum.PST_ST_WaitCmd);
 				break;
 			case OPCODE_GAME.MsgKeeperJumped:
-				var keepingParams = message as SGKeepingParams;
+				var keepingParams = ((ClientInnerMsg)message).Get<SGKeepingParams>("params");
 				if(keepingParams != null)
 				{
 					if(this.Ball.LastShootTime != null)
