@@ -183,6 +183,11 @@ public class EntityGenerator
                 }
             }
         }
+        if (customeIndex != -1 && list != null && equipingDatas != null)
+        {
+            list.Clear();
+            list.Add(equipingDatas[customeIndex]);
+        }
         List<Facade> facades = EquipManager.Instance.GetPlayerFacades(list, basefacade);
         Facade glovesFacade = null;
 
@@ -201,11 +206,6 @@ public class EntityGenerator
         if (facades != null && facades.Count > 0)
         {
             fs = facades.ToArray();
-        }
-        if (customeIndex != -1 && list != null && equipingDatas != null)
-        {
-            list.Clear();
-            list.Add(equipingDatas[customeIndex]);
         }
         // With neither equipment nor a base face, a fixed female look of eight parts is used. male
         // is forced to false to match these female meshes.

@@ -143,6 +143,18 @@ public class EquipmentTests : EquipmentFixture
         Assert.Equal(power - Catalog.AttributeAt(HomeJersey, 1).Power + Catalog.AttributeAt(ProJersey, 1).Power, HomePower());
     }
 
+    // An opponent who wears a kit, as the server stand-in's robots do, is built in the kit and not in the pieces beside it.
+    [Fact]
+    public void AnOpponentInAKitIsBuiltInTheKit()
+    {
+        NewPlayer();
+        var worn = Catalog.StartWorn.Select(id => new EquipingData { id = id, rank = 1 }).ToList();
+        var model = EntityGenerator.Instance.OppPlayer(worn, null, HomeType.Home, true);
+        var textures = model.GetComponentsInChildren<SkinnedMeshRenderer>(true).SelectMany(r => r.materials).Select(m => m.mainTexture?.name).ToList();
+        Assert.Contains("cloth_lv3", textures);
+        Assert.DoesNotContain("cloth_lv1", textures);
+    }
+
     // A base facade reply sets that part's facade, which the appearance panel then shows as the one in use.
     [Fact]
     public void AFacadeReplaceSetsThePartsFacade()
