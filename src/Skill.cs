@@ -284,7 +284,7 @@ public class Skill : IFixedUpdate, IGameMessageReceiver
             else
             {
                 // When group i is over and the next group's first mechanism has not finished,
-                // MsgUseSkill starts that group and dispatch stops for this message.
+                // MsgUseSkill starts that group, which then receives this message too.
                 if (i != MechanismGroups.Count - 1)
                 {
                     var tried = MechanismGroups[i+1].First();
@@ -293,7 +293,6 @@ public class Skill : IFixedUpdate, IGameMessageReceiver
                     {
                         ClientInnerMsg msgSkill = new ClientInnerMsg(OPCODE_GAME.MsgUseSkill);
                         tried.ReciveMessage(msgSkill);
-                        break;
                     }
                 }
                 continue;

@@ -84,6 +84,15 @@ public class SkillTests
             Assert.Equal(30, data.OppPassion);
             SkillManager.Instance.ReciveMessage(new ClientInnerMsg(OPCODE_GAME.MsgPlayRoundAnimation));
             Assert.Equal(speed, config.GetMyConfig<float>("Att_BallSpeed_Max"));
+
+            // A skill of two groups: once the first is over, the second gets the message that it waits for.
+            var onShot = new MechanismBase { TriggerMsg = OPCODE_GAME.MsgBallShooted };
+            var chained = new Skill { MechanismGroups = { new MechanismGroup(), new MechanismGroup() } };
+            chained.MechanismGroups[0].AddMechanism(new MechanismBase { TriggerMsg = OPCODE_GAME.MsgUseSkill });
+            chained.MechanismGroups[1].AddMechanism(onShot);
+            chained.ReciveMessage(new ClientInnerMsg(OPCODE_GAME.MsgUseSkill));
+            chained.ReciveMessage(new ClientInnerMsg(OPCODE_GAME.MsgBallShooted));
+            Assert.True(onShot.IsOver);
         }
         finally
         {
