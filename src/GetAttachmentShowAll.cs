@@ -135,6 +135,8 @@ public class GetAttachmentShowAll : MonoBehaviour
     public void ShowGetAttachmentAll(List<uint> ids, GetedAttachmentMsg chestContentAll)
     {
         this.chestContentAll = chestContentAll;
+        EquipContent.ForEach((g) => { Destroy(g); });
+        EquipContent.Clear();
         chestIds.Clear();
         curChestCountAll = 0;
         amountChest = 0;
