@@ -51,7 +51,7 @@ public class ShoppingItem : MonoBehaviour {
 		equipName.text = item.name;
 		equipLevel.text = item.description;
 		// Price per extra purchase: common +1, rare +4, epic +20; for example base 50, epic,
-		// bought 2 gives 90. Other rarities keep the previous price.
+		// bought 2 gives 90. Other rarities sell at the base price.
 		switch (item.rarity) {
 			case Rarity.COMMON:
 				priceText.text = (price + Boughtcount).ToString ();
@@ -66,6 +66,8 @@ public class ShoppingItem : MonoBehaviour {
 				this.price = price + Boughtcount * 20;
 				break;
 			default:
+				priceText.text = price.ToString ();
+				this.price = price;
 				break;
 		}
 	}
