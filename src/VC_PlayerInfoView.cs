@@ -254,11 +254,12 @@ public class VC_PlayerInfoView : ViewComponetBase
             UnityAction action =()=> { CheckMedal(int.Parse(obj.name)); };
             obj.GetComponent<Button>().onClick.AddListener(action);
             checkImg.gameObject.SetActive(false);
-            // Only the item at index 2 starts with its check mark shown. medalNum keeps its value
-            // until CheckMedal runs from a click.
+            // Only the item at index 2 starts with its check mark shown, and medalNum with it, until
+            // CheckMedal runs from a click.
             if(i == 2)
             {
                 checkImg.gameObject.SetActive(true);
+                medalNum = i;
             }
         }
         ensureMedalBtn.onClick.RemoveListener(EnsureMedalFun);
